@@ -1,6 +1,5 @@
 namespace DB
 {
-    using DB.Utils;
     using Newtonsoft.Json;
     using System;
     using System.Windows;

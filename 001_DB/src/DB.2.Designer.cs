@@ -7,7 +7,6 @@ namespace DB
     using System.Data.EntityClient;
     using System.ComponentModel;
     using System.Runtime.Serialization;
-    using UnitConversionLib;
 
     [EdmEntityTypeAttribute(NamespaceName="OriginalDBModel", Name="Failure")]
     [Serializable()]

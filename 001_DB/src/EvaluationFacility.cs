@@ -1669,12 +1669,12 @@ namespace DB
             {
                 // The radius is half the converted diameter. For example, a converted diameter of
                 // 2 gives r = 1.
-                double r = SELNONIX.UI.Util.CUnitCnv.Length(용기직경, 용기직경인덱스, 0)/2;
-                double l = SELNONIX.UI.Util.CUnitCnv.Length(용기길이, 용기길이인덱스, 0);
+                double r = DravaLor.CUnitCnv.Length(용기직경, 용기직경인덱스, 0)/2;
+                double l = DravaLor.CUnitCnv.Length(용기길이, 용기길이인덱스, 0);
                 switch (용기형태인덱스)
                 {
                     case 0:
-                        return Math.PI * Math.Pow(r, 3);
+                        return 4.0 / 3.0 * Math.PI * Math.Pow(r, 3);
                     // Shape indexes 1 and 2 share the same formula, π·r²·l. For example, r = 1 and
                     // l = 3 give 3π ≈ 9.42.
                     case 1:

@@ -81,7 +81,7 @@ namespace DravaLor
         {
             {
                 //	m, cm, mm, km, in, ft, yd, mile
-                double[] fLength = { 1.0, 100.0, 1000.0, 1.0 / 1000.0, 39.370, 3.28084, 1.093613298337708, 39370.08 };
+                double[] fLength = { 1.0, 100.0, 1000.0, 1.0 / 1000.0, 39.370, 3.28084, 1.093613298337708, 1.0 / 1609.344 };
                 m_Length = new double[LENGTHMAX, LENGTHMAX];
                 for (int i = 0; i < LENGTHMAX; i++)
                     m_Length[0, i] = fLength[i];
