@@ -103,16 +103,11 @@ namespace BelviRel
         }
 
         /// <summary>
-        /// Inverse spherical Web Mercator, where 20037508.34 m is half the equator's length.
-        /// Example: (20037508.34, 0) gives (180, 0).
+        /// Inverse spherical Web Mercator (DravaLor.GeoTrans).
         /// </summary>
         public static System.Windows.Point VWorld2LonLat(double x, double y)
         {
-            var dbX = x * 180 / 20037508.34;
-            y = y * 180 / 20037508.34;
-            var dbY = 180/Math.PI * (2 * Math.Atan(Math.Exp((y * Math.PI) / 180)) - Math.PI / 2);
-
-            return new System.Windows.Point(dbX, dbY);
+            return DravaLor.GeoTrans.VWorld2LonLat(x, y);
         }
     }
 }
