@@ -8,7 +8,7 @@ using Newtonsoft.Json;
 using BelviRel.Dialogs;
 using BelviRel.Geo;
 using QuaveTec;
-using SELNONIX.UI.Util;
+using DravaLor;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -797,7 +797,7 @@ namespace BelviRel
                     {
                         var Location = Geo.LPToDP(new Point(item.X.Value, item.Y.Value));
                         g.DrawImage(Res.ProtectIcon, new System.Drawing.Point((int)(Location.X - Res.ProtectIcon.Width / 2), (int)(Location.Y - Res.ProtectIcon.Height / 2)));
-                        using (Font MFont = new Font("맑은고딕", 11, System.Drawing.FontStyle.Bold))
+                        using (System.Drawing.Font MFont = new System.Drawing.Font("맑은고딕", 11, System.Drawing.FontStyle.Bold))
                         {
                             var TextExt = g.MeasureString(item.명칭, MFont);
                             var TextRect = new RectangleF((float)Location.X - TextExt.Width / 2, (float)Location.Y + 10, TextExt.Width, TextExt.Height);

@@ -7,7 +7,6 @@ using System.Drawing;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System.Data.SQLite;
-using System.Data.Entity.Spatial;
 using ConsequenceModule;
 using Telerik.Windows.Diagrams.Core;
 using Size = System.Windows.Size;

@@ -14,7 +14,6 @@ using Aspose.Words;
 using Aspose.Words.Drawing;
 using Aspose.Words.Fields;
 using Aspose.Words.Tables;
-using HarmGeneratorML;
 using Newtonsoft.Json;
 using DB;
 using BelviRel.Geo;
@@ -595,7 +594,7 @@ namespace BelviRel
                     double prsv;
                     if (double.TryParse(fcList.설계압력, out prsv))
                     {
-                        prsv = SELNONIX.UI.Util.CUnitCnv.Pressure(prsv, ProcessNode.ProjectInfo.공정압력단위인덱스.Value, 1);
+                        prsv = DravaLor.CUnitCnv.Pressure(prsv, ProcessNode.ProjectInfo.공정압력단위인덱스.Value, 1);
                         // Values strictly between 0 and 0.1 use scientific notation so they don't
                         // show as "0.0". For example, 0.05 -> "5.0e-02" and 1.234 -> "1.2".
                         if (prsv > 0 && prsv < 0.1)
@@ -614,7 +613,7 @@ namespace BelviRel
                     double prun;
                     if (double.TryParse(fcList.운전압력, out prun))
                     {
-                        prun = SELNONIX.UI.Util.CUnitCnv.Pressure(prun, ProcessNode.ProjectInfo.공정압력단위인덱스.Value, 1);
+                        prun = DravaLor.CUnitCnv.Pressure(prun, ProcessNode.ProjectInfo.공정압력단위인덱스.Value, 1);
                         if (prun > 0 && prun < 0.1)
                             convPRun = string.Format("{0:0.0##e+00}", prun);
                         else

@@ -332,7 +332,7 @@ namespace BelviRel
             Material.T = dTemp.Value + 273.15;
             // Pressure is converted from the project's process unit into unit index 0 before it is
             // compared with VP.
-            dPress = SELNONIX.UI.Util.CUnitCnv.Pressure(dPress.Value, sProject.공정압력단위인덱스.Value, 0);
+            dPress = DravaLor.CUnitCnv.Pressure(dPress.Value, sProject.공정압력단위인덱스.Value, 0);
 
             double Density;
             // Liquid density is used when the vapour pressure is below 101325 or the operating

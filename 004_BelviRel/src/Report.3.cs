@@ -45,10 +45,10 @@ namespace BelviRel
             
             // These values, converted with target 0, feed the consequence calculation. The report
             // fields below convert the same inputs again with target 1 for display.
-            double T = SELNONIX.UI.Util.CUnitCnv.Temp(EF.저장온도,EF.저장온도인덱스, 0);
-            double P = SELNONIX.UI.Util.CUnitCnv.Pressure(EF.저장압력, EF.저장압력인덱스, 0);
+            double T = DravaLor.CUnitCnv.Temp(EF.저장온도,EF.저장온도인덱스, 0);
+            double P = DravaLor.CUnitCnv.Pressure(EF.저장압력, EF.저장압력인덱스, 0);
 
-            double ReleaseMass = SELNONIX.UI.Util.CUnitCnv.Mass(EF.저장용량,EF.저장용량인덱스 , 0);
+            double ReleaseMass = DravaLor.CUnitCnv.Mass(EF.저장용량,EF.저장용량인덱스 , 0);
 
 
             // The material temperature must be set before the vapour pressure, density or vapour
@@ -80,10 +80,10 @@ namespace BelviRel
             builder.Write(strMaterial);
 
             builder.MoveToMergeField("T");
-            builder.Write(string.Format("{0:F1}", SELNONIX.UI.Util.CUnitCnv.Temp(EF.저장온도,EF.저장온도인덱스 , 1)));
+            builder.Write(string.Format("{0:F1}", DravaLor.CUnitCnv.Temp(EF.저장온도,EF.저장온도인덱스 , 1)));
 
             builder.MoveToMergeField("P");
-            builder.Write(string.Format("{0:F1}", SELNONIX.UI.Util.CUnitCnv.Pressure(EF.저장압력,EF.저장압력인덱스, 1)));
+            builder.Write(string.Format("{0:F1}", DravaLor.CUnitCnv.Pressure(EF.저장압력,EF.저장압력인덱스, 1)));
 
             builder.MoveToMergeField("Shape");
             // ShapeName has four entries, so 용기형태인덱스 must be 0 to 3. Any other value throws
@@ -102,7 +102,7 @@ namespace BelviRel
                 builder.Write("상부면적(m2)");
 
                 builder.MoveToMergeField("VesselL");
-                builder.Write(string.Format("{0:F1}", SELNONIX.UI.Util.CUnitCnv.Area(EF.용기상부면적.Value,dIdx, 0)));
+                builder.Write(string.Format("{0:F1}", DravaLor.CUnitCnv.Area(EF.용기상부면적.Value,dIdx, 0)));
             }
             else
             {
@@ -126,7 +126,7 @@ namespace BelviRel
                 {
                     builder.MoveToMergeField("Level");
                     // Liquid storage needs 저장액위 and its unit index. A null in either throws here.
-                    builder.Write(string.Format("{0:F1}", SELNONIX.UI.Util.CUnitCnv.Length(EF.저장액위.Value, EF.저장액위인덱스.Value, 0)));
+                    builder.Write(string.Format("{0:F1}", DravaLor.CUnitCnv.Length(EF.저장액위.Value, EF.저장액위인덱스.Value, 0)));
                 }
                 else
                 {
@@ -137,7 +137,7 @@ namespace BelviRel
                 if (EF.다이크여부)
                 {
                     builder.MoveToMergeField("Dike");
-                    builder.Write(string.Format("{0:F1}", SELNONIX.UI.Util.CUnitCnv.SquareArea(EF.다이크직경.Value, EF.다이크직경인덱스.Value, 0)));                    
+                    builder.Write(string.Format("{0:F1}", DravaLor.CUnitCnv.SquareArea(EF.다이크직경.Value, EF.다이크직경인덱스.Value, 0)));                    
                 }
                 else
                 {
@@ -288,7 +288,7 @@ namespace BelviRel
                     // computes with zero height and diameter.
                     if (V != VESSEL_TYPE.SOURCE_No_Piping)
                     {
-                        H = SELNONIX.UI.Util.CUnitCnv.Length(EF.지면거리.Value, EF.지면거리인덱스.Value, 0);
+                        H = DravaLor.CUnitCnv.Length(EF.지면거리.Value, EF.지면거리인덱스.Value, 0);
 
                         builder.MoveToMergeField("ReleaseType");
                         builder.Write(FM.누출형태인덱스.Value == 0 ? "용기누출" : "배관누출");
@@ -305,10 +305,10 @@ namespace BelviRel
                         // shown as "-".
                         if (MT != ModelType.BLEVE && FM.누출공크기.HasValue)
                         {
-                            D = SELNONIX.UI.Util.CUnitCnv.Length(FM.누출공크기.Value, FM.누출공크기인덱스.Value, 0);
+                            D = DravaLor.CUnitCnv.Length(FM.누출공크기.Value, FM.누출공크기인덱스.Value, 0);
 
                             builder.MoveToMergeField("HoleSize");
-                            builder.Write(string.Format("{0:F0}mm", SELNONIX.UI.Util.CUnitCnv.Length(FM.누출공크기.Value, FM.누출공크기인덱스.Value, 2)));
+                            builder.Write(string.Format("{0:F0}mm", DravaLor.CUnitCnv.Length(FM.누출공크기.Value, FM.누출공크기인덱스.Value, 2)));
                         }
                         else
                         {
@@ -343,7 +343,7 @@ namespace BelviRel
 
                 StringBuilder sb = new StringBuilder();
 //************** 물성치 보고서에 넣기
-                M.T = SELNONIX.UI.Util.CUnitCnv.Temp(EF.저장온도, EF.저장온도인덱스, 0);
+                M.T = DravaLor.CUnitCnv.Temp(EF.저장온도, EF.저장온도인덱스, 0);
                 sb.Append(string.Format("  분자량 : {0} kg/kmol\t\t", M.MW));
                 sb.Append(string.Format("  끓는점 : {0} ℃\n", M.BP - 273.15));
                 sb.Append(string.Format("  연소열 : {0:N1} kJ/kg\t\t", M.HC / 1000));
@@ -388,10 +388,10 @@ namespace BelviRel
 
                             // Liquid storage needs 저장액위 even here, and non-worst cases also need
                             // 누출높이.
-                            double Height = SELNONIX.UI.Util.CUnitCnv.Length(EF.저장액위.Value, EF.저장액위인덱스.Value, 0);
+                            double Height = DravaLor.CUnitCnv.Length(EF.저장액위.Value, EF.저장액위인덱스.Value, 0);
                             double ReleaseHeight;
                             if (S.구분 == "최악") ReleaseHeight = 0.0;
-                            else ReleaseHeight = SELNONIX.UI.Util.CUnitCnv.Length(FM.누출높이.Value, FM.누출높이인덱스.Value, 0);
+                            else ReleaseHeight = DravaLor.CUnitCnv.Length(FM.누출높이.Value, FM.누출높이인덱스.Value, 0);
                             // Liquid is the liquid head above the release point. At zero or below,
                             // the outlet is above the liquid surface and vapour escapes.
                             double Liquid = Height - ReleaseHeight;
@@ -423,12 +423,12 @@ namespace BelviRel
                                     // shows the user's stated basis for the hole size.
                                     if (FM.누출공형태인덱스 == 0 || FM.누출공형태인덱스 == 1)  cat = releaseCat[FM.누출공형태인덱스.Value];
                                     else cat = FM.누출공산정근거;
-                                    sb.Append(string.Format("  누출공 : {0:F1} mm ({1}) \n", SELNONIX.UI.Util.CUnitCnv.Length(FM.누출공크기.Value, FM.누출공크기인덱스.Value, 2), cat));
+                                    sb.Append(string.Format("  누출공 : {0:F1} mm ({1}) \n", DravaLor.CUnitCnv.Length(FM.누출공크기.Value, FM.누출공크기인덱스.Value, 2), cat));
                                 }
                                 else
                                 {
-                                    double d = SELNONIX.UI.Util.CUnitCnv.Length(FM.배관직경.Value, FM.배관직경인덱스.Value, 0);
-                                    double L = SELNONIX.UI.Util.CUnitCnv.Length(FM.배관길이.Value, FM.배관길이인덱스.Value, 0);
+                                    double d = DravaLor.CUnitCnv.Length(FM.배관직경.Value, FM.배관직경인덱스.Value, 0);
+                                    double L = DravaLor.CUnitCnv.Length(FM.배관길이.Value, FM.배관길이인덱스.Value, 0);
 
                                     double diameter;
                                     switch (FM.누출공형태인덱스.Value)
@@ -443,7 +443,7 @@ namespace BelviRel
                                             diameter = d;
                                             break;
                                         case 2:
-                                            diameter = SELNONIX.UI.Util.CUnitCnv.Length(FM.누출공크기.Value, FM.누출공크기인덱스.Value, 0);
+                                            diameter = DravaLor.CUnitCnv.Length(FM.누출공크기.Value, FM.누출공크기인덱스.Value, 0);
                                             break;
                                         default:
                                             // Only hole types 0 to 2 are defined. Any other value
@@ -478,7 +478,7 @@ namespace BelviRel
                         {
                             double ReleaseHeight;
                             if (S.구분 == "최악") ReleaseHeight = 0.0;
-                            else ReleaseHeight = SELNONIX.UI.Util.CUnitCnv.Length(FM.누출높이.Value, FM.누출높이인덱스.Value, 0);
+                            else ReleaseHeight = DravaLor.CUnitCnv.Length(FM.누출높이.Value, FM.누출높이인덱스.Value, 0);
                             sb.Append(string.Format("  누출높이 : {0:N1} m\n", ReleaseHeight));
 
                             if (S.구분 == "대안" && MT != ModelType.BLEVE)
@@ -489,12 +489,12 @@ namespace BelviRel
                                     string cat;
                                     if (FM.누출공형태인덱스 == 0 || FM.누출공형태인덱스 == 1) cat = releaseCat[FM.누출공형태인덱스.Value];
                                     else cat = FM.누출공산정근거;
-                                    sb.Append(string.Format("  누출공 : {0:F1} mm ({1}) \n", SELNONIX.UI.Util.CUnitCnv.Length(FM.누출공크기.Value, FM.누출공크기인덱스.Value, 2), cat));
+                                    sb.Append(string.Format("  누출공 : {0:F1} mm ({1}) \n", DravaLor.CUnitCnv.Length(FM.누출공크기.Value, FM.누출공크기인덱스.Value, 2), cat));
                                 }
                                 else
                                 {
-                                    double d = SELNONIX.UI.Util.CUnitCnv.Length(FM.배관직경.Value, FM.배관직경인덱스.Value, 0);
-                                    double L = SELNONIX.UI.Util.CUnitCnv.Length(FM.배관길이.Value, FM.배관길이인덱스.Value, 0);
+                                    double d = DravaLor.CUnitCnv.Length(FM.배관직경.Value, FM.배관직경인덱스.Value, 0);
+                                    double L = DravaLor.CUnitCnv.Length(FM.배관길이.Value, FM.배관길이인덱스.Value, 0);
 
                                     double diameter;
                                     switch (FM.누출공형태인덱스.Value)
@@ -506,7 +506,7 @@ namespace BelviRel
                                             diameter = d;
                                             break;
                                         case 2:
-                                            diameter = SELNONIX.UI.Util.CUnitCnv.Length(FM.누출공크기.Value, FM.누출공크기인덱스.Value, 0);
+                                            diameter = DravaLor.CUnitCnv.Length(FM.누출공크기.Value, FM.누출공크기인덱스.Value, 0);
                                             break;
                                         default:
                                             throw new Exception("");
@@ -578,11 +578,11 @@ namespace BelviRel
 
                 if (V != VESSEL_TYPE.SOURCE_No_Piping)
                 {
-                    double Diameter = SELNONIX.UI.Util.CUnitCnv.Length(EF.용기직경, EF.용기직경인덱스, 0);
+                    double Diameter = DravaLor.CUnitCnv.Length(EF.용기직경, EF.용기직경인덱스, 0);
                     double Length = 0.0;
                     // Shape index 0 has no length, so Length stays 0 for it.
                     if (EF.용기형태인덱스 != 0)
-                        Length = SELNONIX.UI.Util.CUnitCnv.Length(EF.용기길이, EF.용기길이인덱스, 0) ;
+                        Length = DravaLor.CUnitCnv.Length(EF.용기길이, EF.용기길이인덱스, 0) ;
                     CVessel TK = new CVessel(M, T, AmbientP, ReleaseMass, Phase, V, Diameter, Length);
 
                     Scen.Vessel = TK;
@@ -590,13 +590,13 @@ namespace BelviRel
                     Scen.D = D;
                     // 지면거리 must have a value for every vessel type except SOURCE_No_Piping, even
                     // in the worst case.
-                    Scen.BottomH = SELNONIX.UI.Util.CUnitCnv.Length(EF.지면거리.Value, EF.지면거리인덱스.Value, 0);
+                    Scen.BottomH = DravaLor.CUnitCnv.Length(EF.지면거리.Value, EF.지면거리인덱스.Value, 0);
 
 
                     double DikeArea = 0;
 
                     if (EF.다이크여부)
-                        DikeArea = SELNONIX.UI.Util.CUnitCnv.Area(EF.다이크직경.Value, EF.다이크직경인덱스.Value, 0);
+                        DikeArea = DravaLor.CUnitCnv.Area(EF.다이크직경.Value, EF.다이크직경인덱스.Value, 0);
                     // The dike area is turned into an equivalent circular diameter, sqrt(4A/π).
                     // For example, 100 m² gives 11.28 m, and no dike gives 0.
                     TK.DikeD = Math.Sqrt((DikeArea * 4 / Math.PI));
@@ -620,7 +620,7 @@ namespace BelviRel
                     // Top-open vessels without piping are modelled as a head opening with the
                     // stored top area. That area must have a value.
                     Scen.HeadOpen = true;
-                    Scen.HeadArea = SELNONIX.UI.Util.CUnitCnv.Area(EF.용기상부면적.Value, EF.용기상부면적인덱스.Value, 0);
+                    Scen.HeadArea = DravaLor.CUnitCnv.Area(EF.용기상부면적.Value, EF.용기상부면적인덱스.Value, 0);
                     
 
                 }
@@ -652,7 +652,7 @@ namespace BelviRel
                     }
                     else
                     {
-                        double Duration = SELNONIX.UI.Util.CUnitCnv.Time(FM.누출지속시간.Value, FM.누출지속시간인덱스.Value, 0);
+                        double Duration = DravaLor.CUnitCnv.Time(FM.누출지속시간.Value, FM.누출지속시간인덱스.Value, 0);
 
 
 
@@ -712,7 +712,7 @@ namespace BelviRel
                             // later GetEffect call, so this second result must be computed after
                             // the piping result.
                             Scen.HeadOpen = true;
-                            Scen.HeadArea = SELNONIX.UI.Util.CUnitCnv.Area(EF.용기상부면적.Value, EF.용기상부면적인덱스.Value, 0);
+                            Scen.HeadArea = DravaLor.CUnitCnv.Area(EF.용기상부면적.Value, EF.용기상부면적인덱스.Value, 0);
 
                             CPoolFire PoolFire2 = Scen.GetEffect(EFFECT_TYPE.PoolFire, ref p) as CPoolFire;
 
@@ -830,7 +830,7 @@ namespace BelviRel
                             {
                                 sb.Append(string.Format("상부개방부에 의한 {0}\n", MT.ToString()));
                                 Scen.HeadOpen = true;
-                                Scen.HeadArea = SELNONIX.UI.Util.CUnitCnv.Area(EF.용기상부면적.Value, EF.용기상부면적인덱스.Value, 0);
+                                Scen.HeadArea = DravaLor.CUnitCnv.Area(EF.용기상부면적.Value, EF.용기상부면적인덱스.Value, 0);
 
                                 CEffect Effect2 = Scen.GetEffect(EFFECT_TYPE.Disperse, ref p);
                                 level = EF.독성농도.Value;

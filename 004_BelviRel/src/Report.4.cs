@@ -1,14 +1,11 @@
 using Aspose.Words;
 using Aspose.Words.Drawing;
 using Aspose.Words.MailMerging;
-using Aspose.Words.Markup;
-using Aspose.Words.Replacing;
 using ConsequenceModule;
 using DB;
 using Newtonsoft.Json;
 using BelviRel.Models;
-using SELNONIX;
-using SELNONIX.UI.Util;
+using DravaLor;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -2,14 +2,10 @@ using System.Linq;
 using System.Data;
 using System.Windows;
 using ConsequenceModule;
-using ConsequenceModule.CalculationModels;
-using ConsequenceModule.CalculationModels.Results;
 using Aspose.Words;
 using Aspose.Words.Fields;
-using Aspose.Words.Replacing;
 using Aspose.Words.Tables;
 using DB;
-using SAFETIA_REPORT;
 using System.Collections.Generic;
 
 namespace BelviRel
@@ -106,7 +102,7 @@ namespace BelviRel
 
                 // The annual sales fields exist only in the 위해 template, so they are written only
                 // for that report type.
-                if (Project.ProjectType == DB.보고서형태.위해)
+                if (Project.ProjectType == DB.보고서형태.위해관리)
                 {
                     Builder.MoveToMergeField("연간매출전체사업장");
                     Builder.Write(Util.GetSafeString(BasicInfo.연간매출전체사업장, "-"));
@@ -150,7 +146,7 @@ namespace BelviRel
                 Builder.MoveToMergeField("제출구분2");
                 Builder.Write(Util.GetCheckString(BasicInfo.제출구분 == "변경"));
 
-                if (Project.ProjectType == DB.보고서형태.위해)
+                if (Project.ProjectType == DB.보고서형태.위해관리)
                 {
                     Builder.MoveToMergeField("제출구분3");
                     Builder.Write(Util.GetCheckString(BasicInfo.제출구분 == "기타"));
@@ -289,7 +285,7 @@ namespace BelviRel
                     // Converts from the project's pressure unit index to unit index 1. .Value
                     // throws if the project has no unit index set, but only when a value actually
                     // parses.
-                    tempdouble = SAFETIA.UI.Util.CUnitCnv.Pressure(tempdouble, Process.ProjectInfo.공정압력단위인덱스.Value, 1);
+                    tempdouble = DravaLor.CUnitCnv.Pressure(tempdouble, Process.ProjectInfo.공정압력단위인덱스.Value, 1);
 
                     // Converted values strictly between 0 and 0.1 use exponent form so they do not
                     // round away under F1. For example, 0.0123 becomes "1.23e-02", where F1 would
@@ -360,7 +356,7 @@ namespace BelviRel
                 string temp;
                 if (double.TryParse(i.설계압력, out tempdouble))
                 {
-                    tempdouble = SAFETIA.UI.Util.CUnitCnv.Pressure(tempdouble, Process.ProjectInfo.공정압력단위인덱스.Value, 1);
+                    tempdouble = DravaLor.CUnitCnv.Pressure(tempdouble, Process.ProjectInfo.공정압력단위인덱스.Value, 1);
                     // Uses the same rule as the other lists: values in (0, 0.1) are shown in
                     // exponent form, everything else to one decimal.
                     if (tempdouble > 0 && tempdouble < 0.1)
@@ -415,7 +411,7 @@ namespace BelviRel
                 // kept as text in its own slot without affecting the other two.
                 if (double.TryParse(i.보호기기운전압력, out tempdouble))
                 {
-                    tempdouble = SAFETIA.UI.Util.CUnitCnv.Pressure(tempdouble, Process.ProjectInfo.공정압력단위인덱스.Value, 1);
+                    tempdouble = DravaLor.CUnitCnv.Pressure(tempdouble, Process.ProjectInfo.공정압력단위인덱스.Value, 1);
 
                     // 0.05 becomes "5.0e-02" here. Exactly 0 is shown as "0.0", not in exponent
                     // form.
@@ -430,7 +426,7 @@ namespace BelviRel
 
                 if (double.TryParse(i.보호기기설계압력, out tempdouble))
                 {
-                    tempdouble = SAFETIA.UI.Util.CUnitCnv.Pressure(tempdouble, Process.ProjectInfo.공정압력단위인덱스.Value, 1);
+                    tempdouble = DravaLor.CUnitCnv.Pressure(tempdouble, Process.ProjectInfo.공정압력단위인덱스.Value, 1);
 
                     if (tempdouble > 0 && tempdouble < 0.1)
                         temp2 = string.Format("{0:0.0##e+00}", tempdouble);
@@ -443,7 +439,7 @@ namespace BelviRel
 
                 if (double.TryParse(i.안전밸브설정압력, out tempdouble))
                 {
-                    tempdouble = SAFETIA.UI.Util.CUnitCnv.Pressure(tempdouble, Process.ProjectInfo.공정압력단위인덱스.Value, 1);
+                    tempdouble = DravaLor.CUnitCnv.Pressure(tempdouble, Process.ProjectInfo.공정압력단위인덱스.Value, 1);
 
                     if (tempdouble > 0 && tempdouble < 0.1)
                         temp3 = string.Format("{0:0.0##e+00}", tempdouble);
@@ -492,7 +488,7 @@ namespace BelviRel
                 // to unit index 1. .Value needs the project's unit index to be set.
                 if (double.TryParse(i.보호기기운전압력, out tempdouble))
                 {
-                    tempdouble = SAFETIA.UI.Util.CUnitCnv.Pressure(tempdouble, Process.ProjectInfo.공정압력단위인덱스.Value, 1);
+                    tempdouble = DravaLor.CUnitCnv.Pressure(tempdouble, Process.ProjectInfo.공정압력단위인덱스.Value, 1);
 
                     if (tempdouble > 0 && tempdouble < 0.1)
                         temp1 = string.Format("{0:0.0##e+00}", tempdouble);
@@ -505,7 +501,7 @@ namespace BelviRel
 
                 if (double.TryParse(i.보호기기설계압력, out tempdouble))
                 {
-                    tempdouble = SAFETIA.UI.Util.CUnitCnv.Pressure(tempdouble, Process.ProjectInfo.공정압력단위인덱스.Value, 1);
+                    tempdouble = DravaLor.CUnitCnv.Pressure(tempdouble, Process.ProjectInfo.공정압력단위인덱스.Value, 1);
 
                     if (tempdouble > 0 && tempdouble < 0.1)
                         temp2 = string.Format("{0:0.0##e+00}", tempdouble);
@@ -518,7 +514,7 @@ namespace BelviRel
 
                 if (double.TryParse(i.안전밸브설정압력, out tempdouble))
                 {
-                    tempdouble = SAFETIA.UI.Util.CUnitCnv.Pressure(tempdouble, Process.ProjectInfo.공정압력단위인덱스.Value, 1);
+                    tempdouble = DravaLor.CUnitCnv.Pressure(tempdouble, Process.ProjectInfo.공정압력단위인덱스.Value, 1);
 
                     if (tempdouble > 0 && tempdouble < 0.1)
                         temp3 = string.Format("{0:0.0##e+00}", tempdouble);

@@ -142,7 +142,7 @@ namespace BelviRel
                         var pt = Geo.LPToDP(new Point(T.교차점X.Value, T.교차점Y.Value));
                         g.DrawImage(Res.ProtectIcon, new System.Drawing.Point((int)(pc.X - Res.ProtectIcon.Width / 2), (int)(pc.Y - Res.ProtectIcon.Height / 2)));
 
-                        using (Font f = new Font("맑은고딕", 11, FontStyle.Bold))
+                        using (System.Drawing.Font f = new System.Drawing.Font("맑은고딕", 11, FontStyle.Bold))
                         {
                             var size = g.MeasureString(T.명칭, f);
                             var r = new RectangleF((float)pc.X - size.Width / 2, (float)pc.Y + 10, size.Width, size.Height);
@@ -410,7 +410,7 @@ namespace BelviRel
                                 var pc = Geo.LPToDP(new Point(target.X.Value, target.Y.Value));
                                 g.DrawImage(Res.ProtectIcon, new System.Drawing.Point((int)(pc.X - Res.ProtectIcon.Width / 2), (int)(pc.Y - Res.ProtectIcon.Height / 2)));
 
-                                using (Font f = new Font("맑은고딕", 11, FontStyle.Bold))
+                                using (System.Drawing.Font f = new System.Drawing.Font("맑은고딕", 11, FontStyle.Bold))
                                 {
                                     var size = g.MeasureString(target.명칭, f);
                                     var r = new RectangleF((float)pc.X - size.Width / 2, (float)pc.Y + 10, size.Width, size.Height);

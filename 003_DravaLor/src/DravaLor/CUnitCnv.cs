@@ -236,7 +236,7 @@ namespace DravaLor
         /// <summary>
         /// Indices follow m_LengthUnit. An index outside 0..7 throws IndexOutOfRangeException.
         /// </summary>
-        public static double Length(double dblVal, int nSource, int nTarget)
+        public static double Length(double dblVal, int nSource, int nTarget = 0)
         {
             double dblCVal;
 
@@ -253,7 +253,7 @@ namespace DravaLor
         /// Squares the length factor, so area indices are length indices. Example: 2 ft² to m² = 2
         /// × 0.3048² ≈ 0.186.
         /// </summary>
-        public static double Area(double dblVal, int nSource, int nTarget)
+        public static double Area(double dblVal, int nSource, int nTarget = 0)
         {
             double dblCVal;
 
@@ -269,7 +269,7 @@ namespace DravaLor
             return dblCVal;
         }
 
-        public static double Pressure(double dblVal, int nSource, int nTarget)
+        public static double Pressure(double dblVal, int nSource, int nTarget = 0)
         {
             double dblCVal;
 
@@ -319,7 +319,7 @@ namespace DravaLor
             return dblCVal;
         }
 
-        public static double Time(double dblVal, int nSource, int nTarget)
+        public static double Time(double dblVal, int nSource, int nTarget = 0)
         {
             double dblCVal;
 
@@ -327,7 +327,7 @@ namespace DravaLor
             return dblCVal;
         }
 
-        public static double Mass(double dblVal, int nSource, int nTarget)
+        public static double Mass(double dblVal, int nSource, int nTarget = 0)
         {
             double dblCVal;
 
@@ -348,7 +348,7 @@ namespace DravaLor
         /// m_TempUnit: K, ℃, ℉, R. An index outside 0..3 leaves the value unchanged at that step.
         /// Example: 212 ℉ becomes (212 − 32) / 1.8 + 273.15 = 373.15 K.
         /// </summary>
-        public static double Temp(double dblVal, int nSource, int nTarget)
+        public static double Temp(double dblVal, int nSource, int nTarget = 0)
         {
             switch (nSource)
             {

@@ -9,7 +9,7 @@ using System.Windows.Input;
 using System.Windows.Media;
 using DB;
 using System.Diagnostics;
-using SELNONIX.UI.Util;
+using DravaLor;
 using ConsequenceModule;
 using System.Windows.Threading;
 

@@ -4,7 +4,7 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 
-using SELNONIX.UI.Util;
+using DravaLor;
 
 using DB;
 

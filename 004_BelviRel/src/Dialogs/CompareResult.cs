@@ -1,8 +1,4 @@
 using ConsequenceModule;
-using BelviRel.Building;
-using BelviRel.ModelValidation;
-using BelviRel.ModelValidation.MVReport;
-using BelviRel.Utility;
 using System.IO.Compression;
 using System.Windows;
 

@@ -10,7 +10,7 @@ using System.Windows.Media;
 using System.Windows.Threading;
 using BelviRel.Wrapper;
 using BelviRel.Geo;
-using SELNONIX.UI.Util;
+using DravaLor;
 
 namespace BelviRel.Dialogs
 {
@@ -128,12 +128,12 @@ namespace BelviRel.Dialogs
 
                 if (RT == ReleaseType.Hole)
                 {
-                    D = CUnitCnv.Length((double)Model.누출공크기, Model.누출공크기인덱스);
+                    D = CUnitCnv.Length((double)Model.누출공크기, Model.누출공크기인덱스.Value);
                 }
                 else if (RT == ReleaseType.Pipe)
                 {
-                    D1 = CUnitCnv.Length((double)Model.배관직경, Model.배관직경인덱스);
-                    L = CUnitCnv.Length((double)Model.배관길이, Model.배관길이인덱스);
+                    D1 = CUnitCnv.Length((double)Model.배관직경, Model.배관직경인덱스.Value);
+                    L = CUnitCnv.Length((double)Model.배관길이, Model.배관길이인덱스.Value);
 
                     // 0 takes a hole of 20% of the pipe diameter (100 mm pipe gives 20 mm), 1 the
                     // full bore, 2 the entered hole size; any other index throws.
@@ -146,7 +146,7 @@ namespace BelviRel.Dialogs
                             D = D1;
                             break;
                         case 2:
-                            D = CUnitCnv.Length((double)Model.누출공크기, Model.누출공크기인덱스);
+                            D = CUnitCnv.Length((double)Model.누출공크기, Model.누출공크기인덱스.Value);
                             break;
                         default:
                             throw new Exception("ModelViewDlg::cmdAlt_Click => Invalid HoleType Index");
@@ -161,7 +161,7 @@ namespace BelviRel.Dialogs
             double T = CUnitCnv.Temp(F.저장온도, F.저장온도인덱스);
             double P = CUnitCnv.Pressure(F.저장압력, F.저장압력인덱스);
             double Mass = CUnitCnv.Mass(F.저장용량, F.저장용량인덱스);
-            double ELVL = CUnitCnv.Length((double)Model.누출높이, Model.누출높이인덱스);
+            double ELVL = CUnitCnv.Length((double)Model.누출높이, Model.누출높이인덱스.Value);
             double VD = CUnitCnv.Length(F.용기직경, F.용기직경인덱스);
             double VL = 0;
             // Vessel length is used only when the vessel type index is not 0.
@@ -175,7 +175,7 @@ namespace BelviRel.Dialogs
             VESSEL_TYPE VT = (VESSEL_TYPE)F.용기형태인덱스;
             CVessel V = new CVessel(M, T, P, Mass, PS, VT, VD, VL);
             double DD = 0;
-            if (F.다이크여부) DD = CUnitCnv.Area((double)F.다이크직경, F.다이크직경인덱스);
+            if (F.다이크여부) DD = CUnitCnv.Area((double)F.다이크직경, F.다이크직경인덱스.Value);
             // Dike area becomes an equivalent circle diameter, sqrt(4A/π): 78.54 m² gives 10 m.
             // Without a dike this is 0.
             V.DikeD = Math.Sqrt(DD * 4 / Math.PI);
@@ -185,9 +185,9 @@ namespace BelviRel.Dialogs
             SM.D = D;
             SM.L = L;
             SM.Cd = (double)Model.누출공상수;
-            SM.BottomH = CUnitCnv.Length(F.지면거리.Value, F.지면거리인덱스);
+            SM.BottomH = CUnitCnv.Length(F.지면거리.Value, F.지면거리인덱스.Value);
             if (Model.누출지속시간 != null)
-                SM.Duration = CUnitCnv.Time((double)Model.누출지속시간, Model.누출지속시간인덱스);
+                SM.Duration = CUnitCnv.Time((double)Model.누출지속시간, Model.누출지속시간인덱스.Value);
             else
                 SM.Duration = 0;
             SM.ReleaseType = RT;

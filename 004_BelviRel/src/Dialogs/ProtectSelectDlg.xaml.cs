@@ -1,5 +1,3 @@
-using Aspose.Words.Lists;
-using ICSharpCode.SharpZipLib.Zip.Compression;
 using Newtonsoft.Json;
 using BelviRel.Geo;
 using BelviRel.Wrapper;
@@ -17,7 +15,6 @@ using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Windows.Threading;
 using System.Data;
-using BelnoVio.Helpers;
 
 
 namespace BelviRel.Dialogs

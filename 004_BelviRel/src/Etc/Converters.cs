@@ -240,13 +240,13 @@ namespace BelviRel.Etc
                 switch (param)
                 {
                     case "저장온도":
-                        returnVal = SELNONIX.UI.Util.CUnitCnv.Temp(facility.저장온도, facility.저장온도인덱스, 1);
+                        returnVal = DravaLor.CUnitCnv.Temp(facility.저장온도, facility.저장온도인덱스, 1);
                         break;
                     case "저장압력":
-                        returnVal = SELNONIX.UI.Util.CUnitCnv.Pressure(facility.저장압력, facility.저장압력인덱스, 1);
+                        returnVal = DravaLor.CUnitCnv.Pressure(facility.저장압력, facility.저장압력인덱스, 1);
                         break;
                     case "저장용량":
-                        returnVal = SELNONIX.UI.Util.CUnitCnv.Mass(facility.저장용량, facility.저장용량인덱스, 0);
+                        returnVal = DravaLor.CUnitCnv.Mass(facility.저장용량, facility.저장용량인덱스, 0);
                         break;
                     // An unknown parameter yields 0.
                     default:
@@ -284,13 +284,13 @@ namespace BelviRel.Etc
             switch (param)
             {
                 case "저장온도":
-                    returnVal = SELNONIX.UI.Util.CUnitCnv.Temp(evalFaciltiy.저장온도, evalFaciltiy.저장온도인덱스, 1);
+                    returnVal = DravaLor.CUnitCnv.Temp(evalFaciltiy.저장온도, evalFaciltiy.저장온도인덱스, 1);
                     break;
                 case "저장압력":
-                    returnVal = SELNONIX.UI.Util.CUnitCnv.Pressure(evalFaciltiy.저장압력, evalFaciltiy.저장압력인덱스, 1);
+                    returnVal = DravaLor.CUnitCnv.Pressure(evalFaciltiy.저장압력, evalFaciltiy.저장압력인덱스, 1);
                     break;
                 case "저장용량":
-                    returnVal = SELNONIX.UI.Util.CUnitCnv.Mass(evalFaciltiy.저장용량, evalFaciltiy.저장용량인덱스, 0);
+                    returnVal = DravaLor.CUnitCnv.Mass(evalFaciltiy.저장용량, evalFaciltiy.저장용량인덱스, 0);
                     break;
                 default:
                     returnVal = 0;
@@ -325,13 +325,13 @@ namespace BelviRel.Etc
             switch (param)
             {
                 case "저장온도":
-                    returnVal = SELNONIX.UI.Util.CUnitCnv.Temp(evalFaciltiy.저장온도, evalFaciltiy.저장온도인덱스, 1);
+                    returnVal = DravaLor.CUnitCnv.Temp(evalFaciltiy.저장온도, evalFaciltiy.저장온도인덱스, 1);
                     break;
                 case "저장압력":
-                    returnVal = SELNONIX.UI.Util.CUnitCnv.Pressure(evalFaciltiy.저장압력, evalFaciltiy.저장압력인덱스, 1);
+                    returnVal = DravaLor.CUnitCnv.Pressure(evalFaciltiy.저장압력, evalFaciltiy.저장압력인덱스, 1);
                     break;
                 case "저장용량":
-                    returnVal = SELNONIX.UI.Util.CUnitCnv.Mass(evalFaciltiy.저장용량, evalFaciltiy.저장용량인덱스, 0);
+                    returnVal = DravaLor.CUnitCnv.Mass(evalFaciltiy.저장용량, evalFaciltiy.저장용량인덱스, 0);
                     break;
                 default:
                     returnVal = 0;

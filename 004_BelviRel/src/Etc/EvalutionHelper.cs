@@ -1,6 +1,6 @@
 using ConsequenceModule;
 using DB;
-using SELNONIX.UI.Util;
+using DravaLor;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -42,7 +42,7 @@ namespace BelviRel.Ctrls.ReportDecision
             // Scroll back up so a newly attached flowchart does not open at the previous scroll
             // offset.
             scOutput.ScrollToTop();
-            Report targetReport = null;
+            DB.Report targetReport = null;
             CommonOutputCtrl currentOutputCtrl = null;
             switch (this.CurrentType)
             {

@@ -108,7 +108,7 @@ namespace BelviRel.Pages.MenuPages
                 Worksheet Sheet = CurrentBook.Worksheets[0];
 
                 // Only the header shows the selected unit. Pressure values are written as entered.
-                Sheet.Cells["G1"].PutValue($"토출압력\r\n({SELNONIX.UI.Util.CUnitCnv.m_PressureUnit[cbPressure.SelectedIndex]})");
+                Sheet.Cells["G1"].PutValue($"토출압력\r\n({DravaLor.CUnitCnv.m_PressureUnit[cbPressure.SelectedIndex]})");
 
                 // Data starts on the third sheet row, in columns A–L in grid order.
                 int iRow = 2;

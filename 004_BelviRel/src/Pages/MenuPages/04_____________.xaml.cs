@@ -2,7 +2,6 @@ using ConsequenceModule;
 using DB;
 using BelviRel.Ctrls;
 using BelviRel.Dialogs;
-using SELNONIX.UI.Util;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;

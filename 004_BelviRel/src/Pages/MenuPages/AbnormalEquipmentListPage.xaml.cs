@@ -105,7 +105,7 @@ namespace BelviRel.Pages.MenuPages
 
             // E2 is the fifth column, where 압력 is written. Its header gets the unit currently
             // selected in cbPressure.
-            ws.Cells["E2"].PutValue(string.Format("압력\r\n({0})", SELNONIX.UI.Util.CUnitCnv.m_PressureUnit[cbPressure.SelectedIndex]));
+            ws.Cells["E2"].PutValue(string.Format("압력\r\n({0})", DravaLor.CUnitCnv.m_PressureUnit[cbPressure.SelectedIndex]));
 
             // Rows 0 and 1 hold the template headers, so data starts at index 2. Column order must
             // match the template.

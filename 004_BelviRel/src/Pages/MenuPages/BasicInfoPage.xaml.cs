@@ -1,5 +1,4 @@
 using DB;
-using BelviRel.Resources.Controls;
 using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;

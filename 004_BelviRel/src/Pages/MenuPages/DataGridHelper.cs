@@ -1,6 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
-using Microsoft.Windows.Controls.Primitives;
+using System.Windows.Controls.Primitives;
 using System.Windows.Media;
 
 namespace BelviRel.Pages.MenuPages

@@ -10,6 +10,7 @@ using System.Data.Objects.DataClasses;
 using BelviRel.Ctrls;
 using BelviRel.Dialogs;
 using DB;
+using Drawing = DB.Drawing;
 
 namespace BelviRel.Pages.MenuPages
 {

@@ -15,7 +15,7 @@ using DB;
 using Newtonsoft.Json;
 using BelviRel.Dialogs;
 using BelviRel.Etc;
-using SELNONIX.UI.Util;
+using DravaLor;
 
 namespace BelviRel.Pages.MenuPages
 {
@@ -126,7 +126,7 @@ namespace BelviRel.Pages.MenuPages
         /// </summary>
         private void SetFacilityGeometry(EvaluationFacility Facility)
         {
-            List<Point> pp = Util.GetPointsFromString(App.Project.영역);
+            Point[] pp = Util.GetPointsFromString(App.Project.영역);
             LineDist dist = Geometry.GetDistFromPolygon(pp, new Point(Facility.X.Value, Facility.Y.Value));
 
             Facility.교차점X = dist.pb.X;

@@ -1,6 +1,5 @@
 using DB;
-using BelviRel.UIUtil;
-using SELNONIX.UI.Util;
+using DravaLor;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;

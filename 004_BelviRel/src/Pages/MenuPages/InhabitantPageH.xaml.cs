@@ -7,7 +7,6 @@ using System.Windows.Input;
 using System.Windows.Media;
 
 using DB;
-using ControlLibrary;
 
 using System.Drawing;
 using System.Windows.Xps.Packaging;
@@ -16,10 +15,8 @@ using System.Windows.Xps;
 using Microsoft.Win32;
 using Aspose.Pdf;
 
-using Milestone.IO;
 using System.Data.Objects.DataClasses;
 using System.Security.Policy;
-using Milestone;
 using Aspose.Cells;
 
 

@@ -125,7 +125,7 @@ namespace BelviRel.Pages.MenuPages
 
                 // The pressure header cell carries the unit picked in cbPressure, on a second
                 // line.
-                Sheet.Cells[0, 3].PutValue(string.Format("설계압력\r\n({0})", SELNONIX.UI.Util.CUnitCnv.m_PressureUnit[cbPressure.SelectedIndex]));
+                Sheet.Cells[0, 3].PutValue(string.Format("설계압력\r\n({0})", DravaLor.CUnitCnv.m_PressureUnit[cbPressure.SelectedIndex]));
                 
                 // Rows 0–1 hold the template header, so data starts on the third row, with 순서 in
                 // column A.

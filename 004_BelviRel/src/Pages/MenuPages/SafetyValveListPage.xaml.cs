@@ -1,8 +1,7 @@
 using DB;
 using Microsoft.Win32;
 using Aspose.Cells;
-using BelviRel.Pages.MainPages;
-using SAFETIA.UI.Util;
+using DravaLor;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -143,7 +142,7 @@ namespace BelviRel.Pages.MenuPages
             string SavePath;
             // The exported copy is named by report type. The copy is written to the temp directory
             // and opened with the shell's default program.
-            if(App.Project.ProjectType==보고서형태.안전)
+            if(App.Project.ProjectType==보고서형태.장외)
             {
                 Filename = "장외11)안전밸브및파열판명세.xls";
             }

@@ -451,7 +451,7 @@ namespace BelviRel.Pages.MenuPages
         private void LocationDlg_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
             DataGrid Sender = sender as DataGrid;
-            Dialogs.LIST SelectedRow = Sender.SelectedItem as Dialogs.LIST;
+            LIST SelectedRow = Sender.SelectedItem as LIST;
             if (SelectedRow == null)
                 return;
 

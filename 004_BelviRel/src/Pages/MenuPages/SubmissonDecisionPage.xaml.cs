@@ -1,10 +1,8 @@
-using BelviRel.람다;
 using System;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Documents;
-using 람다;
 
 namespace BelviRel.Pages.MenuPages
 {

@@ -1,5 +1,4 @@
 using DB;
-using ICSharpCode.SharpZipLib.Zip;
 using Microsoft.Web.WebView2.Wpf;
 using Newtonsoft.Json;
 using QuaveTec;
