@@ -415,7 +415,7 @@ namespace ConsequenceModule
         /// </summary>
         /// <param name="Type">위험효과 유형</param>
         /// <returns></returns>
-        public CEffect GetEffect(EFFECT_TYPE Type, out PHASE Phase)
+        public CEffect GetEffect(EFFECT_TYPE Type, ref PHASE Phase)
         {
             double Mass = 0; //지속시간내 유출량
             double TotalMass = 0; //총질량

@@ -265,7 +265,7 @@ namespace BelviRel
             // 101325 Pa among them. It still reads AreaType from the project environment, so that
             // environment must not be null here.
             if (S.구분 == "최악")
-                envir = new CEnvironment(298.15, 101325, 1.5, 0, 50, STABILITY.NEUTRAL_UE, environment.AreaType);
+                envir = new CEnvironment(298.15, 101325, 1.5, 0, 50, STABILITY.F, environment.AreaType);
             else
                 envir = Util.GetEnvironment(Project);
 
