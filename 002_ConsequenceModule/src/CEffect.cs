@@ -287,7 +287,7 @@ namespace ConsequenceModule
                     case STABILITY.A:
                     case STABILITY.B:
                         oy = 0.32 * x * Math.Pow(1 + 0.0004 * x, -0.5);
-                        oz = 0.24 * x * Math.Pow(1 + 0.001 * x, -0.5);
+                        oz = 0.24 * x * Math.Pow(1 + 0.001 * x, 0.5);
                         break;
                     case STABILITY.C:
                         oy = 0.22 * x * Math.Pow(1 + 0.0004 * x, -0.5);
@@ -295,7 +295,7 @@ namespace ConsequenceModule
                         break;
                     case STABILITY.D:
                         oy = 0.16 * x * Math.Pow(1 + 0.0004 * x, -0.5);
-                        oz = 0.14 * x * Math.Pow(1 + 0.003 * x, -0.5);
+                        oz = 0.14 * x * Math.Pow(1 + 0.0003 * x, -0.5);
                         break;
                     case STABILITY.E:
                     case STABILITY.F:

@@ -137,7 +137,7 @@ namespace ConsequenceModule
                     break;
                 case 4://Pure, sicilian or amatol
                      if (R >= 0.23 && R < 0.5)
-                     {a = 0.01; b = 0;}
+                     {a = 0.1; b = 0;}
                      else if (R >= 0.5 && R <= 70)
                      {a = 0.0644; b = -0.99;}
                     break;
