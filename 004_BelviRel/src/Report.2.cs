@@ -417,7 +417,7 @@ namespace BelviRel
         /// <summary>
         /// 정수 색상값의 하위 3바이트를 R, G, B 순서의 색으로 바꿔주는 함수
         /// </summary>
-        private static Color IntToColor(int ColorValue)
+        internal static Color IntToColor(int ColorValue)
         {
 
             // Byte 0 is the low byte, so 0x123456 gives R 0x12, G 0x34 and B 0x56. The top byte is
