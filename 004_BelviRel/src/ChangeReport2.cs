@@ -662,7 +662,7 @@ namespace BelviRel
 
             // Newly built facilities (신설) have no before state, so the before distance shows "-".
             // A radius of -1 means the scenario was not evaluated.
-            if (Compare.변경형태 != ConsequenceCompareTypes.신설)
+            if (Compare.변경형태 != (int)ChangeType.신규설비설치)
                 if (Result.변경전반경 != -1)
                     Table.Rows[StartRowIdx + 2].Cells[cell].FirstParagraph.AppendChild(new Run(MBuilder.Document, Result.변경전장외거리.ToString("F1") + " m"));
                 else
@@ -829,7 +829,7 @@ namespace BelviRel
                 Point BeforeCenter = new Point(), AfterCenter;
                 // The before center is computed only for existing facilities that are not 사고대비물질
                 // and not 신설. It stays at (0,0) otherwise.
-                if (!Compare.사고대비물질여부 && Compare.변경형태 != ConsequenceCompareTypes.신설)
+                if (!Compare.사고대비물질여부 && Compare.변경형태 != (int)ChangeType.신규설비설치)
                 {
                     BeforeCenter = Geo.LPToDP(new Point(Compare.현설비X.Value, Compare.현설비Y.Value));
                 }

@@ -102,9 +102,9 @@ namespace BelviRel.Dialogs
             {
                 // Every row starts unticked whenever the grid is loaded.
                 ChangeFacility.Selected = false;
-                // An 증가 change can always be applied. Any other change form is applicable only
+                // A new installation can always be applied. Any other change form is applicable only
                 // when a facility with the same 기기명 already exists in this project.
-                if (ChangeFacility.ConsequenceCompare.변경형태 == 소량물질_변경형태.증가)
+                if (ChangeFacility.ConsequenceCompare.변경형태 == (int)ChangeType.신규설비설치)
                     ChangeFacility.CanUpdate = true;
                 else
                 {

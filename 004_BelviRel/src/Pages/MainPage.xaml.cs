@@ -340,7 +340,7 @@ namespace BelviRel.Pages
                     {
                         foreach (var Facility in EvaluationFacilities)
                         {
-                            foreach (var Model in Facility.FacilityModels.Where(t => t.사용여부 && t.대안조건반경.HasValue && t.모델형태 == (int)FacilityModelType.독성))
+                            foreach (var Model in Facility.FacilityModels.Where(t => t.사용여부 && t.대안조건반경.HasValue && t.모델형태 == (int)ModelType.Toxic))
                             {
                                 // A radius of -1 is skipped as carrying no radius.
                                 if (Model.대안조건반경 != null && Model.대안조건반경 != -1)
@@ -356,7 +356,7 @@ namespace BelviRel.Pages
                     {
                         foreach (var Facility in EvaluationFacilities)
                         {
-                            foreach (var Model in Facility.FacilityModels.Where(t => t.사용여부 && t.대안조건반경.HasValue && t.모델형태 != (int)FacilityModelType.독성))
+                            foreach (var Model in Facility.FacilityModels.Where(t => t.사용여부 && t.대안조건반경.HasValue && t.모델형태 != (int)ModelType.Toxic))
                             {
                                 if (Model.대안조건반경 != null && Model.대안조건반경 != -1)
                                 {
