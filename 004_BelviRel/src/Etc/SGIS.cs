@@ -11,8 +11,15 @@ namespace BelviRel.Etc
 {
     public class SGIS
     {
-        public static Dictionary<SGSISType, int> GetSGISValues(SGSISType[] Types, Point ptVWorldOrg, double Radius, Control Host = null)
+        /// <summary>
+        /// Statistics within Radius (m) of a VWorld point. Message gets the names of the districts
+        /// counted, or what went wrong when the result is null. The service has no employee
+        /// figure, so SGSISType.Employee is left out of the result.
+        /// </summary>
+        public static Dictionary<SGSISType, int> GetSGISValues(SGSISType[] Types, Point ptVWorldOrg, double Radius, out string Message, Control Host = null)
         {
+            Message = null;
+            Types = Types.Where(t => t != SGSISType.Employee).ToArray();
             try
             {
                 /// radius : 4km;
@@ -45,6 +52,7 @@ namespace BelviRel.Etc
                     // The overlap ratios are fetched once and reused for every Type, which needs
                     // one boundary request per call.
                     Dictionary<string, double> dicRatio = GetIntersectRatioDictionary(ptsTM);
+                    Message = string.Join(", ", dicRatio.Keys);
 
                     Dictionary<SGSISType, int> dicResult = new Dictionary<SGSISType, int>();
                     foreach (var Type in Types)
@@ -107,6 +115,7 @@ namespace BelviRel.Etc
                     }
 
                     Dictionary<SGSISType, int> dicResult = new Dictionary<SGSISType, int>();
+                    List<string> Names = new List<string>();
                     foreach (var rect in lstRect)
                     {
                         // IndexOf looks up each tile by value equality, which makes the loop
@@ -121,6 +130,7 @@ namespace BelviRel.Etc
                             }));
                         }
                         Dictionary<string, double> dicRatio = GetIntersectRatioDictionaryRect(rect);
+                        Names.AddRange(dicRatio.Keys);
 
                         foreach (var Type in Types)
                         {
@@ -143,11 +153,13 @@ namespace BelviRel.Etc
                             else dicResult.Add(Type, iValue);
                         }
                     }
+                    Message = string.Join(", ", Names.Distinct());
                     return dicResult;
                 }
             }
-            catch
+            catch (Exception Err)
             {
+                Message = Err.Message;
                 // Any failure, including a network error, a JSON error, a missing key in dicRatio
                 // or an unknown Type, drops the whole request and returns null. Callers must
                 // handle null, not just zeros.
@@ -155,6 +167,28 @@ namespace BelviRel.Etc
             }
         }
 
+        /// <summary>
+        /// Statistics within a polygon of VWorld points, each district counted by the share of it
+        /// the polygon covers. Null on failure; SGSISType.Employee is left out as above.
+        /// </summary>
+        public static Dictionary<SGSISType, int> GetSGISValues(SGSISType[] Types, Point[] ptsVWorld, Control Host = null)
+        {
+            try
+            {
+                var ptsTM = ptsVWorld.Select(t => GeoTrans.Convert(GeoType.GEO, GeoType.TM, GeoTrans.VWorld2LonLat(t))).ToArray();
+                if (Host != null)
+                    Host.Dispatcher.BeginInvoke(new Action(() => { App.Indicator.BusyContent = "요청된 영역에 대한 통계정보를 처리하고 있습니다."; }));
+                Dictionary<string, double> dicRatio = GetIntersectRatioDictionary(ptsTM);
+                Dictionary<SGSISType, int> dicResult = new Dictionary<SGSISType, int>();
+                foreach (var Type in Types.Where(t => t != SGSISType.Employee))
+                    dicResult.Add(Type, GetSGISValue(Type, ptsTM, dicRatio));
+                return dicResult;
+            }
+            catch
+            {
+                return null;
+            }
+        }
         static int GetSGISValue(SGSISType Type, Point[] ptsTM, Dictionary<string, double> dicRatio)
         {
             string strPTS = "";

@@ -562,7 +562,7 @@ namespace BelviRel.Pages.MenuPages
             EvaluationFacility Facility = Selected.EvaluationFacility;
             SGSISType[] ReqTypes = new SGSISType[] { SGSISType.Population, SGSISType.Employee };
             string Socio;
-            Dictionary<SGSISType, int> dic = Etc.SGIS3.GetSGISValues(ReqTypes,
+            Dictionary<SGSISType, int> dic = Etc.SGIS.GetSGISValues(ReqTypes,
                                                                     new Point((double)Facility.X,
                                                                     (double)Facility.Y),
                                                                     Radius,
@@ -698,7 +698,7 @@ namespace BelviRel.Pages.MenuPages
            
             Point[] Polygon = Util.GetEnlargedPolygon(Util.GetPointsFromString(App.Project.영역).ToList(),(double)Model.대안거리);
 
-            Dictionary<SGSISType, int> dic = Etc.SGIS3.GetSGISValues(new SGSISType[] { SGSISType.Population },
+            Dictionary<SGSISType, int> dic = Etc.SGIS.GetSGISValues(new SGSISType[] { SGSISType.Population },
                                                                     Polygon,
                                                                     this);
             if (dic != null && dic.Count > 0)
@@ -767,7 +767,7 @@ namespace BelviRel.Pages.MenuPages
                 //인구및 종사자 정보 입력
                 SGSISType[] ReqTypes = new SGSISType[] { SGSISType.Population, SGSISType.Employee };
                 string Socio;
-                Dictionary<SGSISType, int> dic = Etc.SGIS3.GetSGISValues(ReqTypes,
+                Dictionary<SGSISType, int> dic = Etc.SGIS.GetSGISValues(ReqTypes,
                                                                         new Point((double)Facility.X,
                                                                         (double)Facility.Y),
                                                                         Radius,
@@ -1266,7 +1266,7 @@ namespace BelviRel.Pages.MenuPages
 
                 //인구및 종사자 정보 입력
                 string Socio;
-                Dictionary<SGSISType, int> dic = Etc.SGIS3.GetSGISValues(new SGSISType[] { SGSISType.Population, SGSISType.Employee },
+                Dictionary<SGSISType, int> dic = Etc.SGIS.GetSGISValues(new SGSISType[] { SGSISType.Population, SGSISType.Employee },
                                                                         new Point((double)Facility.X,
                                                                         (double)Facility.Y),
                                                                         AltScenario.피해반경,

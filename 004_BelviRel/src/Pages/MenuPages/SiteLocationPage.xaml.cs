@@ -222,7 +222,7 @@ namespace BelviRel.Pages.MenuPages
         {
             EvaluationFacility Facility = _WorstScenario.FacilityModel.EvaluationFacility;
             string ErrorMsg = null;
-            Dictionary<SGSISType, int> ResultDic = SGIS3.GetSGISValues(
+            Dictionary<SGSISType, int> ResultDic = SGIS.GetSGISValues(
                 new SGSISType[] { SGSISType.Population, SGSISType.House, SGSISType.Company, SGSISType.벼, SGSISType.보리, SGSISType.Employee },
                 new System.Windows.Point(Facility.X.Value, Facility.Y.Value), _WorstScenario.피해반경, out ErrorMsg, this);
             if (ResultDic != null)
@@ -593,7 +593,7 @@ namespace BelviRel.Pages.MenuPages
                 string ErrMsg;
                 // Around the worst facility, the population is taken within the fixed RADIUS, not
                 // within the scenario's 피해반경.
-                ResultDic = SGIS3.GetSGISValues(
+                ResultDic = SGIS.GetSGISValues(
                     new SGSISType[] { SGSISType.Population, SGSISType.Employee },
                     new System.Windows.Point(X, Y), RADIUS, out ErrMsg, this);
             }
@@ -601,7 +601,7 @@ namespace BelviRel.Pages.MenuPages
             {
                 int Count = App.DB.Scenarios.Where(t => t.FacilityModel.EvaluationFacility.Node.프로젝트아이디 == App.Project.아이디).Where(t => t.구분 != "최악" && t.사용여부 == true).Where(t => t.FacilityModel.EvaluationFacility.평가여부 == true).Count();
                 if (Count != 0)
-                    ResultDic = SGIS3.GetSGISValues(new SGSISType[] { SGSISType.Population, SGSISType.Employee },
+                    ResultDic = SGIS.GetSGISValues(new SGSISType[] { SGSISType.Population, SGSISType.Employee },
                         GetEnlargeBoundary(), this);
                 else
                     return false;
