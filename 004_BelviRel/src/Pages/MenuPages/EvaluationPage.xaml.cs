@@ -458,8 +458,42 @@ namespace BelviRel.Pages.MenuPages
 
             BeginIndicator2("선택된 단위설비의 최악조건 사고시나리오의 피해반경을 계산중입니다!", wbMain);
             // Runs on a worker thread.
-            Action aL = () => EvaluateSelected(Selected);
+            List<EvaluationFacility> Facilities = of.ToList();
+            Action aL = () => EvaluateWorst(Facilities);
             Task.Factory.StartNew(aL);
+        }
+
+        /// <summary>
+        /// Clears and evaluates the worst case of each unit, then makes the largest toxic and the
+        /// largest fire/explosion worst case of the node its worst scenarios. Runs on a worker
+        /// thread; the indicator, completion state and save go back to the UI thread.
+        /// </summary>
+        private void EvaluateWorst(List<EvaluationFacility> Facilities)
+        {
+            string Error = null;
+            try
+            {
+                foreach (EvaluationFacility Facility in Facilities)
+                {
+                    EvaluateSelected(Facility);
+                    EvalutionHelper.EvaluationWorst(Facility);
+                }
+                SetWorstScenario(true);
+                SetWorstScenario(false);
+            }
+            catch (Exception Err)
+            {
+                Error = Err.Message;
+            }
+
+            this.Dispatcher.BeginInvoke(new Action(() =>
+            {
+                EndIndicator2(wbMain);
+                SelectedNode.완료여부 = IsCompleted();
+                App.DB.SaveChanges();
+                gvMain_SelectionChanged(null, null);
+                MessageBox.Show(Error == null ? "최악조건 평가가 완료되었습니다." : Error);
+            }));
         }
 
 
@@ -530,6 +564,8 @@ namespace BelviRel.Pages.MenuPages
             {
                 Scenario.사용여부 = false;
             }
+            foreach (FacilityModel Model in Models)
+                Model.최악추천여부 = Model.최종최악여부 = false;
 
             Selected.최악추천여부 = true;
             Selected.최종최악여부 = true;
