@@ -17,11 +17,12 @@ namespace ConsequenceModule
         }
 
         /// <summary>
-        /// Always throws, so callers must not use this release model for a rate.
+        /// 저장량 전체가 10분(600초) 동안 누출되는 방출률 (kg/s)
         /// </summary>
         public override double GetReleaseRate(out PHASE Phase)
         {
-            throw new Exception("The method or operation is not implemented.");
+            Phase = m_Vessel.Phase;
+            return m_Vessel.Mass / 600;
         }
     }
 }
