@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows;
-using BelviRel.Geo;
+using DravaLor;
 using DB;
 using Aspose.Words;
 using System.Diagnostics;

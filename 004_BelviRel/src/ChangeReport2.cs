@@ -6,7 +6,7 @@ using DB;
 using Microsoft.Win32;
 using Newtonsoft.Json;
 using BelviRel.Dialogs;
-using BelviRel.Geo;
+using GeoTrans = DravaLor.GeoTrans;
 using QuaveTec;
 using SELNONIX.UI.Util;
 using System;

@@ -1,4 +1,4 @@
-using BelviRel.Geo;
+using DravaLor;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -17,7 +17,7 @@ using Aspose.Words.Tables;
 using HarmGeneratorML;
 using Newtonsoft.Json;
 using DB;
-using BelviRel.Geo;
+using DravaLor;
 
 namespace BelviRel
 {
@@ -184,7 +184,7 @@ namespace BelviRel
             {
                 #region 최악시나리오를 선정했을때
                 var Facility = WorstScenario.FacilityModel.EvaluationFacility;
-                System.Windows.Point ptCenter = BelviRel.Geo.GeoTrans.VWorld2TM(Facility.X.Value, Facility.Y.Value);
+                System.Windows.Point ptCenter = DravaLor.GeoTrans.VWorld2TM(Facility.X.Value, Facility.Y.Value);
                 List<System.Windows.Point> GeoList = new List<System.Windows.Point>();
 
                 // Traces a circle of radius 500 in TM coordinates as 72 points, one every 5
@@ -192,11 +192,11 @@ namespace BelviRel
                 // converted back to VWorld coordinates.
                 for (double degree = 0; degree < 360; degree += 5)
                 {
-                    var location = BelviRel.Geo.GeoTrans.GetCirclePosition(ptCenter, degree, 500);
+                    var location = DravaLor.GeoTrans.GetCirclePosition(ptCenter, degree, 500);
                     GeoList.Add(location);
                 }
 
-                pt_Convert = BelviRel.Geo.GeoTrans.TM2VWorld(GeoList.ToArray());
+                pt_Convert = DravaLor.GeoTrans.TM2VWorld(GeoList.ToArray());
                 #endregion
             }
             else
@@ -217,11 +217,11 @@ namespace BelviRel
                     System.Windows.Point[] pt_Project = Util.GetPointsFromString(Project.영역);
                     // The area polygon is converted to TM before it is enlarged by 500, so the
                     // offset is applied in TM distance units rather than map units.
-                    System.Windows.Point[] pt_Project_TM = BelviRel.Geo.GeoTrans.VWorld2TM(pt_Project);
+                    System.Windows.Point[] pt_Project_TM = DravaLor.GeoTrans.VWorld2TM(pt_Project);
                     //각각 500m 를 확장시킨다.
                     System.Windows.Point[] pt_Range_TM = Util.GetEnlargedPolygon(pt_Project_TM.ToList(), 500);
                     //다시 LP 좌표로 바꾸고
-                    System.Windows.Point[] pt_Range = BelviRel.Geo.GeoTrans.TM2VWorld(pt_Range_TM);
+                    System.Windows.Point[] pt_Range = DravaLor.GeoTrans.TM2VWorld(pt_Range_TM);
 
                     pt_Convert = pt_Range;
                     #endregion
@@ -245,7 +245,7 @@ namespace BelviRel
             foreach (var scenarioItem in ScenarioList)
             {
                 var Facility = scenarioItem.FacilityModel.EvaluationFacility;
-                System.Windows.Point ptCenter = BelviRel.Geo.GeoTrans.VWorld2TM(Facility.X.Value, Facility.Y.Value);
+                System.Windows.Point ptCenter = DravaLor.GeoTrans.VWorld2TM(Facility.X.Value, Facility.Y.Value);
 
                 helper.AddCircle(ptCenter, scenarioItem.피해반경);
             }
@@ -254,7 +254,7 @@ namespace BelviRel
             // Only the first polygon of the union is converted back. Circles that do not overlap
             // form separate outlines after the first, and those are not part of the returned
             // points.
-            return BelviRel.Geo.GeoTrans.TM2VWorld(gms[0].ToArray());
+            return DravaLor.GeoTrans.TM2VWorld(gms[0].ToArray());
         }
 
 

@@ -254,7 +254,7 @@ namespace BelviRel
             {
                 if (ptt.X == null) continue; /* 디스크리미네이트 데이터는 X값이 Null임 */
                 // The facility must have X and Y values, or .Value throws.
-                double DistTo = Geo.GeoTrans.GetVWorldDistance(EF.X.Value, EF.Y.Value, ptt.X.Value, ptt.Y.Value);
+                double DistTo = DravaLor.GeoTrans.GetVWorldDistance(EF.X.Value, EF.Y.Value, ptt.X.Value, ptt.Y.Value);
                 // A target exactly on the damage radius is excluded.
                 if (DistTo < S.피해반경)
                 {

@@ -6,7 +6,7 @@ namespace BelviRel
     using DB;
     using Newtonsoft.Json;
     using BelviRel.Dialogs;
-    using BelviRel.Geo;
+    using DravaLor;
     using QuaveTec;
     using System;
     using System.Diagnostics;

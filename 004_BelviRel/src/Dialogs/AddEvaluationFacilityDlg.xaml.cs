@@ -131,7 +131,7 @@ namespace BelviRel.Dialogs
             {
                 // Facility.X and Y are stored in map (VWorld) coordinates and shown to the user as
                 // longitude and latitude.
-                var xy = Geo.GeoTrans.VWorld2LonLat(Facility.X.Value, Facility.Y.Value);
+                var xy = DravaLor.GeoTrans.VWorld2LonLat(Facility.X.Value, Facility.Y.Value);
                 txtLon.Text = xy.X.ToString("F5");
                 txtLat.Text = xy.Y.ToString("F5");
             }
@@ -195,7 +195,7 @@ namespace BelviRel.Dialogs
 
             Facility.X = e.X;
             Facility.Y = e.Y;
-            var lonlat = Geo.GeoTrans.VWorld2LonLat(Facility.X.Value, Facility.Y.Value);
+            var lonlat = DravaLor.GeoTrans.VWorld2LonLat(Facility.X.Value, Facility.Y.Value);
             txtLon.Text = lonlat.X.ToString("F6");
             txtLat.Text = lonlat.Y.ToString("F6");
 
@@ -868,7 +868,7 @@ namespace BelviRel.Dialogs
                 // message. Facility.X and Y are left unchanged in that case.
                 var lon = double.Parse(txtLon.Text);
                 var lat = double.Parse(txtLat.Text);
-                var xy = Geo.GeoTrans.LonLat2VWorld(lon, lat);
+                var xy = DravaLor.GeoTrans.LonLat2VWorld(lon, lat);
                 Facility.X = xy.X;
                 Facility.Y = xy.Y;
 

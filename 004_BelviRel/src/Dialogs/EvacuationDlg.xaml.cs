@@ -9,7 +9,7 @@ using System.Windows.Controls;
 using System.Windows.Media;
 using System.Windows.Threading;
 using BelviRel.Wrapper;
-using BelviRel.Geo;
+using GeoTrans = DravaLor.GeoTrans;
 using SELNONIX.UI.Util;
 
 namespace BelviRel.Dialogs

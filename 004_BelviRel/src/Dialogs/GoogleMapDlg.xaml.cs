@@ -1,5 +1,5 @@
 using DB;
-using BelviRel.Geo;
+using DravaLor;
 using System.Net.NetworkInformation;
 using System.Windows;
 using System.Windows.Controls;

@@ -6,7 +6,7 @@ using System.Windows.Controls;
 using System.Windows.Media;
 
 using DB;
-using BelviRel.Geo;
+using DravaLor;
 using BelviRel.Wrapper;
 
 namespace BelviRel.Dialogs

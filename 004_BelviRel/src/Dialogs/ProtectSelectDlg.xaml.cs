@@ -1,7 +1,7 @@
 using Aspose.Words.Lists;
 using ICSharpCode.SharpZipLib.Zip.Compression;
 using Newtonsoft.Json;
-using BelviRel.Geo;
+using DravaLor;
 using BelviRel.Wrapper;
 using QuaveTec;
 using System;
@@ -163,7 +163,7 @@ namespace BelviRel.Dialogs
             List<DB.ProtectTarget> lst = new List<DB.ProtectTarget>();
             // This filter dereferences _Facility and _Scenario before the null check below, so a
             // null facility throws here rather than returning.
-            lst.AddRange(e.Targets.Where(t => BelviRel.Geo.GeoTrans.GetVWorldDistance(_Facility.X.Value, _Facility.Y.Value, t.X.Value, t.Y.Value) <= _Scenario.피해반경));
+            lst.AddRange(e.Targets.Where(t => DravaLor.GeoTrans.GetVWorldDistance(_Facility.X.Value, _Facility.Y.Value, t.X.Value, t.Y.Value) <= _Scenario.피해반경));
 
             if (_Facility == null) return;
 
@@ -487,7 +487,7 @@ namespace BelviRel.Dialogs
             foreach (var t in scenarios)
             {
                 DB.EvaluationFacility f = t.FacilityModel.EvaluationFacility;
-                Point pt = BelviRel.Geo.GeoTrans.VWorld2TM(f.X.Value, f.Y.Value);
+                Point pt = DravaLor.GeoTrans.VWorld2TM(f.X.Value, f.Y.Value);
                 helper.AddCircle(pt, t.피해반경);
 
             }
@@ -495,7 +495,7 @@ namespace BelviRel.Dialogs
             List<Point[]> pts = helper.GetPoints(System.Windows.Media.GeometryCombineMode.Union);
             // Only the first outline of the union is returned, so separate islands beyond the
             // first are dropped.
-            return BelviRel.Geo.GeoTrans.TM2VWorld(pts[0].ToArray());
+            return DravaLor.GeoTrans.TM2VWorld(pts[0].ToArray());
         }
 
         private static Point[] GetWorstBoundary(DB.Project Project, DB.Scenario WorstScenario)
@@ -504,18 +504,18 @@ namespace BelviRel.Dialogs
             if (WorstScenario != null)
             {
                 DB.EvaluationFacility Facility = WorstScenario.FacilityModel.EvaluationFacility;
-                Point pt = BelviRel.Geo.GeoTrans.VWorld2TM(Facility.X.Value, Facility.Y.Value);
+                Point pt = DravaLor.GeoTrans.VWorld2TM(Facility.X.Value, Facility.Y.Value);
                 List<Point> lst = new List<Point>();
                 // 72 points at 5 degree steps (0 to 355) approximate the 500-radius circle.
                 for (double i = 0; i < 360; i += 5)
                 {
 
                     
-                    Point ptBuffer = BelviRel.Geo.GeoTrans.GetCirclePosition(pt, i, 500);
+                    Point ptBuffer = DravaLor.GeoTrans.GetCirclePosition(pt, i, 500);
                     lst.Add(ptBuffer);
                 }
 
-                pts = BelviRel.Geo.GeoTrans.TM2VWorld(lst.ToArray());
+                pts = DravaLor.GeoTrans.TM2VWorld(lst.ToArray());
             }
             else
             {

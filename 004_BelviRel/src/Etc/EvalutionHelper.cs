@@ -5,7 +5,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
-using BelviRel.Geo;
+using GeoTrans = DravaLor.GeoTrans;
 
 namespace BelviRel.Etc
 {
@@ -372,7 +372,7 @@ namespace BelviRel.Etc
             Facility.교차점Y = LineInfo.pb.Y;
             // The distance is measured in map coordinates through the geo helper, so it is in
             // metres, while the angle uses raw map deltas.
-            Facility.교차거리 = Geo.GeoTrans.GetVWorldDistance((double)Facility.X, (double)Facility.Y, (double)Facility.교차점X, (double)Facility.교차점Y);
+            Facility.교차거리 = DravaLor.GeoTrans.GetVWorldDistance((double)Facility.X, (double)Facility.Y, (double)Facility.교차점X, (double)Facility.교차점Y);
 
             double x = (double)Facility.교차점X - (double)Facility.X;
             double y = (double)Facility.교차점Y - (double)Facility.Y;

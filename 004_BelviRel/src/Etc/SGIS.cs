@@ -1,5 +1,5 @@
 using Newtonsoft.Json;
-using BelviRel.Geo;
+using DravaLor;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -2,7 +2,7 @@ using DB;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Serialization;
 using BelviRel.Dialogs;
-using BelviRel.Geo;
+using DravaLor;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;

@@ -131,7 +131,7 @@ namespace BelviRel.Pages.MenuPages
 
             Facility.교차점X = dist.pb.X;
             Facility.교차점Y = dist.pb.Y;
-            Facility.교차거리 = BelviRel.Geo.GeoTrans.GetVWorldDistance(Facility.X.Value,
+            Facility.교차거리 = DravaLor.GeoTrans.GetVWorldDistance(Facility.X.Value,
                                                                     Facility.Y.Value,
                                                                     Facility.교차점X.Value,
                                                                     Facility.교차점Y.Value);
@@ -1484,15 +1484,15 @@ namespace BelviRel.Pages.MenuPages
                 {
                     // Both points are converted to TM coordinates so the straight-line distance is
                     // measured in the same units as the radius.
-                    Point FacilityPoint = BelviRel.Geo.GeoTrans.VWorld2TM(Facility.X.Value, Facility.Y.Value);
-                    Point TargetPoint = BelviRel.Geo.GeoTrans.VWorld2TM(Target.X.Value, Target.Y.Value);
+                    Point FacilityPoint = DravaLor.GeoTrans.VWorld2TM(Facility.X.Value, Facility.Y.Value);
+                    Point TargetPoint = DravaLor.GeoTrans.VWorld2TM(Target.X.Value, Target.Y.Value);
 
                     // Area targets count when the damage circle touches their polygon; point
                     // targets count when they are within the radius.
                     if (Target.영역 != null)
                     {
-                        Point[] TargetArea = BelviRel.Geo.GeoTrans.VWorld2TM(JsonConvert.DeserializeObject<Point[]>(Target.영역));
-                        bool Intersect = BelviRel.Geo.GeoTrans.CheckCirclePolygonIntersect(FacilityPoint, Scenario.피해반경, TargetArea);
+                        Point[] TargetArea = DravaLor.GeoTrans.VWorld2TM(JsonConvert.DeserializeObject<Point[]>(Target.영역));
+                        bool Intersect = DravaLor.GeoTrans.CheckCirclePolygonIntersect(FacilityPoint, Scenario.피해반경, TargetArea);
                         if (Intersect)
                         {
                             // Area targets go to environment only when 구분 is "환경수용체", otherwise to
@@ -1794,7 +1794,7 @@ namespace BelviRel.Pages.MenuPages
                 Ws.Cells[Row, Cell++].PutValue(BoolMark(Facility.화구));
                 Ws.Cells[Row, Cell++].PutValue(BoolMark(Facility.풀화재));
                 Ws.Cells[Row, Cell++].PutValue(BoolMark(Facility.제트화재));
-                Point LL = BelviRel.Geo.GeoTrans.VWorld2LonLat(new Point((double)Facility.X, (double)Facility.Y));
+                Point LL = DravaLor.GeoTrans.VWorld2LonLat(new Point((double)Facility.X, (double)Facility.Y));
                 // Written as latitude first, then longitude.
                 Ws.Cells[Row, Cell++].PutValue(LL.Y.ToString() + "," + LL.X.ToString());
                 // The coordinates land in cell index 12, column M. Row + 1 is needed because cell

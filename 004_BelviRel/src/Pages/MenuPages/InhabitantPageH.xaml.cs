@@ -93,7 +93,7 @@ namespace BelviRel.Pages.MenuPages {
                         wor_vworld.Cells[row, 1].PutValue(p.Y);
 
                         // 경위도 이동 후 더 넣기
-                        System.Windows.Point p2 = Geo.GeoTrans.VWorld2LonLat(p);
+                        System.Windows.Point p2 = DravaLor.GeoTrans.VWorld2LonLat(p);
                         wor_latlon.Cells[row, 0].PutValue(p2.X);
                         wor_latlon.Cells[row, 1].PutValue(p2.Y);
                         row++;

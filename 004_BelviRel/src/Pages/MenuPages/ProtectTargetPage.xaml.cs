@@ -1,5 +1,5 @@
 using BelviRel.Dialogs;
-using BelviRel.Geo;
+using DravaLor;
 using BelviRel.Wrapper;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
@@ -474,19 +474,19 @@ namespace BelviRel.Pages.MenuPages
                     // the straight-line distance can be compared directly with 피해반경. For example,
                     // the facility at (0, 0) and a target at (300, 400) are 500 apart, which
                     // counts when 피해반경 is 500 or more.
-                    Point C = BelviRel.Geo.GeoTrans.VWorld2TM(EvaluationFacility.X.Value, EvaluationFacility.Y.Value);
+                    Point C = DravaLor.GeoTrans.VWorld2TM(EvaluationFacility.X.Value, EvaluationFacility.Y.Value);
                     bool R;
 
                     // A target with a drawn 영역 is tested as a polygon against the damage circle
                     // instead of by its pin point.
                     if (Target.영역 != null)
                     {
-                        Point[] Points = BelviRel.Geo.GeoTrans.VWorld2TM(JsonConvert.DeserializeObject<Point[]>(Target.영역));
-                        R = BelviRel.Geo.GeoTrans.CheckCirclePolygonIntersect(C, Scenario.피해반경, Points);
+                        Point[] Points = DravaLor.GeoTrans.VWorld2TM(JsonConvert.DeserializeObject<Point[]>(Target.영역));
+                        R = DravaLor.GeoTrans.CheckCirclePolygonIntersect(C, Scenario.피해반경, Points);
                     }
                     else
                     {
-                        Point P = BelviRel.Geo.GeoTrans.VWorld2TM(Target.X.Value, Target.Y.Value);
+                        Point P = DravaLor.GeoTrans.VWorld2TM(Target.X.Value, Target.Y.Value);
 
                         double Dist = Math.Sqrt(Math.Pow(P.X - C.X, 2) + Math.Pow(P.Y - C.Y, 2));
                         // The comparison is inclusive, so a target exactly on the radius counts as
@@ -605,7 +605,7 @@ namespace BelviRel.Pages.MenuPages
                             X = double.Parse(Sheet.Cells[Row, 6].StringValue);
                             Y = double.Parse(Sheet.Cells[Row, 7].StringValue);
 
-                            Point pt= BelviRel.Geo.GeoTrans.LonLat2VWorld(X.Value, Y.Value);
+                            Point pt= DravaLor.GeoTrans.LonLat2VWorld(X.Value, Y.Value);
                             X = pt.X;
                             Y = pt.Y;
                         }
@@ -668,7 +668,7 @@ namespace BelviRel.Pages.MenuPages
                     // as unplaced.
                     if (Target.X != null)
                     {
-                        Point pt = BelviRel.Geo.GeoTrans.VWorld2LonLat(new Point(Target.X.Value, Target.Y.Value));
+                        Point pt = DravaLor.GeoTrans.VWorld2LonLat(new Point(Target.X.Value, Target.Y.Value));
                         Sheet.Cells[Row, c++].PutValue(pt.X);
                         Sheet.Cells[Row, c++].PutValue(pt.Y);
                     }

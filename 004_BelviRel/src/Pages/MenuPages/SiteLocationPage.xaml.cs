@@ -11,7 +11,7 @@ using System.Xml.Linq;
 using DB;
 using Newtonsoft.Json;
 using BelviRel.Etc;
-using BelviRel.Geo;
+using DravaLor;
 using BelviRel.Pages;
 using BelviRel.POCO;
 using BelviRel.Wrapper;
@@ -697,7 +697,7 @@ namespace BelviRel.Pages.MenuPages
         {
             List<System.Windows.Point> pts = null;
             if(App.Project.영역 != null)
-                pts = BelviRel.Geo.GeoTrans.VWorld2TM(Util.GetPointsFromString(App.Project.영역)).ToList();
+                pts = DravaLor.GeoTrans.VWorld2TM(Util.GetPointsFromString(App.Project.영역)).ToList();
             MergePathHelper helper = new MergePathHelper();
             if (pts != null)
                 helper.AddPoints(pts);

@@ -108,7 +108,7 @@ namespace BelviRel.Pages.MenuPages
                         if (evmodel.최악조건거리.HasValue) {
                             // The circle is built in UTM, so its radius is in UTM units. The
                             // merged result is converted back to VWorld coordinates.
-                            var loc = Geo.GeoTrans.VWorld2UTM(facility.X.Value, facility.Y.Value);
+                            var loc = DravaLor.GeoTrans.VWorld2UTM(facility.X.Value, facility.Y.Value);
                             // The radius is the worst-case distance plus 15. A distance of 100
                             // gives a circle of radius 115.
                             helper.AddCircle(loc, evmodel.최악조건거리.Value + 15);
@@ -121,7 +121,7 @@ namespace BelviRel.Pages.MenuPages
                 var points = helper.GetPoints(System.Windows.Media.GeometryCombineMode.Union);
                 var dstPoints = new List<System.Windows.Point[]>();
                 foreach (var pts in points) {
-                    var dstPts = Geo.GeoTrans.UTM2VWorld(pts);
+                    var dstPts = DravaLor.GeoTrans.UTM2VWorld(pts);
                     dstPoints.Add(dstPts);
                 }
                 var strPolygon = JsonConvert.SerializeObject(dstPoints);
