@@ -17,12 +17,11 @@ namespace ConsequenceModule
         }
 
         /// <summary>
-        /// 저장량 전체가 10분(600초) 동안 누출되는 방출률 (kg/s)
+        /// Always throws, so callers must not use this release model for a rate.
         /// </summary>
         public override double GetReleaseRate(out PHASE Phase)
         {
-            Phase = m_Vessel.Phase;
-            return m_Vessel.Mass / 600;
+            throw new Exception("The method or operation is not implemented.");
         }
     }
 }
