@@ -284,7 +284,7 @@ namespace BelviRel
         /// <summary>
         /// Everything within Dist of the polygon (the units of the points): the union of the
         /// polygon, a circle of radius Dist on each vertex and a band 2·Dist wide along each edge,
-        /// so corners come out round. The outer ring of the union is returned.
+        /// so corners come out round. The outer ring of the union (the widest) is returned.
         /// </summary>
         public static Point[] GetEnlargedPolygon(List<Point> Points, double Dist)
         {
@@ -300,7 +300,7 @@ namespace BelviRel
                 N *= Dist / N.Length;
                 Helper.AddPoints(new List<Point> { A + N, B + N, B - N, A - N });
             }
-            return Helper.GetPoints().OrderByDescending(t => Area(t.ToList())).First();
+            return Helper.GetPoints().OrderByDescending(t => t.Max(p => p.X) - t.Min(p => p.X)).First();
         }
 
         /// <summary>
