@@ -9,6 +9,7 @@ namespace Tests
     /// The OCAToolEntities model on the OCAToolV5.dat that the build makes from 001_DB/OCAToolV5.sql,
     /// opened through the test config's connection string as the program opens it.
     /// </summary>
+    [Collection("OCAToolV5.dat")]
     public class DBTests
     {
         public DBTests()

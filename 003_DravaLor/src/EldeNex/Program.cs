@@ -107,7 +107,7 @@ namespace EldeNex
             string BaseDirectory = AppDomain.CurrentDomain.BaseDirectory;
             using (SQLiteConnection conn = new SQLiteConnection())
             {
-                conn.ConnectionString = string.Format("data source={0};Password=<db-password>", BaseDirectory + "\\OCAToolV5.dat");
+                conn.ConnectionString = string.Format("data source={0}", BaseDirectory + "\\OCAToolV5.dat");
                 conn.Open();
 
                 SQLiteCommand command = new SQLiteCommand(conn);
@@ -159,12 +159,13 @@ namespace EldeNex
         {
             string BaseDirectory = AppDomain.CurrentDomain.BaseDirectory;
             SQLiteConnection conn = new SQLiteConnection();
-            conn.ConnectionString = string.Format("data source={0};Password=<db-password>", BaseDirectory + "\\OCAToolV5.dat");
+            conn.ConnectionString = string.Format("data source={0}", BaseDirectory + "\\OCAToolV5.dat");
             conn.Open();
 
             SQLiteDataReader reader;
 
             SQLiteCommand command = new SQLiteCommand(conn);
+            command.Parameters.AddWithValue("@ProjectID", ProjectID);
             command.CommandText = string.Format(Res.WeatherSQL, ProjectID);
             reader = command.ExecuteReader();
 
