@@ -7,7 +7,8 @@ using System.Reflection.Emit;
 namespace Tests
 {
     /// <summary>
-    /// Host glue for Mono only. Debian's System.Data.Entity.dll lacks the XSD resources that EF4
+    /// Host glue for Mono only. The test host runs shadow copies of the assemblies, and Mono looks
+    /// for SQLite.Interop.dll beside System.Data.SQLite.dll: it is copied there. Debian's System.Data.Entity.dll lacks the XSD resources that EF4
     /// checks the model metadata against; EntityFramework.dll (6.4.4) carries the same ones.
     /// Mono has no PresentationCore, whose System.Windows.Visibility types DB.Node's screen-state
     /// field: the one enum is made here when DB.Node loads. EF4 asks System.Web whether it runs
@@ -22,6 +23,9 @@ namespace Tests
         {
             if (Type.GetType("Mono.Runtime") == null)
                 return;
+            string sqlite = Path.GetDirectoryName(Assembly.Load("System.Data.SQLite").Location);
+            if (!File.Exists(Path.Combine(sqlite, "SQLite.Interop.dll")))
+                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SQLite.Interop.dll"), Path.Combine(sqlite, "SQLite.Interop.dll"));
             AppDomain.CurrentDomain.ResourceResolve += (sender, e) =>
                 e.Name.StartsWith("System.Data.Resources.")
                     ? Assembly.LoadFrom(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "EntityFramework.dll"))
