@@ -8,12 +8,13 @@ namespace Tests
 {
     /// <summary>
     /// Host glue for Mono only. The test host runs shadow copies of the assemblies, and Mono looks
-    /// for SQLite.Interop.dll beside System.Data.SQLite.dll: it is copied there. Debian's System.Data.Entity.dll lacks the XSD resources that EF4
-    /// checks the model metadata against; EntityFramework.dll (6.4.4) carries the same ones.
-    /// Mono has no PresentationCore, whose System.Windows.Visibility types DB.Node's screen-state
-    /// field: the one enum is made here when DB.Node loads. EF4 asks System.Web whether it runs
-    /// under ASP.NET; Mono's System.Web then puts its web configuration in place of the test
-    /// config: that happens once here, and the test config is put back.
+    /// for SQLite.Interop.dll beside System.Data.SQLite.dll: it is copied there. Debian's
+    /// System.Data.Entity.dll lacks the XSD resources that EF4 checks the model metadata against;
+    /// EntityFramework.dll (6.4.4) carries the same ones. Mono has no PresentationCore, whose
+    /// System.Windows.Visibility types DB.Node's screen-state field: the one enum is made here
+    /// when DB.Node loads. EF4 asks System.Web whether it runs under ASP.NET; Mono's System.Web
+    /// then puts its web configuration in place of the test config: that happens once here, and
+    /// the test config is put back.
     /// </summary>
     static class MonoHost
     {
