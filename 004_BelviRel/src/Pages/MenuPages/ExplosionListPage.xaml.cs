@@ -9,8 +9,6 @@ using Microsoft.Win32;
 using DB;
 using Aspose.Cells;
 using System.Threading.Tasks;
-using HorizontalAlignmentType = Aspose.Cells.HorizontalAlignmentType;
-using VerticalAlignmentType = Aspose.Cells.VerticalAlignmentType;
 
 using HorizontalAlignment = System.Windows.HorizontalAlignment;
 using VerticalAlignment = System.Windows.VerticalAlignment;
