@@ -9,7 +9,6 @@ using System.Windows.Controls;
 using System.Windows.Media;
 using System.Windows.Threading;
 using BelviRel.Wrapper;
-using GeoTrans = DravaLor.GeoTrans;
 using DravaLor;
 
 namespace BelviRel.Dialogs
