@@ -81,6 +81,7 @@ namespace BelviRel.Dialogs
 
             Frequency New = new Frequency()
             {
+                코드 = Fail.코드,
                 명칭 = Fail.설명,
                 빈도 = Fail.고장률Mean.Value,
                 출처 = "OGP",

@@ -1374,7 +1374,7 @@ namespace BelviRel.Pages.MenuPages
                     Dlg.Owner = App.MainWindow;
                     if (Dlg.ShowDialog() == true)
                     {
-                        
+                        Model.최악사유 = Dlg.Input;
                         Model.최종최악여부 = true;
                         
                     }

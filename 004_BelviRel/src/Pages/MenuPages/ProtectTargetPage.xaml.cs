@@ -57,6 +57,9 @@ namespace BelviRel.Pages.MenuPages
         public ProtectTargetPage()
         {
             InitializeComponent();
+            _LocationDlg = new LocationSearchDlg();
+            _LocationDlg.Owner = App.MainWindow;
+            _LocationDlg.SelectionChanged += new EventHandler<SelectionChangedEventArgs>(gvSearch_SelectionChanged);
        
             this.Loaded += ProtectTargetPage_Loaded;
 
@@ -420,7 +423,7 @@ namespace BelviRel.Pages.MenuPages
 
         private async void gvSearch_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
-            LIST Juso = gvSearch.SelectedItem as LIST;
+            LIST Juso = (sender as DataGrid).SelectedItem as LIST;
 
             if (Juso == null)
                 return;
