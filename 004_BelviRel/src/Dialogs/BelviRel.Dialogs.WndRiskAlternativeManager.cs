@@ -4,10 +4,10 @@ namespace BelviRel.Dialogs
     /// Numeric values may serve as indices, so keep them contiguous from zero.
     /// </summary>
     public enum CompareCategory {
-        독성대안 = 0,
-        화재폭발대안 = 1,
-        독성최악 = 2,
-        화재폭발최악 = 3
+        독성최악 = 0,
+        독성대안 = 1,
+        화재폭발최악 = 2,
+        화재폭발대안 = 3
     }
     public enum ChangeType { 
         신규설비설치 = 0,
