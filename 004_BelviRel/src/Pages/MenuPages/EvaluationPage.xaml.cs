@@ -458,8 +458,42 @@ namespace BelviRel.Pages.MenuPages
 
             BeginIndicator2("선택된 단위설비의 최악조건 사고시나리오의 피해반경을 계산중입니다!", wbMain);
             // Runs on a worker thread.
-            Action aL = () => EvaluateSelected(Selected);
+            List<EvaluationFacility> Facilities = of.ToList();
+            Action aL = () => EvaluateWorst(Facilities);
             Task.Factory.StartNew(aL);
+        }
+
+        /// <summary>
+        /// Clears and evaluates the worst case of each unit, then makes the largest toxic and the
+        /// largest fire/explosion worst case of the node its worst scenarios. Runs on a worker
+        /// thread; the indicator, completion state and save go back to the UI thread.
+        /// </summary>
+        private void EvaluateWorst(List<EvaluationFacility> Facilities)
+        {
+            string Error = null;
+            try
+            {
+                foreach (EvaluationFacility Facility in Facilities)
+                {
+                    EvaluateSelected(Facility);
+                    EvalutionHelper.EvaluationWorst(Facility);
+                }
+                SetWorstScenario(true);
+                SetWorstScenario(false);
+            }
+            catch (Exception Err)
+            {
+                Error = Err.Message;
+            }
+
+            this.Dispatcher.BeginInvoke(new Action(() =>
+            {
+                EndIndicator2(wbMain);
+                SelectedNode.완료여부 = IsCompleted();
+                App.DB.SaveChanges();
+                gvMain_SelectionChanged(null, null);
+                MessageBox.Show(Error == null ? "최악조건 평가가 완료되었습니다." : Error);
+            }));
         }
 
 
@@ -530,6 +564,8 @@ namespace BelviRel.Pages.MenuPages
             {
                 Scenario.사용여부 = false;
             }
+            foreach (FacilityModel Model in Models)
+                Model.최악추천여부 = Model.최종최악여부 = false;
 
             Selected.최악추천여부 = true;
             Selected.최종최악여부 = true;
@@ -562,7 +598,7 @@ namespace BelviRel.Pages.MenuPages
             EvaluationFacility Facility = Selected.EvaluationFacility;
             SGSISType[] ReqTypes = new SGSISType[] { SGSISType.Population, SGSISType.Employee };
             string Socio;
-            Dictionary<SGSISType, int> dic = Etc.SGIS3.GetSGISValues(ReqTypes,
+            Dictionary<SGSISType, int> dic = Etc.SGIS.GetSGISValues(ReqTypes,
                                                                     new Point((double)Facility.X,
                                                                     (double)Facility.Y),
                                                                     Radius,
@@ -698,7 +734,7 @@ namespace BelviRel.Pages.MenuPages
            
             Point[] Polygon = Util.GetEnlargedPolygon(Util.GetPointsFromString(App.Project.영역).ToList(),(double)Model.대안거리);
 
-            Dictionary<SGSISType, int> dic = Etc.SGIS3.GetSGISValues(new SGSISType[] { SGSISType.Population },
+            Dictionary<SGSISType, int> dic = Etc.SGIS.GetSGISValues(new SGSISType[] { SGSISType.Population },
                                                                     Polygon,
                                                                     this);
             if (dic != null && dic.Count > 0)
@@ -767,7 +803,7 @@ namespace BelviRel.Pages.MenuPages
                 //인구및 종사자 정보 입력
                 SGSISType[] ReqTypes = new SGSISType[] { SGSISType.Population, SGSISType.Employee };
                 string Socio;
-                Dictionary<SGSISType, int> dic = Etc.SGIS3.GetSGISValues(ReqTypes,
+                Dictionary<SGSISType, int> dic = Etc.SGIS.GetSGISValues(ReqTypes,
                                                                         new Point((double)Facility.X,
                                                                         (double)Facility.Y),
                                                                         Radius,
@@ -1266,7 +1302,7 @@ namespace BelviRel.Pages.MenuPages
 
                 //인구및 종사자 정보 입력
                 string Socio;
-                Dictionary<SGSISType, int> dic = Etc.SGIS3.GetSGISValues(new SGSISType[] { SGSISType.Population, SGSISType.Employee },
+                Dictionary<SGSISType, int> dic = Etc.SGIS.GetSGISValues(new SGSISType[] { SGSISType.Population, SGSISType.Employee },
                                                                         new Point((double)Facility.X,
                                                                         (double)Facility.Y),
                                                                         AltScenario.피해반경,
@@ -1618,118 +1654,11 @@ namespace BelviRel.Pages.MenuPages
         /// </summary>
         private void CopyFacility(EvaluationFacility src, bool NameChange = true)
         {
-            EvaluationFacility dst = new EvaluationFacility();
-            dst.용기형태인덱스 = src.용기형태인덱스;
-            dst.용기길이 = src.용기길이;
-            dst.용기길이인덱스 = src.용기길이인덱스;
-            dst.용기직경 = src.용기직경;
-            dst.용기직경인덱스 = src.용기직경인덱스;
-            dst.용량여부 = src.용량여부;
-            dst.저장온도 = src.저장온도;
-            dst.저장온도인덱스 = src.저장온도인덱스;
-            dst.저장압력 = src.저장압력;
-            dst.저장압력인덱스 = src.저장압력인덱스;
-            dst.저장용량 = src.저장용량;
-            dst.저장용량인덱스 = src.저장용량인덱스;
-            dst.배관직경 = src.배관직경;
-            dst.배관직경인덱스 = src.배관직경인덱스;
-            dst.저장액위 = src.저장액위;
-            dst.저장액위인덱스 = src.저장액위인덱스;
-            dst.용기상부면적 = src.용기상부면적;
-            dst.용기상부면적인덱스 = src.용기상부면적인덱스;
-            dst.실내여부 = src.실내여부;
-            dst.밀폐등급 = src.밀폐등급;
-            dst.다이크여부 = src.다이크여부;
-            dst.다이크직경 = src.다이크직경;
-            dst.다이크직경인덱스 = src.다이크직경인덱스;
-            dst.지면거리 = src.지면거리;
-            dst.지면거리인덱스 = src.지면거리인덱스;
-            dst.물질아이디 = src.물질아이디;
-            dst.방호설비여부 = src.방호설비여부;
-            dst.누출률감소율 = src.누출률감소율;
-            dst.누출률감소근거 = src.누출률감소근거;
-            dst.수동완화여부 = src.수동완화여부;
-            dst.수동완화율 = src.수동완화율;
-            dst.수동완화장치 = src.수동완화장치;
-            dst.외부평가여부 = src.외부평가여부;
-            dst.외부평가설명 = src.외부평가설명;
-            dst.수용액농도 = src.수용액농도;
-            dst.사용자정의독성 = src.사용자정의독성;
-            dst.입력독성농도 = src.입력독성농도;
-            dst.독성 = src.독성;
-            dst.독성근거 = src.독성근거;
-            dst.독성기준 = src.독성기준;
-            dst.독성농도 = src.독성농도;
-            dst.독성농도인덱스 = src.독성농도인덱스;
-            dst.독성대안거리 = src.독성대안거리;
-            dst.독성최악거리 = src.독성최악거리;
-            dst.제트화재 = src.제트화재;
-            dst.제트화재대안거리 = src.제트화재대안거리;
-            dst.제트화재최악거리 = src.제트화재최악거리;
-            dst.폭발 = src.폭발;
-            dst.폭발대안거리 = src.폭발대안거리;
-            dst.폭발최악거리 = src.폭발최악거리;
-            dst.풀화재 = src.풀화재;
-            dst.풀화재대안거리 = src.풀화재대안거리;
-            dst.풀화재최악거리 = src.풀화재최악거리;
-            dst.화구 = src.화구;
-            dst.화구대안거리 = src.화구대안거리;
-            dst.화구최악거리 = src.화구최악거리;
-            dst.X = src.X;
-            dst.Y = src.Y;
-            dst.교차거리 = src.교차거리;
-            dst.교차점X = src.교차점X;
-            dst.교차점Y = src.교차점Y;
-            dst.교차점각도 = src.교차점각도;
-            dst.위험요인 = src.위험요인;
-            dst.저장상태 = src.저장상태;
-            
+            EvaluationFacility dst = Etc.Util.CopyFacility(src);
+
             if (NameChange)
                 dst.기기명 = src.기기명 + "-복사본";
-            else
-                dst.기기명 = src.기기명;
-
-            foreach (FacilityModel Model in src.FacilityModels)
-            {
-                FacilityModel lstFacilityModel = new FacilityModel()
-                {
-                    모델형태 = Model.모델형태,
-                    누출형태인덱스 = Model.누출형태인덱스,
-                    누출공형태인덱스 = Model.누출공형태인덱스,
-                    누출높이 = Model.누출높이,
-                    누출높이인덱스 = Model.누출높이인덱스,
-                    누출지속시간 = Model.누출지속시간,
-                    누출지속시간인덱스 = Model.누출지속시간인덱스,
-                    누출공크기 = Model.누출공크기,
-                    누출공크기인덱스 = Model.누출공크기인덱스,
-                    누출공상수 = Model.누출공상수,
-                    배관재질 = Model.배관재질,
-                    배관직경 = Model.배관직경,
-                    배관직경인덱스 = Model.배관직경인덱스,
-                    배관길이 = Model.배관길이,
-                    배관길이인덱스 = 0,
-                    누출률직접입력 = Model.누출률직접입력,
-                    화염팽창형태 = Model.화염팽창형태,
-                    반응성 = Model.반응성,
-                    장애물밀도 = Model.장애물밀도,
-                    대안여부 = Model.대안여부,
-                    제트방향 = Model.제트방향,
-                    폭발효율 = Model.폭발효율,
-                    사용여부 = Model.사용여부
-                };
-
-                foreach (string Category in new string[]{"최악", "대안"})
-                {
-                    Scenario tmp = new Scenario() { FacilityModel = lstFacilityModel, 사용여부 = false, 구분 = Category, 조업자수 = 0 };
-                    tmp.공공수용체 = JsonConvert.SerializeObject(new PublicReceptor());
-                    tmp.환경수용체 = JsonConvert.SerializeObject(new EnvReceptor());
-                    tmp.수동완화 = JsonConvert.SerializeObject(new PassiveReliever()) ;
-                    tmp.능동완화 = JsonConvert.SerializeObject(new ActiveReliever()) ;
-                }
-
-                dst.FacilityModels.Add(lstFacilityModel);
-                _Models.Add(lstFacilityModel);
-            }
+            _Models.AddRange(dst.FacilityModels);
 
             SelectedNode.EvaluationFacilities.Add(dst);
             _lstFacility.Add(dst);
