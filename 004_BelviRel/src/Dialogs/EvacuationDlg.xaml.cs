@@ -9,7 +9,6 @@ using System.Windows.Controls;
 using System.Windows.Media;
 using System.Windows.Threading;
 using BelviRel.Wrapper;
-using BelviRel.Geo;
 using DravaLor;
 
 namespace BelviRel.Dialogs
