@@ -31,6 +31,7 @@ namespace BelviRel.Dialogs
         {
             InitializeComponent();
             this.Loaded += SingleCompareDlg_Loaded;
+            this.Closing += SingleCompareDlg_Closing;
         }
 
         private void SingleCompareDlg_Loaded(object sender, RoutedEventArgs e)
@@ -59,6 +60,8 @@ namespace BelviRel.Dialogs
                 foreach (EvaluationFacility ef in Dlg.SelectedFacilities)
                 {
                     EvaluationFacility sub = BelviRel.Etc.Util.CopyFacility(ef);
+                    // The material joins the copy to App.DB, so the evaluation can read it.
+                    sub.Material = ef.Material;
                     sub.변경제출아이디 = Compare.아이디;
                     sub.변경타입 = IsCurrent ? "현재" : "변경";
                     (IsCurrent ? _lstCurrent : _lstChange).Add(sub);
@@ -86,9 +89,23 @@ namespace BelviRel.Dialogs
             EvaluationFacility Facility = (sender as Button).DataContext as EvaluationFacility;
             if (MessageBox.Show("선택된 설비를 정말 삭제하시겠습니까?", "주의", MessageBoxButton.OKCancel) != MessageBoxResult.OK) return;
 
-            if (Facility.EntityState != EntityState.Detached) App.DB.EvaluationFacilities.DeleteObject(Facility);
+            DeleteFacility(Facility);
             _lstCurrent.Remove(Facility);
             _lstChange.Remove(Facility);
+        }
+
+        /// <summary>
+        /// Removes the facility with its models and their scenarios, whether saved or only added.
+        /// </summary>
+        private static void DeleteFacility(EvaluationFacility Facility)
+        {
+            if (Facility.EntityState == EntityState.Detached) return;
+            foreach (FacilityModel m in Facility.FacilityModels.ToList())
+            {
+                foreach (Scenario sc in m.Scenarios.ToList()) App.DB.Scenarios.DeleteObject(sc);
+                App.DB.FacilityModels.DeleteObject(m);
+            }
+            App.DB.EvaluationFacilities.DeleteObject(Facility);
         }
 
         /// <summary>
@@ -124,7 +141,7 @@ namespace BelviRel.Dialogs
                 SetValue("현설비" + Cat + "영향범위", GetMaxDistance(_lstCurrent, Cat));
                 SetValue("변경설비" + Cat + "영향범위", After);
                 SetValue(Cat + "총괄영향범위", JsonConvert.SerializeObject(Total.Select(t => DravaLor.GeoTrans.TM2VWorld(t)).ToList()));
-                SetValue(Cat + "판정결과", After > 1 && IsEnlarged(Total, DravaLor.GeoTrans.VWorld2TM(Change.X.Value, Change.Y.Value), After));
+                SetValue(Cat + "판정결과", After > 1 && Change.X != null && IsEnlarged(Total, DravaLor.GeoTrans.VWorld2TM(Change.X.Value, Change.Y.Value), After));
             }
             Compare.판정결과 = Compare.독성최악판정결과 == true || Compare.독성대안판정결과 == true || Compare.화재폭발최악판정결과 == true || Compare.화재폭발대안판정결과 == true;
             ShowResult();
@@ -216,8 +233,19 @@ namespace BelviRel.Dialogs
 
         private void cmdCancel_Click(object sender, RoutedEventArgs e)
         {
-            App.DB.RejectChanges();
             DialogResult = false;
+        }
+
+        /// <summary>
+        /// Leaving without OK drops the edits: RejectChanges reloads what was stored, and the copies
+        /// imported here, only added, are removed.
+        /// </summary>
+        private void SingleCompareDlg_Closing(object sender, System.ComponentModel.CancelEventArgs e)
+        {
+            if (DialogResult == true) return;
+            foreach (EvaluationFacility F in _lstCurrent.Concat(_lstChange).Where(t => t.EntityState == EntityState.Added).ToList())
+                DeleteFacility(F);
+            App.DB.RejectChanges();
         }
     }
 }
