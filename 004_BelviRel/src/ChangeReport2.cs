@@ -149,10 +149,9 @@ namespace BelviRel
                 Pressure = string.Format("{0:F1}", CUnitCnv.Pressure(CompareFacility.저장압력, CompareFacility.저장압력인덱스, 1));
                 AfterList.Rows.Add(rownum - 1, Name, CompareFacility.Material.NAME, CompareFacility.저장상태, "", Amount, Volumn, Pressure, Temper, Compare.현설비독성대안영향범위.ToString("F1"), Compare.현설비화재폭발대안영향범위.ToString("F1"));
 
-                // The same DrawIdx is passed for both categories and for every compare. The callee
-                // increments only its own copy, so each call resizes the shape at that same index.
-                ReportRenderAfterEvalute(Compare, Categorys[0], Builder, IndividualTable, DrawItems, bmMain, geo, idx, DrawIdx);
-                ReportRenderAfterEvalute(Compare, Categorys[1], Builder, IndividualTable, DrawItems, bmMain, geo, idx, DrawIdx);
+                // Each call resizes the shape it inserted and moves DrawIdx on to the next one.
+                ReportRenderAfterEvalute(Compare, Categorys[0], Builder, IndividualTable, DrawItems, bmMain, geo, idx, ref DrawIdx);
+                ReportRenderAfterEvalute(Compare, Categorys[1], Builder, IndividualTable, DrawItems, bmMain, geo, idx, ref DrawIdx);
             }
 
             // Removing index 1 three times deletes the original template rows 1, 2 and 3. The rows
@@ -373,9 +372,6 @@ namespace BelviRel
                     PrintBuilder.InsertImage(sm);
                     sm.Close();
                 }
-                // RenderIdx ends at 2 and is reused for every individual page. The individual
-                // pages, however, use their own CompareDoc while DrawItems still refers to the
-                // summary document's shapes.
                 shp = (Shape)DrawItems[RenderIdx++];
                 if (shp.HasImage)
                 {
@@ -410,6 +406,9 @@ namespace BelviRel
 
                 Aspose.Words.Bookmark bookmark = CompareBuilder.Document.Range.Bookmarks["개별설비영향범위"];
                 var IndividualTable = bookmark.BookmarkStart.GetAncestor(NodeType.Table) as Aspose.Words.Tables.Table;
+                // The individual images go into CompareDoc, so their shapes are counted there.
+                NodeCollection PageItems = CompareDoc.GetChildNodes(NodeType.Shape, true);
+                int PageIdx = 0;
 
                 int pageRow = 0;
                 foreach (var Compare in Compares.Skip(RowSplitSize * i).Take(RowSplitSize))
@@ -433,8 +432,8 @@ namespace BelviRel
                     else
                         continue;
 
-                    ReportRenderAfterEvalute(Compare, Categorys[0], CompareBuilder, IndividualTable, DrawItems, bmMain, geo, idx, RenderIdx);
-                    ReportRenderAfterEvalute(Compare, Categorys[1], CompareBuilder, IndividualTable, DrawItems, bmMain, geo, idx, RenderIdx);
+                    ReportRenderAfterEvalute(Compare, Categorys[0], CompareBuilder, IndividualTable, PageItems, bmMain, geo, idx, ref PageIdx);
+                    ReportRenderAfterEvalute(Compare, Categorys[1], CompareBuilder, IndividualTable, PageItems, bmMain, geo, idx, ref PageIdx);
                 }
 
                 IndividualTable.Rows.RemoveAt(1);
@@ -636,10 +635,9 @@ namespace BelviRel
         /// <summary>
         /// Places one category's comparison map in cell 1 (toxic) or 2 (fire) of row StartRowIdx.
         /// Its distances go into row StartRowIdx+2 at cells 1–2 (toxic) or 3–4 (fire). idx is the
-        /// shape index resized after insertion. Because idx is passed by value, its increment is
-        /// not seen by the caller.
+        /// shape index resized after insertion; it moves on to the next shape for the caller.
         /// </summary>
-        private static void ReportRenderAfterEvalute(ConsequenceCompare Compare, CompareCategory Category, DocumentBuilder MBuilder, Aspose.Words.Tables.Table Table, NodeCollection ImageNodes, Bitmap bmMain, Geometry Geo, int StartRowIdx, int idx)
+        private static void ReportRenderAfterEvalute(ConsequenceCompare Compare, CompareCategory Category, DocumentBuilder MBuilder, Aspose.Words.Tables.Table Table, NodeCollection ImageNodes, Bitmap bmMain, Geometry Geo, int StartRowIdx, ref int idx)
         {
             var Result = GetCompareResult(Compare, Category, bmMain, Geo);
 
