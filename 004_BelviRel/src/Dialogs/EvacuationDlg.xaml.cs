@@ -9,6 +9,7 @@ using System.Windows.Controls;
 using System.Windows.Media;
 using System.Windows.Threading;
 using BelviRel.Wrapper;
+using GeoTrans = DravaLor.GeoTrans;
 using DravaLor;
 
 namespace BelviRel.Dialogs
