@@ -26,7 +26,7 @@ namespace BelviRel
         /// scenario counted by ReportDlg, or for scenarios Start to End (1-based) when Full is
         /// false. A null FilePath saves to the temp folder and opens the file.
         /// </summary>
-        public static void CreateOCAReport(Project Project, List<Node> Nodes, string FilePath, bool Full, int Start, int End)
+        public static void CreateOCAReport(Project Project, List<DB.Node> Nodes, string FilePath, bool Full, int Start, int End)
         {
             sProject = Project;
             string TemplatePath = AppDomain.CurrentDomain.BaseDirectory + "Template\\";
@@ -58,7 +58,7 @@ namespace BelviRel
             var Processes = App.DB.Nodes.Where(t => t.프로젝트아이디 == Project.아이디 && t.ProcessInfo != null).OrderBy(t => t.아이디).ToList();
             bool Is장외 = Project.ProjectType == 보고서형태.장외;
 
-            foreach (Node N in Nodes.Where(t => t.Selected))
+            foreach (DB.Node N in Nodes.Where(t => t.Selected))
             {
                 switch (N.노드타입)
                 {
