@@ -31,7 +31,7 @@ namespace Tests
                 SVEq = 0, SVa = 0, SVb = 0, SVc = 0, SVd = 0, SVe = 0 };
         }
 
-        static DIPPR Ammonia()
+        internal static DIPPR Ammonia()
         {
             return new DIPPR { MW = 17.031, BP = 239.82, Tc = 405.65, Pc = 11.28e6, HC = 3.168e8,
                 VPEq = 101, VPa = 90.483, VPb = -4669.7, VPc = -11.607, VPd = 0.017194, VPe = 1,

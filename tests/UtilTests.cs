@@ -11,17 +11,6 @@ namespace Tests
     /// </summary>
     public class UtilTests
     {
-        static DIPPR Ammonia()
-        {
-            return new DIPPR { MW = 17.031, BP = 239.82, Tc = 405.65, Pc = 11.28e6, HC = 3.168e8,
-                VPEq = 101, VPa = 90.483, VPb = -4669.7, VPc = -11.607, VPd = 0.017194, VPe = 1,
-                LDEq = 105, LDa = 3.5383, LDb = 0.25443, LDc = 405.65, LDd = 0.2888, LDe = 0,
-                HVEq = 106, HVa = 3.1523e7, HVb = 0.3914, HVc = -0.2289, HVd = 0.2309, HVe = 0,
-                CpLEq = 100, CpLa = 80000, CpLb = 0, CpLc = 0, CpLd = 0, CpLe = 0,
-                CpVEq = 107, CpVa = 0.3329e5, CpVb = 0.2679e5, CpVc = 2.036e3, CpVd = 0.3e5, CpVe = 882,
-                SVEq = 0, SVa = 0, SVb = 0, SVc = 0, SVd = 0, SVe = 0 };
-        }
-
         // the plume distance to 150 ppm of ammonia gas at 5 bar(g) leaking through a 1 cm hole
         static double PlumeDistance(Material Row, CEnvironment Env)
         {
@@ -42,7 +31,7 @@ namespace Tests
         public void FacilityRowsFeedThePlumeModel()
         {
             var Row = new Material { MaterialType = 1 };
-            Row.DIPPR = Ammonia();
+            Row.DIPPR = ConsequenceModuleTests.Ammonia();
             var Project = new Project { 기상정보타입 = 0, 통계기온 = 25, 통계습도 = 50, 통계풍속 = 1.5, 통계풍향인덱스 = 4, 대기안정도인덱스 = 5, 지표면굴곡도 = 1 };
 
             double Dist = PlumeDistance(Row, Util.GetEnvironment(Project));
@@ -69,7 +58,7 @@ namespace Tests
         public void MaterialOfEachSubstanceKind()
         {
             var Mixture = new Material { MaterialType = 2, CompositionType = 2 };
-            Mixture.CompositionMaterials.Add(new CompositionMaterial { Ratio = 60, DIPPR = Ammonia() });
+            Mixture.CompositionMaterials.Add(new CompositionMaterial { Ratio = 60, DIPPR = ConsequenceModuleTests.Ammonia() });
             var Propane = ConsequenceModuleTests.Propane();
             Mixture.CompositionMaterials.Add(new CompositionMaterial { Ratio = 40, DIPPR = Propane });
             Assert.Equal(0.6 * 17.031 + 0.4 * 44.096, Mixture.GetCAMaterial().MW, 6);
@@ -78,7 +67,7 @@ namespace Tests
             Assert.Equal(250, User.GetCAMaterial().BP);
 
             var Solution = new Material { MaterialType = 5, LanrinoSolution = new LanrinoSolution { MW = 36.46, LDEq = 100, LDa = 1100 } };
-            Solution.DIPPR = Ammonia();
+            Solution.DIPPR = ConsequenceModuleTests.Ammonia();
             CAMaterial M = Solution.GetCAMaterial();
             M.T = 298.15;
             M.Fraction = 20;
