@@ -72,7 +72,10 @@ namespace BelviRel.Dialogs
             dlg.Owner = this;
             if(dlg.ShowDialog() == true)
             {
-                var ChangeType = dlg.ChangeType;
+                // The wizard's answer checks its option; a type with no option here checks none.
+                this.optNewFacility.IsChecked = dlg.ChangeType == ChangeType.신규설비설치;
+                this.optLocationChanged.IsChecked = dlg.ChangeType == ChangeType.기존설비위치변경;
+                this.optLocationUnchanged.IsChecked = dlg.ChangeType == ChangeType.기존설비위치미변경;
             }
         }
 

@@ -2,6 +2,7 @@ using BelviRel.Ctrls.ReportDecision;
 using BelviRel.Ctrls.ReportDecision.POCO;
 using System;
 using System.Diagnostics;
+using System.Linq;
 using System.Windows;
 
 namespace BelviRel.Dialogs
@@ -103,7 +104,13 @@ namespace BelviRel.Dialogs
         /// <param name="e"></param>
         private void ctrlSetup_OnSetupCompleted(object sender, OnSetupCompletedArgs e)
         {
-            
+            // The final answer's completion message names the change type (as ChangeType spells it,
+            // spaces aside); a message naming none closes the wizard without a type.
+            string Message = e.FinalAnswer.ReportCompleteMessage.CompleteMessage.Replace(" ", "");
+            string Name = Enum.GetNames(typeof(ChangeType)).FirstOrDefault(t => Message.Contains(t));
+            if (Name != null)
+                this.ChangeType = (ChangeType)Enum.Parse(typeof(ChangeType), Name);
+            this.DialogResult = Name != null;
         }
         #endregion
     }

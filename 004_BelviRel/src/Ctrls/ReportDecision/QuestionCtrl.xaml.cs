@@ -47,7 +47,7 @@ namespace BelviRel.Ctrls.ReportDecision
                     lblAdditionalDes.Visibility = System.Windows.Visibility.Collapsed;
                 else
                 {
-                    lblAdditionalDes.Visibility = System.Windows.Visibility.Collapsed;
+                    lblAdditionalDes.Visibility = System.Windows.Visibility.Visible;
                     lblAdditionalDes.Text = this.QuestionItem.AdditionalDesc;
                 }
                 
