@@ -150,6 +150,17 @@ namespace BelviRel.Dialogs
 
         private void cmdCopy_Click(object sender, RoutedEventArgs e)
         {
+            Button cmd = sender as Button;
+            EvaluationFacility Facility = cmd.DataContext as EvaluationFacility;
+
+            // As EvaluationPage copies a facility: a renamed copy, here of this submission, stored
+            // on OK like the added ones.
+            EvaluationFacility sub = BelviRel.Etc.Util.CopyFacility(Facility);
+            sub.기기명 = Facility.기기명 + "-복사본";
+            sub.Material = Facility.Material;
+            sub.변경제출아이디 = this.Compare.아이디;
+            sub.변경타입 = Facility.변경타입;
+            _lstChange.Add(sub);
         }
 
         private void cmdDelete_Click(object sender, RoutedEventArgs e)
@@ -300,9 +311,12 @@ namespace BelviRel.Dialogs
             CEnvironment Env = Util.GetEnvironment(App.Project);
 
             // Every listed facility is re-evaluated with the same weather data before any radius
-            // is read.
+            // is read. The 총괄 tab lists those whose evaluation succeeded.
+            List<EvaluationFacility> lstTotal = new List<EvaluationFacility>();
             foreach (EvaluationFacility EvaFacility in this._lstChange)
-                BelviRel.Etc.EvalutionHelper.Evaluation(EvaFacility, Env);
+                if (BelviRel.Etc.EvalutionHelper.Evaluation(EvaFacility, Env))
+                    lstTotal.Add(EvaFacility);
+            gvTotal.ItemsSource = lstTotal;
 
             //모델 영영범위 가져오기
             double MaxWC = GetMaxDistance(_lstChange);
@@ -342,8 +356,29 @@ namespace BelviRel.Dialogs
             return dblMaxDistance;
         }
 
+        /// <summary>
+        /// The overall-impact report (별지 제2호서식) over the project's change submissions, as
+        /// SingleComparePage checks them for its PDF: every one must be evaluated.
+        /// </summary>
         private void cmdReport_Click(object sender, RoutedEventArgs e)
         {
+            var Compares = App.DB.ConsequenceCompares.Where(t => t.보고서아이디 == App.Project.아이디 && t.타입 != "총괄").ToList();
+            if (Compares.Count == 0)
+            {
+                MessageBox.Show("최소 한개 이상의 변경제출 시나리오를 작성하십시요.");
+                return;
+            }
+            var lst = Compares.Where(t => t.판정결과 == null);
+            if (lst.Count() != 0)
+            {
+                string str = "";
+                foreach (var item in lst)
+                    str += "- " + item.제목 + "\n";
+                MessageBox.Show("아래의 시나리오가 평가가 완료되지 않았습니다. 먼저 평가를 수행해 주세요\n" + str);
+                return;
+            }
+
+            ChangeReport2.CreateChangeReport(App.Project, Compares);
         }
 
         private void gvModel_SelectionChanged(object sender, SelectionChangedEventArgs e)
@@ -410,11 +445,44 @@ namespace BelviRel.Dialogs
 
         private void chkSelectAll_Checked(object sender, RoutedEventArgs e)
         {
-
+            CheckBox chkAll = sender as CheckBox;
+            foreach (EvaluationFacility Facility in _lstChange)
+                Facility.Selected = chkAll.IsChecked.Value;
         }
 
+        /// <summary>
+        /// As EvaluationPage: AltScenarioDlg for the model (except spheres, model type 2 and
+        /// external facilities), then the model's alternative radius.
+        /// </summary>
         private void cmdAlt_Click(object sender, RoutedEventArgs e)
         {
+            Button cmd = sender as Button;
+            FacilityModel Model = cmd.DataContext as FacilityModel;
+            EvaluationFacility Facility = Model.EvaluationFacility;
+
+            CEnvironment Env = Util.GetEnvironment(App.Project);
+            if (Env == null)
+            {
+                MessageBox.Show("기상정보가 설정되지 않았습니다. 대안 시나리오 설정을 위해서는 기상정보가 설정되야 합니다.");
+                return;
+            }
+
+            bool Internal = Facility.외부평가여부 == null || Facility.외부평가여부 == false;
+            if ((VESSEL_TYPE)Facility.용기형태인덱스 != VESSEL_TYPE.SPHERE && Model.모델형태 != 2 && Internal)
+            {
+                AltScenarioDlg Dlg = new AltScenarioDlg();
+                Dlg.DataContext = Model;
+                Dlg.Owner = this;
+                Dlg.JetDirection = Model.제트방향;
+                if (Dlg.ShowDialog() != true) return;
+                Model.제트방향 = Dlg.JetDirection;
+            }
+
+            if (Internal)
+                BelviRel.Etc.EvalutionHelper.EvaluateAltenative(Model, Facility, Env);
+            else
+                BelviRel.Etc.EvalutionHelper.EvaluateExternalAlternative(Model, Facility);
+            gvModel.Items.Refresh();
         }
         #endregion
 
