@@ -458,8 +458,16 @@ namespace BelviRel.Pages.MenuPages
             _Helper.MoveTo(SelectedRow.xpos, SelectedRow.ypos, 18);
         }
 
+        /// <summary>
+        /// Switches the base map to the other kind; optMap_Checked stores it in 구글지도 and tells the
+        /// map.
+        /// </summary>
         private void cmdGoogleMap_Click(object sender, RoutedEventArgs e)
         {
+            if (optVWorld.IsChecked == true)
+                optGoolgle.IsChecked = true;
+            else
+                optVWorld.IsChecked = true;
         }
 
         /// <summary>
