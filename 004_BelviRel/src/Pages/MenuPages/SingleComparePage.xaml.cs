@@ -475,8 +475,25 @@ namespace BelviRel.Pages.MenuPages
 			}
 		}
 
+		/// <summary>
+		/// The protection targets of the compare's project, as markers like SiteLocationPage draws
+		/// them; the previous ones are removed first.
+		/// </summary>
 		private void DrawProtect(ConsequenceCompare Compare)
 		{
+			foreach ( var marker in _lstProtectMarker )
+				_Helper.RemoveMarker("vectorLayer", marker);
+			_lstProtectMarker.Clear();
+
+			foreach (ProtectTarget Target in App.DB.ProtectTargets.Where(t => t.Node.프로젝트아이디 == Compare.보고서아이디))
+			{
+				if (Target.X != null)
+				{
+					string MarkerID = Guid.NewGuid().ToString();
+					_Helper.AddMarker("vectorLayer", MarkerID, Target.X.Value, Target.Y.Value, Target.명칭, "./Images/Protect.png", true);
+					_lstProtectMarker.Add(MarkerID);
+				}
+			}
 		}
 
 		private void cmdReport_Click(object sender, RoutedEventArgs e)
