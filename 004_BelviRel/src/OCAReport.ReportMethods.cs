@@ -158,6 +158,12 @@ namespace BelviRel
             return doc;
         }
 
+        /// <summary>
+        /// Fills the "MaterialHarm" region of form 7 with one row per material of the project's
+        /// handled-chemical list (the lists of the project node's nodes), ordered by 순서: the
+        /// material's name as the list page shows it, 독성구분 as the hazard class, 독성항목 as the
+        /// hazard statement, and 비고.
+        /// </summary>
         static Document GetMaterialHarmInfo(Project Project, string TemplatePath)
         {
             Document doc = null;
@@ -166,6 +172,16 @@ namespace BelviRel
             string TempleteFilename = "예방관리계획서7호서식.doc";
             doc = new Document(TemplatePath + TempleteFilename);
             dbld = new DocumentBuilder(doc);
+
+            DataTable table = new DataTable() { TableName = "MaterialHarm" };
+            foreach (var item in new string[] { "취급물질명", "유해성분류", "유해위험문구", "비고" })
+                table.Columns.Add(item);
+
+            foreach (var mItem in Project.Node.Nodes11.SelectMany(t => t.MaterialLists).OrderBy(t => t.순서))
+                table.Rows.Add(new object[] { mItem.Material?.NAME, mItem.독성구분, mItem.독성항목, mItem.비고 });
+
+            doc.MailMerge.CleanupOptions = Aspose.Words.MailMerging.MailMergeCleanupOptions.RemoveUnusedRegions;
+            doc.MailMerge.ExecuteWithRegions(table);
 
             return doc;
         }
