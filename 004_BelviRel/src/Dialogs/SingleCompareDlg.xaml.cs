@@ -223,6 +223,14 @@ namespace BelviRel.Dialogs
             }
         }
 
+        /// <summary>
+        /// The change-submission report (총괄영향범위결과표 and the scenario forms) of this compare.
+        /// </summary>
+        private void cmdReport_Click(object sender, RoutedEventArgs e)
+        {
+            ChangeReport.CreateChangeReport(Compare);
+        }
+
         private void cmdOK_Click(object sender, RoutedEventArgs e)
         {
             Compare.변경형태 = cbChangeType.SelectedIndex;
