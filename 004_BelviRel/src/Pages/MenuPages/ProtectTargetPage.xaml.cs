@@ -468,7 +468,7 @@ namespace BelviRel.Pages.MenuPages
 
                 List<string> Public = new List<string>();
                 List<string> Env = new List<string>();
-                foreach (ProtectTarget Target in App.DB.ProtectTargets)
+                foreach (ProtectTarget Target in _ProtectTargets)
                 {
                     if (Target.X == null)
                         continue;
