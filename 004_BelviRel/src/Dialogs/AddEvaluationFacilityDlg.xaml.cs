@@ -782,6 +782,7 @@ namespace BelviRel.Dialogs
                     }
                     return;
                 }
+                Facility.Material = M;
                 //기상이고 PPM설정이 있으면 변경시 설정
                 if (M.ERPG2 != null && M.ERPG2 != 0)
                 {
@@ -815,7 +816,6 @@ namespace BelviRel.Dialogs
                     stERPG.Visibility = Visibility.Visible;
                     SetToxicValue();
                 }
-                Facility.Material = M;
                 SetValues(Phase);
                 // Substances of MaterialType 4 force the external evaluation method.
                 if (M.MaterialType == 4)

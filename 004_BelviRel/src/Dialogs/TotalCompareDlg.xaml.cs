@@ -203,6 +203,7 @@ namespace BelviRel.Dialogs
                 지면거리인덱스 = 0,
                 수동완화여부 = false,
                 사용자정의독성 = false,
+                위험요인 = "저장량",
                 변경제출아이디 = this.Compare.아이디,
                 변경타입 = "변경"
             };

@@ -172,7 +172,8 @@ namespace BelviRel.Pages.MenuPages
                 지면거리 = 0,
                 지면거리인덱스 = 0,
                 수동완화여부 = false,
-                사용자정의독성 = false
+                사용자정의독성 = false,
+                위험요인 = "저장량"
             };
 
             AddEvaluationFacilityDlg Dlg = new AddEvaluationFacilityDlg();
@@ -241,8 +242,6 @@ namespace BelviRel.Pages.MenuPages
                 // incomplete. Single throws unless exactly one sibling has that type.
                 SelectedNode.완료여부 = false;
                 SelectedNode.Parent.Children.Single(t => t.노드타입 == "SCENARIO").완료여부 = false;
-
-                Facility.위험요인 = "저장량";
 
                 App.DB.SaveChanges();
 
@@ -964,13 +963,8 @@ namespace BelviRel.Pages.MenuPages
 
                 TotalMass = CUnitCnv.Mass(Facility.저장용량, Facility.저장용량인덱스, 0);
 
-                double LeakHeight;
-                // Only liquid storage releases from the liquid level; other phases release at
-                // height 0.
-                if (Facility.저장상태 == "액상")
-                    LeakHeight = CUnitCnv.Length((double)Facility.저장액위, Facility.저장액위인덱스.Value, 0);
-                else
-                    LeakHeight = 0;
+                // The release height is the one AltScenarioDlg sets, as the reports print it.
+                double LeakHeight = CUnitCnv.Length((double)Model.누출높이, Model.누출높이인덱스.Value, 0);
 
                 CVessel More = new CVessel(Material, OperatingTemp, OperatingPressure, TotalMass, LeakPhase, VType);
                 double DikeArea = 0;
@@ -1392,8 +1386,9 @@ namespace BelviRel.Pages.MenuPages
             if (Model.최악추천여부 == true)
                 return;
 
-            // SingleOrDefault throws if more than one model is marked final worst.
-            FacilityModel Selected = _Models.SingleOrDefault(t => t.최종최악여부 == true);
+            // Toxic and fire/explosion models each have their own final worst, so look in the
+            // clicked model's group.
+            FacilityModel Selected = _Models.SingleOrDefault(t => t.최종최악여부 == true && (t.모델형태 == 1) == (Model.모델형태 == 1));
             if (Selected != null)
                 Selected.최종최악여부 = false;
 
@@ -1417,7 +1412,7 @@ namespace BelviRel.Pages.MenuPages
                 }
                 else
                 {
-                    FacilityModel NewSelected = _Models.SingleOrDefault(t => t.최악추천여부 == true);
+                    FacilityModel NewSelected = _Models.SingleOrDefault(t => t.최악추천여부 == true && (t.모델형태 == 1) == (Model.모델형태 == 1));
                     NewSelected.최종최악여부 = true;
                 }
                 
@@ -1685,9 +1680,10 @@ namespace BelviRel.Pages.MenuPages
             string FileName = "시나리오분석목록.xls";
             Wb = new Workbook(currentPath + FileName);
             Ws = Wb.Worksheets[0];
-            string[] facTypes = new string[] {"구형",
-                                               "수직실린더(드럼)", 
-                                               "수평실린더" };
+            string[] facTypes = new string[] {"일반 용기",
+                                               "상부개방형 탱크", 
+                                               "상부개방형 용기",
+                                               "개방공간 설비(직접화염)" };
 
             int Row = 1;
             // Only units that are set up are exported.
@@ -1707,7 +1703,7 @@ namespace BelviRel.Pages.MenuPages
                                             (int)Facility.저장압력인덱스, 1));
                 Ws.Cells[Row, Cell++].PutValue(Facility.기기명);
                 Ws.Cells[Row, Cell++].PutValue(Facility.위험요인);
-                // 용기형태인덱스 must be 0 to 2 to index facTypes.
+                // facTypes names the four shapes of AddEvaluationFacilityDlg's 설비형태.
                 Ws.Cells[Row, Cell++].PutValue(facTypes[Facility.용기형태인덱스]);
                 // The Korean name is preferred and the English one is used when it is empty;
                 // Material must not be null.

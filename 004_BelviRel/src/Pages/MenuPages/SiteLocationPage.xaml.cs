@@ -153,7 +153,7 @@ namespace BelviRel.Pages.MenuPages
                 if (_WorstFacilityMarker != null)
                 {
                     _Helper.RemoveMarker("vectorLayer", "WorstFacilityMarker");
-                    _Helper.RemoveVector("vectorLayer", "_WorstCircle");
+                    _Helper.RemoveVector("vectorLayer", "WorstCircle");
                 }
 
                 if (MaxValue != null)
@@ -162,6 +162,7 @@ namespace BelviRel.Pages.MenuPages
                     // The facility must have both X and Y. Calling .Value on a null coordinate
                     // throws.
                     _Helper.AddMarker("vectorLayer", "WorstFacilityMarker", Facility.X.Value, Facility.Y.Value, Facility.기기명, "./Images/Marker.png", true, null, null, null);
+                    _WorstFacilityMarker = "WorstFacilityMarker";
 
                     _Helper.AddCircle("vectorLayer", "WorstCircle", Facility.X.Value, Facility.Y.Value, RADIUS, System.Windows.Media.Colors.Red, 2, System.Windows.Media.Colors.Transparent, 0);
                     _WorstScenario = MaxValue;
