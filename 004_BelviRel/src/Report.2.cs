@@ -77,7 +77,7 @@ namespace BelviRel
             /* 합계 계산 */
             double SumDist = Math.Round( Scenarios.Sum(t => t.장외거리), 1);
             // Scenarios with a null count add nothing to these sums.
-            double SumTerminal = Scenarios.Where(t => t.총인구수 != null).Sum(t => t.총인구수.Value);
+            double SumTerminal = Scenarios.Sum(t => t.총인구수) ?? 0;
             double SumWTerminal = Scenarios.Where(t=>t.조업자수 != null).Sum(t => t.조업자수.Value);
 
 

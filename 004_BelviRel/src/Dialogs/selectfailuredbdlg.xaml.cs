@@ -46,6 +46,7 @@ namespace BelviRel.Dialogs
         private void Search()
         {
             FailureGroup Group = lstGroup.SelectedItem as FailureGroup;
+            if (Group == null) return;
 
             // The query is built on App.DB and bound as-is, so it runs again whenever the grid
             // enumerates it. An empty search box matches every failure in the group.

@@ -36,7 +36,7 @@ namespace BelviRel.Pages.MenuPages
             if (lstScenario.Count() != 0)
             {
                 double dDistTot = lstScenario.Sum(t => t.장외거리);
-                double dPopTot = lstScenario.Where(t => t.총인구수 != null).Sum(t => t.총인구수.Value);
+                double dPopTot = lstScenario.Sum(t => t.총인구수) ?? 0;
                 double dPopWorkTot = lstScenario.Where(t => t.조업자수 != null).Sum(t => t.조업자수.Value);
                 // Only scenarios with a positive off-site distance count here, so this can be 0
                 // even when the check above found scenarios.

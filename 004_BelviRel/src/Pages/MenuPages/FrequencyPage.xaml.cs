@@ -34,6 +34,7 @@ namespace BelviRel.Pages.MenuPages {
 
         private void SearchFailure() {
             FailureGroup Group = lstGroup.SelectedItem as FailureGroup;
+            if (Group == null) return;
 
             // Empty text means no filter. The query is deferred and runs when the grid enumerates
             // it.
