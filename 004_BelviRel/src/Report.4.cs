@@ -347,6 +347,19 @@ namespace BelviRel
             // looked up through it afterwards.
             var Shapes = doc.GetChildNodes(NodeType.Shape, true);
 
+            // Merge fields are numbered from 1 in the same order as Infos, so the template
+            // needs a 기준n, 기준값n and 결과n triple for each entry.
+            int index = 1;
+            foreach (var I in Infos)
+            {
+                builder.MoveToMergeField("기준"+index.ToString());
+                builder.Write(string.Format("{0}", I.Title));
+                builder.MoveToMergeField("기준값"+index.ToString());
+                builder.Write(string.Format("{0} ppm", I.Value));
+                builder.MoveToMergeField("결과"+index.ToString());
+                builder.Write(string.Format("{0:F1} m", I.Dist));
+                index++;
+            }
 
             if (bitmap != null)
             {
@@ -361,20 +374,10 @@ namespace BelviRel
                     g.DrawImage(Res.MarkerIcon, new Point((int)(dp.X - Res.MarkerIcon.Width / 2), (int)(dp.Y - Res.MarkerIcon.Height / 2)));
 
                     var center = G.LPToDP(new System.Windows.Point(EF.X.Value, EF.Y.Value));
-                    // Merge fields are numbered from 1 in the same order as Infos, so the template
-                    // needs a 기준n, 기준값n and 결과n triple for each entry.
-                    int index = 1;
                     foreach (var I in Infos)
                     {
-                        builder.MoveToMergeField("기준"+index.ToString());
-                        builder.Write(string.Format("{0}", I.Title));
-                        builder.MoveToMergeField("기준값"+index.ToString());
-                        builder.Write(string.Format("{0} ppm", I.Value));
-                        builder.MoveToMergeField("결과"+index.ToString());
-                        builder.Write(string.Format("{0:F1} m", I.Dist));
-
-                        // The circle radius in pixels is I.Dist taken as it is.
-                        float D1 = (float)I.Dist;
+                        // The radius in metres is scaled to pixels as the site map's circles are.
+                        float D1 = (float)G.LPToDP(I.Dist);
                         using (Pen pen = new Pen(IntToColor(I.ColorValue), 2))
                         {
                             g.DrawEllipse(pen, (float)center.X - D1, (float)center.Y - D1, D1 * 2, D1 * 2);
@@ -386,7 +389,6 @@ namespace BelviRel
                                 g.DrawString(S1, font, Brushes.White, new PointF((float)center.X, (float)center.Y - D1 - 10));
                             }
                         }
-                        index++;
                     }
                 }
                 using (MemoryStream memoryStream = new MemoryStream())

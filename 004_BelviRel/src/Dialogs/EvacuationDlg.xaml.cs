@@ -365,16 +365,25 @@ namespace BelviRel.Dialogs
         public object Marker { get; set; }
     }
     /// <summary>
-    /// Only Selected raises change notifications, so the header checkbox can update the row
-    /// checkboxes.
+    /// Selected raises change notifications, so the header checkbox can update the row
+    /// checkboxes, and Dist, so the grid shows the distance worked out after the rows are bound.
     /// </summary>
     public class EvacuationInfo : INotifyPropertyChanged
     {
         private bool _Selected;
+        private double _Dist;
 
         public string Title { get; set; }
         public double Value { get; set; }
-        public double Dist { get; set; }
+        public double Dist
+        {
+            get { return _Dist; }
+            set
+            {
+                _Dist = value;
+                OnPropertyChanged("Dist");
+            }
+        }
         public int ColorValue { get; set; }
 
         public event PropertyChangedEventHandler PropertyChanged;
