@@ -88,7 +88,7 @@ namespace BelviRel.Pages.MenuPages
 				_Helper.AddPolygon("vectorLayer", "Boundary", Util.GetPointsFromString(App.Project.영역), Colors.Red, 2, Colors.Gold, 0.2);
 
 			_lstCompare.Clear();
-			var lstCompare = App.DB.ConsequenceCompares.Where(t => t.보고서아이디 == App.Project.아이디);
+			var lstCompare = App.DB.ConsequenceCompares.Where(t => t.보고서아이디 == App.Project.아이디 && t.타입 != "총괄");
 			foreach (var Compare in lstCompare)
 				_lstCompare.Add(Compare);
 			gvCompare.ItemsSource = _lstCompare;
@@ -483,7 +483,7 @@ namespace BelviRel.Pages.MenuPages
 		{
 			// The list is materialized before the task starts, so the report uses the set as of
 			// the click.
-			var Compares = App.DB.ConsequenceCompares.Where(t => t.보고서아이디 == App.Project.아이디).ToList();
+			var Compares = App.DB.ConsequenceCompares.Where(t => t.보고서아이디 == App.Project.아이디 && t.타입 != "총괄").ToList();
 			if ( Compares.Count == 0 )
 			{
 				MessageBox.Show("최소 한개 이상의 변경제출 시나리오를 작성하십시요.");
@@ -503,7 +503,7 @@ namespace BelviRel.Pages.MenuPages
 
 		private void cmdPDF_Click(object sender, RoutedEventArgs e)
 		{
-			var Compares = App.DB.ConsequenceCompares.Where(t => t.보고서아이디 == App.Project.아이디).ToList();
+			var Compares = App.DB.ConsequenceCompares.Where(t => t.보고서아이디 == App.Project.아이디 && t.타입 != "총괄").ToList();
 			if (Compares.Count == 0)
 			{
 				MessageBox.Show("최소 한개 이상의 변경제출 시나리오를 작성하십시요.");
