@@ -97,7 +97,7 @@ namespace BelviRel.Dialogs
         /// <summary>
         /// Removes the facility with its models and their scenarios, whether saved or only added.
         /// </summary>
-        private static void DeleteFacility(EvaluationFacility Facility)
+        internal static void DeleteFacility(EvaluationFacility Facility)
         {
             if (Facility.EntityState == EntityState.Detached) return;
             foreach (FacilityModel m in Facility.FacilityModels.ToList())

@@ -284,6 +284,8 @@ namespace BelviRel.Dialogs
                 foreach (EvaluationFacility ef in dlg.SelectedFacilities)
                 {
                     EvaluationFacility sub = BelviRel.Etc.Util.CopyFacility(ef);
+                    // The material joins the copy to App.DB, so the evaluation can read it.
+                    sub.Material = ef.Material;
                     _lstChange.Add(sub);
 
                     
@@ -404,7 +406,9 @@ namespace BelviRel.Dialogs
         private void btnCancel_Click(object sender, RoutedEventArgs e)
         {
             // Discards all pending context changes, including edits and deletions made in this
-            // dialog.
+            // dialog; RejectChanges skips added rows, so the facilities added here are removed.
+            foreach (EvaluationFacility f in _lstChange.Where(t => t.EntityState == EntityState.Added).ToList())
+                SingleCompareDlg.DeleteFacility(f);
             App.DB.RejectChanges();
             DialogResult = false;
         }

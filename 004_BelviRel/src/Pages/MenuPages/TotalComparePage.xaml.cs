@@ -125,7 +125,8 @@ namespace BelviRel.Pages.MenuPages
                 }
                 var strPolygon = JsonConvert.SerializeObject(dstPoints);
 
-                var compare = new ConsequenceCompare() { 보고서아이디 = App.Project.아이디, 제목 = dlg.Name, 날짜 = dlg.Date, 타입 = "총괄" };
+                // ChangeReport2 reads the site's total range before the change from these two.
+                var compare = new ConsequenceCompare() { 보고서아이디 = App.Project.아이디, 제목 = dlg.Name, 날짜 = dlg.Date, 타입 = "총괄", 독성대안총괄영향범위 = strPolygon, 화재폭발대안총괄영향범위 = strPolygon };
 
                 this._lstCompare.Add(compare);
                 App.DB.ConsequenceCompares.AddObject(compare);
