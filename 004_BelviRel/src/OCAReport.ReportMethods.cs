@@ -340,7 +340,7 @@ namespace BelviRel
                         // A protected place gets an icon and a label only if it lies inside the
                         // boundary. The table below applies the same test, so the map and the
                         // table list the same places.
-                        if(Util.PtInPolygon(worstBoundary,new System.Windows.Point(t.X.Value, t.Y.Value)))
+                        if(worstBoundary != null && Util.PtInPolygon(worstBoundary,new System.Windows.Point(t.X.Value, t.Y.Value)))
                         {
                             g.DrawImage(Res.ProtectIcon, new System.Drawing.Point(
                             (int)(fpt.X - Res.ProtectIcon.Width / 2),
@@ -464,7 +464,7 @@ namespace BelviRel
                 {
                     var Point = new System.Windows.Point(p.X.Value, p.Y.Value);
 
-                    if (Util.PtInPolygon(worstBoundary, Point))
+                    if (worstBoundary != null && Util.PtInPolygon(worstBoundary, Point))
                     {
                         table.Rows.Add(new object[]
                         {

@@ -752,7 +752,7 @@ namespace BelviRel
                         sb.Append(string.Format("  화염팽창형태 : {0}\n", S.FacilityModel.화염팽창형태));
                         sb.Append(string.Format("  장애물밀도 : {0}\n", S.FacilityModel.장애물밀도));
                         sb.Append(string.Format("  혼합물반응성 : {0}\n", S.FacilityModel.반응성));
-                        sb.Append(string.Format("  Charge Strength : {0}\n", GetChargeStrength(S.FacilityModel.화염팽창형태, S.FacilityModel.장애물밀도, S.FacilityModel.반응성)));
+                        sb.Append(string.Format("  Charge Strength : {0}\n", GetChargeStrength(S.FacilityModel.화염팽창형태, S.FacilityModel.반응성, S.FacilityModel.장애물밀도)));
                         sb.Append(string.Format("  폭발효율 : {0}%\n", S.FacilityModel.폭발효율));
                         break;
 

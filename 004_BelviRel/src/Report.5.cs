@@ -140,16 +140,17 @@ namespace BelviRel
                 Builder.Write(Util.GetCheckString(BasicInfo.제출대상위해));
 
 
-                // '신규시설', '변경', '기타'
+                // BasicInfoPage stores '신규제출', '변경제출', '재제출' or '이행점검불이행'; the last two
+                // are the form's '기타'.
                 Builder.MoveToMergeField("제출구분1");
-                Builder.Write(Util.GetCheckString(BasicInfo.제출구분 == "신규시설"));
+                Builder.Write(Util.GetCheckString(BasicInfo.제출구분 == "신규제출"));
                 Builder.MoveToMergeField("제출구분2");
-                Builder.Write(Util.GetCheckString(BasicInfo.제출구분 == "변경"));
+                Builder.Write(Util.GetCheckString(BasicInfo.제출구분 == "변경제출"));
 
                 if (Project.ProjectType == DB.보고서형태.위해관리)
                 {
                     Builder.MoveToMergeField("제출구분3");
-                    Builder.Write(Util.GetCheckString(BasicInfo.제출구분 == "기타"));
+                    Builder.Write(Util.GetCheckString(BasicInfo.제출구분 == "재제출" || BasicInfo.제출구분 == "이행점검불이행"));
 
                     Builder.MoveToMergeField("제출구분기타");
                     Builder.Write(Util.GetSafeString(BasicInfo.제출구분기타, "-"));
