@@ -534,7 +534,7 @@ namespace BelviRel.Etc
                             RelType = ConsequenceModule.ReleaseType.Rupture;
 
                         Mass = CUnitCnv.Mass((double)Facility.저장용량, (int)Facility.저장용량인덱스, 0);
-                        double H = CUnitCnv.Length((double)Facility.저장액위, (int)Facility.저장액위인덱스, 0);
+                        double H = CUnitCnv.Length((double)Model.누출높이, Model.누출높이인덱스.Value, 0);
                         Material.T = T;
                         if (Facility.수용액농도 != null) Material.Fraction = (double)Facility.수용액농도;
                         CVessel Vessel = new CVessel(Material, T, P, Mass, Phase, VType, 0, 0);
