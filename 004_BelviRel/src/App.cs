@@ -26,7 +26,7 @@ namespace BelviRel
 {
     public class App : Application
     {
-        public static string MapURL = "http://demo.example/Map/DRARADORMap.html";
+        public static string MapURL = new Uri(new Uri(AppDomain.CurrentDomain.BaseDirectory), ConfigurationManager.AppSettings["MapURL"]).AbsoluteUri;
         public static string TempDirectory;
         public static OCAToolEntities DB { get; set; }
         public static Project Project { get; set; }

@@ -28,7 +28,7 @@ namespace BelviRel.Dialogs
         }
         private void GoogleMapDlg_Loaded(object sender, RoutedEventArgs e)
         {
-            _Wrapper = new GoogleWrapper(wbMain, "http://map-server.example/OCAGoogleMap.html");
+            _Wrapper = new GoogleWrapper(wbMain, new System.Uri(new System.Uri(System.AppDomain.CurrentDomain.BaseDirectory), System.Configuration.ConfigurationManager.AppSettings["GoogleMapURL"]).AbsoluteUri);
             _Wrapper.GeometryFinish += _Wrapper_GeometryFinish;
             // The stored boundary is redrawn and the map is moved only after the page reports
             // ready; before that the wrapper has nothing to draw on.
