@@ -176,7 +176,14 @@ namespace BelviRel.Etc
 
         public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)
         {
-            throw new NotImplementedException();
+            // Only the given bool maps back, to the match text; the other state leaves the value
+            // to the control bound to its own match.
+            var values = parameter.ToString().Split('/');
+
+            if (!Equals(value, values[1].ToLower() == "true"))
+                return Binding.DoNothing;
+
+            return values[0] == "-NULL-" ? null : System.ComponentModel.TypeDescriptor.GetConverter(targetType).ConvertFromInvariantString(values[0]);
         }
     }
 
