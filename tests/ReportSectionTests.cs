@@ -10,8 +10,11 @@ namespace Tests
 {
     /// <summary>
     /// Report sections that read only what CreateOCAReport passes them, called as it calls them:
-    /// the project and the Template folder beside the program.
+    /// the project and the Template folder beside the program. DB.Node's screen-state type is made
+    /// by MonoHost when Node first loads, so these run in the collection of the other tests that
+    /// load Node, not beside them.
     /// </summary>
+    [Collection("OCAToolV5.dat")]
     public class ReportSectionTests
     {
         public ReportSectionTests()
