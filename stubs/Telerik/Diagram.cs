@@ -2,7 +2,8 @@
 // which no package registry serves. A plain stand-in, not a diagram engine: it holds only the members that
 // 004's Ctrls/PolylineTool.cs names (a drawing tool nothing in 004 creates), so that file compiles. A diagram
 // keeps its items and selection; Copy/Paste put an offset copy of the selected connection; a tool service
-// switches the active tool by name; connections keep their points (there is no layout to Update).
+// holds no tools (nothing adds one), so ActivateTool finds none; connections keep their points (there is no
+// layout to Update).
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
@@ -142,12 +143,6 @@ namespace Telerik.Windows.Diagrams.Core
             OnDeactivated();
         }
 
-        internal void Activate()
-        {
-            IsActive = true;
-            OnActivated();
-        }
-
         protected virtual void OnActivated()
         {
         }
@@ -159,21 +154,10 @@ namespace Telerik.Windows.Diagrams.Core
 
     public class ToolService
     {
-        public ToolService()
-        {
-            Tools = new List<ToolBase>();
-        }
-
-        public List<ToolBase> Tools { get; private set; }
         public ToolBase ActiveTool { get; internal set; }
 
         public void ActivateTool(string name)
         {
-            var tool = Tools.FirstOrDefault(t => t.Name == name);
-            if (tool == null || tool == ActiveTool) return;
-            if (ActiveTool != null) ActiveTool.DeactivateTool();
-            ActiveTool = tool;
-            tool.Activate();
         }
     }
 
