@@ -1,8 +1,9 @@
 // Stand-in for the WPF Toolkit's AutoCompleteBox (assembly System.Windows.Controls.Input.Toolkit), which no
 // package registry serves. Only what 004 uses: a text box whose typing raises Populating and then lists the
-// ItemsSource items (filtered by FilterMode, unless the handler cancels and calls PopulateComplete itself) in a
-// drop-down; picking one (click, or arrow keys and Enter) sets SelectedItem, puts its ValueMemberPath value
-// in Text and raises SelectionChanged. Editing the text away from the selected item clears SelectedItem.
+// ItemsSource items unfiltered (FilterMode None only, as 004's one box sets; unless the handler cancels and
+// calls PopulateComplete itself) in a drop-down; picking one (click, or arrow keys and Enter) sets
+// SelectedItem, puts its ValueMemberPath value in Text and raises SelectionChanged. Editing the text away from
+// the selected item clears SelectedItem.
 using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -13,8 +14,7 @@ namespace System.Windows.Controls
 {
     public enum AutoCompleteFilterMode
     {
-        None,
-        StartsWith
+        None
     }
 
     public delegate void PopulatingEventHandler(object sender, PopulatingEventArgs e);
@@ -34,7 +34,7 @@ namespace System.Windows.Controls
         public event PopulatingEventHandler Populating;
         public event SelectionChangedEventHandler SelectionChanged;
 
-        public AutoCompleteFilterMode FilterMode { get; set; } = AutoCompleteFilterMode.StartsWith;
+        public AutoCompleteFilterMode FilterMode { get; set; }
         public string ValueMemberPath { get; set; }
         public IEnumerable ItemsSource { get; set; }
 
@@ -87,17 +87,14 @@ namespace System.Windows.Controls
             }
         }
 
-        /// <summary>Shows ItemsSource (filtered by FilterMode) as the suggestions for the current text.</summary>
+        /// <summary>Shows ItemsSource as the suggestions for the current text.</summary>
         public void PopulateComplete()
         {
             var items = new List<object>();
             if (ItemsSource != null)
             {
                 foreach (var item in ItemsSource)
-                {
-                    if (FilterMode == AutoCompleteFilterMode.None || GetValueText(item).StartsWith(Text, StringComparison.CurrentCultureIgnoreCase))
-                        items.Add(item);
-                }
+                    items.Add(item);
             }
             _ListBox.ItemsSource = items;
             _Popup.IsOpen = items.Count > 0 && _TextBox.IsKeyboardFocused;
