@@ -96,7 +96,7 @@ namespace Aspose.Words
 
         public void Save(string fileName, SaveOptions saveOptions)
         {
-            PdfWriter.Write(this, fileName, (PdfSaveOptions)saveOptions);
+            PdfWriter.Write(this, fileName);
         }
 
         private void Read(string fileName)
@@ -208,7 +208,7 @@ namespace Aspose.Words.Saving
 
     public class PdfSaveOptions : SaveOptions
     {
-        /// <summary>0 (the default) keeps images as they are; 1–100 stores them in the PDF as JPEG of that quality.</summary>
+        /// <summary>Set by 004's report; the stand-in keeps images as they are (the quality changes only file size).</summary>
         public int JpegQuality { get; set; }
     }
 }

@@ -5,8 +5,6 @@
 // (Debian's fonts-nanum) on Linux.
 using System;
 using System.Collections.Generic;
-using System.Drawing;
-using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
 using Aspose.Words.Drawing;
@@ -23,7 +21,6 @@ namespace Aspose.Words
         private const double Margin = 50, FontSize = 10, LineHeight = 15, Padding = 3;
 
         private readonly PdfDocument _Pdf = new PdfDocument();
-        private readonly int _JpegQuality;
         private XFont _Font;
         private PdfPage _Page;
         private XGraphics _Graphics;
@@ -37,17 +34,12 @@ namespace Aspose.Words
             public double Width, Height;
         }
 
-        private PdfWriter(int jpegQuality)
-        {
-            _JpegQuality = jpegQuality;
-        }
-
-        internal static void Write(Document doc, string fileName, PdfSaveOptions options)
+        internal static void Write(Document doc, string fileName)
         {
             lock (typeof(PdfWriter))
                 if (GlobalFontSettings.FontResolver == null) GlobalFontSettings.FontResolver = new KoreanFontResolver();
 
-            var writer = new PdfWriter(options.JpegQuality);
+            var writer = new PdfWriter();
             writer._Font = new XFont("Korean", FontSize, XFontStyleEx.Regular, new XPdfFontOptions(PdfFontEncoding.Unicode));
             writer.NewPage();
             writer.Place(writer.Lines(Document.UnlicensedMark, writer.Right - Margin));
@@ -98,21 +90,7 @@ namespace Aspose.Words
             if (item.Shape == null)
                 _Graphics.DrawString(item.Text, _Font, XBrushes.Black, new XPoint(x, y + (LineHeight - FontSize) / 2), XStringFormats.TopLeft);
             else
-                _Graphics.DrawImage(Image(item.Shape), x, y, item.Width, item.Height);
-        }
-
-        private XImage Image(Shape shape)
-        {
-            if (_JpegQuality <= 0) return XImage.FromStream(new MemoryStream(shape.ImageBytes));
-            var jpeg = new MemoryStream();
-            using (var image = System.Drawing.Image.FromStream(new MemoryStream(shape.ImageBytes)))
-            {
-                var parameters = new EncoderParameters(1);
-                parameters.Param[0] = new EncoderParameter(Encoder.Quality, (long)_JpegQuality);
-                image.Save(jpeg, ImageCodecInfo.GetImageEncoders().First(t => t.FormatID == ImageFormat.Jpeg.Guid), parameters);
-            }
-            jpeg.Position = 0;
-            return XImage.FromStream(jpeg);
+                _Graphics.DrawImage(XImage.FromStream(new MemoryStream(item.Shape.ImageBytes)), x, y, item.Width, item.Height);
         }
 
         private List<Item> Layout(Paragraph paragraph, double width)
