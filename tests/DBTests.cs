@@ -94,13 +94,30 @@ namespace Tests
                 Assert.Equal("저장탱크 2", db.EvaluationFacilities.Single(f => f.Node.프로젝트아이디 == id).기기명);
                 Assert.Equal("최악", db.Scenarios.Single(s => s.FacilityModel.EvaluationFacility.Node.프로젝트아이디 == id).구분);
 
+                // As MainPage's 삭제: the schema's cascades take each node's rows.
                 Project project = db.Projects.Single(p => p.아이디 == id);
+                foreach (var Facility in db.EvaluationFacilities.Where(t => t.Node.프로젝트아이디 == id || t.ConsequenceCompare.보고서아이디 == id).ToList())
+                {
+                    foreach (var Model in Facility.FacilityModels.ToList())
+                    {
+                        foreach (var Frequency in Model.Scenarios.SelectMany(t => t.Frequencies).ToList()) db.Frequencies.DeleteObject(Frequency);
+                        db.FacilityModels.DeleteObject(Model);
+                    }
+                    db.EvaluationFacilities.DeleteObject(Facility);
+                }
+                foreach (var Weather in db.Weathers.Where(t => t.Node.프로젝트아이디 == id).ToList()) db.Weathers.DeleteObject(Weather);
+                foreach (var Node in db.Nodes.Where(t => t.프로젝트아이디 == id).ToList()) db.Nodes.DeleteObject(Node);
                 db.Nodes.DeleteObject(project.Node);
                 db.SaveChanges();
             }
 
             using (var db = new OCAToolEntities())
+            {
                 Assert.False(db.Projects.Any(p => p.아이디 == id));
+                Assert.False(db.Nodes.Any(t => t.프로젝트아이디 == id));
+                Assert.False(db.MaterialLists.Any(t => !db.Nodes.Any(n => n.아이디 == t.공정아이디)));
+                Assert.False(db.Scenarios.Any(t => !db.FacilityModels.Any(m => m.아이디 == t.모델아이디)));
+            }
         }
 
         [Fact]

@@ -122,6 +122,21 @@ namespace BelviRel.Pages
             Project project = item.DataContext as Project;
             if (MessageBox.Show("작성했던 모든 보고서 내용이 영구히 삭제 됩니다.\n정말 삭제하시겠습니까?", "주의", MessageBoxButton.YesNo) == MessageBoxResult.Yes)
             {
+                // Foreign keys are on (App.config), so the schema's cascades remove each node's rows. The
+                // nodes, and the rows whose link to a node has no cascade, are removed here.
+                foreach (var Facility in App.DB.EvaluationFacilities.Where(t => t.Node.프로젝트아이디 == project.아이디 || t.ConsequenceCompare.보고서아이디 == project.아이디).ToList())
+                {
+                    foreach (var Model in Facility.FacilityModels.ToList())
+                    {
+                        foreach (var Frequency in Model.Scenarios.SelectMany(t => t.Frequencies).ToList()) App.DB.Frequencies.DeleteObject(Frequency);
+                        App.DB.FacilityModels.DeleteObject(Model);
+                    }
+                    App.DB.EvaluationFacilities.DeleteObject(Facility);
+                }
+                foreach (var Weather in App.DB.Weathers.Where(t => t.Node.프로젝트아이디 == project.아이디).ToList()) App.DB.Weathers.DeleteObject(Weather);
+                foreach (var Prevent in App.DB.PreventEquipmentLists.Where(t => t.Node.프로젝트아이디 == project.아이디).ToList()) App.DB.PreventEquipmentLists.DeleteObject(Prevent);
+                foreach (var Valve in App.DB.SafetyValveLists.Where(t => t.Node.프로젝트아이디 == project.아이디).ToList()) App.DB.SafetyValveLists.DeleteObject(Valve);
+                foreach (var Node in App.DB.Nodes.Where(t => t.프로젝트아이디 == project.아이디).ToList()) App.DB.Nodes.DeleteObject(Node);
                 App.DB.Nodes.DeleteObject(project.Node);
                 // Removing the item from the list a second time has no effect, because
                 // ObservableCollection.Remove returns false once the item is gone.
