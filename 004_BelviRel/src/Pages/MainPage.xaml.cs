@@ -35,6 +35,7 @@ namespace BelviRel.Pages
         public event EventHandler EvaluateClick;
 
         ObservableCollection<Project> _Projects = new ObservableCollection<Project>();
+        Dictionary<MaterialList, MaterialList> _CopiedMaterialLists = new Dictionary<MaterialList, MaterialList>();
 
         public MainPage()
         {
@@ -442,15 +443,15 @@ namespace BelviRel.Pages
 
         private string ProjectExport(long ProjectId)
         {
-            // ProjectExport swaps App.DB for a new context. The old context has lazy loading
-            // switched off, and every later caller uses the new App.DB.
-            App.DB.ContextOptions.LazyLoadingEnabled = false;
+            // ProjectExport reads through its own context, leaving App.DB as it is. Lazy loading is
+            // off there, so only the included graph of this one project is serialised.
             string connectionString = System.Configuration.ConfigurationManager.ConnectionStrings["OCAToolEntities"].ToString();
             connectionString = connectionString.Replace("Password=", "Password=YOUR_DB_PASSWORD");
-            App.DB = new OCAToolEntities(connectionString);
+            OCAToolEntities Entity = new OCAToolEntities(connectionString);
+            Entity.ContextOptions.LazyLoadingEnabled = false;
             // Each Include names a navigation that is serialised. A navigation left out here is
             // missing from the exported file.
-            List<Node> project_list = App.DB.Nodes.Include("Project")
+            List<Node> project_list = Entity.Nodes.Include("Project")
                                                  .Include("Nodes11")
                                                  .Include("MaterialLists")
                                                  .Include("BasicInfo")
@@ -637,10 +638,10 @@ namespace BelviRel.Pages
                     s.Push(t);
             }
             // LastCreatedCopyNode is never null here, because the source project itself is always
-            // copied. UpdateReportList runs on the worker thread that called ProjectCopy.
+            // copied. UpdateReportList runs on the UI thread, which owns the bound list.
             if (LastCreatedCopyNode != null)
             {
-                UpdateReportList();
+                this.Dispatcher.Invoke(new Action(UpdateReportList));
             }
             return;
         }
@@ -671,6 +672,7 @@ namespace BelviRel.Pages
                         }));
                         MaterialList copy_MaterialList = (MaterialList)CopyObject(c);
                         CopyNode.MaterialLists.Add(copy_MaterialList);
+                        _CopiedMaterialLists[c] = copy_MaterialList;
                     }
                     break;
                 case "GENERAL":
@@ -690,6 +692,8 @@ namespace BelviRel.Pages
                     foreach (var c in Node.FacilityLists)
                     {
                         FacilityList Copy_FacilityList = (FacilityList)CopyObject(c);
+                        // BASIC is copied before the processes, so its lists' copies are known here.
+                        if (c.MaterialList != null) Copy_FacilityList.MaterialList = _CopiedMaterialLists[c.MaterialList];
                         CopyNode.FacilityLists.Add(Copy_FacilityList);
                     }
                     foreach (var c in Node.FixedDetectorLists)
