@@ -71,6 +71,8 @@ namespace BelviRel.Dialogs
 
         private void cmdCancel_Click(object sender, RoutedEventArgs e)
         {
+            // Components added here entered the context through their DIPPR; they are dropped.
+            foreach (var item in _lstCompositionMaterial.Where(t => t.EntityState == System.Data.EntityState.Added && !Material.CompositionMaterials.Contains(t)).ToList()) App.DB.Detach(item);
             DialogResult = false;
         }
 
@@ -110,10 +112,10 @@ namespace BelviRel.Dialogs
                 MessageBox.Show(string.Format("{0}은 혼한물에 이미 포함되어 있습니다.", DIPPRMaterial.KNAME));
             else
             {
-                // New components start at ratio 0 and get their value by editing the grid.
+                // New components start at ratio 0 and get their value by editing the grid. They are
+                // linked to the Material only on OK.
                 CompositionMaterial comp = new CompositionMaterial()
                 {
-                    Material = Material,
                     Ratio = 0,
                     DIPPR = DIPPRMaterial.DIPPR
                 };

@@ -90,7 +90,7 @@ namespace BelviRel.Dialogs
         {
             // Type 2 is the value cmdEdit_Click routes to CompositionMaterialDlg, so new
             // compositions can be edited again later.
-            Material R = new Material() { KNAME = "새 물질", ENAME="New Material", MaterialType = 2, CompositionType = 2 };
+            Material R = new Material() { KNAME = "새 물질", ENAME="New Material", MaterialType = 2, CompositionType = 2, OCA = true };
             CompositionMaterialDlg Dlg = new CompositionMaterialDlg();
             Dlg.DataContext = R;
 
@@ -106,7 +106,7 @@ namespace BelviRel.Dialogs
 
         private void miUserDefineAdd_Click(object sender, RoutedEventArgs e)
         {
-            Material R = new Material { MaterialType = (int)MaterialType.User };
+            Material R = new Material { MaterialType = (int)MaterialType.User, OCA = true };
             UserMaterial UM = new UserMaterial();
             // Adding the UserMaterial below also adds the Material linked to it, which is why
             // Materials.AddObject is not called here.

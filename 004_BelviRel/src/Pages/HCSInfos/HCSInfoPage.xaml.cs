@@ -66,6 +66,7 @@ namespace BelviRel.Pages.HCSInfos
             // shown.
             if (HCSInfo == null)
             {
+                _HCSInfo = null;
                 this.tvInfoCategory.Items.Clear();
                 this.grdMenuContainer.Children.Clear();
             }
@@ -145,7 +146,8 @@ namespace BelviRel.Pages.HCSInfos
 
         public void Save()
         {
-            _HCSInfo.상세정보 = JsonConvert.SerializeObject(_HCSInfo.Model as HCSInfoModel);
+            if (_HCSInfo != null)
+                _HCSInfo.상세정보 = JsonConvert.SerializeObject(_HCSInfo.Model as HCSInfoModel);
         }
 
         private void cmdDelete_Click(object sender, RoutedEventArgs e)
@@ -155,6 +157,8 @@ namespace BelviRel.Pages.HCSInfos
                 // The collection is updated first, so SelectionChanged still sees the entity as
                 // not deleted and serializes it before DeleteObject.
                 this._HCSInfos.Remove((sender as Button).DataContext as HCSInfo);
+                // Foreign keys are on and the images' link has no cascade, so they go first.
+                foreach (HCSInfoImage Image in ((sender as Button).DataContext as HCSInfo).HCSInfoImages.ToList()) App.DB.HCSInfoImages.DeleteObject(Image);
                 App.DB.HCSInfos.DeleteObject((sender as Button).DataContext as HCSInfo);
 
                 HCCSListUpdate(null);

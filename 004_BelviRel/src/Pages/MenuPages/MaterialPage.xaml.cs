@@ -80,7 +80,7 @@ namespace BelviRel.Pages.MenuPages
         private void miCompositionAdd_Click(object sender, RoutedEventArgs e)
         {
             var NewMaterial = new Material() { KNAME = "새 물질",
-                ENAME = "New Material", MaterialType =2, CompositionType = 2 };
+                ENAME = "New Material", MaterialType =2, CompositionType = 2, OCA = true };
             var msd = new CompositionMaterialDlg() { DataContext = NewMaterial};
             if ( msd.ShowDialog() == true)
             {
@@ -94,7 +94,7 @@ namespace BelviRel.Pages.MenuPages
 
         private void miUserDefineAdd_Click(object sender, RoutedEventArgs e)
         {
-            var NewMaterial = new Material() {MaterialType = 3 };
+            var NewMaterial = new Material() {MaterialType = 3, OCA = true };
 
             var NewUserMaterial = new UserMaterial();
             NewUserMaterial.Material = NewMaterial;
