@@ -71,8 +71,8 @@ namespace BelviRel.Dialogs
             gvMain.ItemsSource = (from t in App.DB.MaterialLists where
                                                      t.Node.Parent.아이디 == this.Process.Parent.부모아이디 &&
                                                      (Name == "" || ( t.Material.KNAME != null && t.Material.KNAME.Contains(Name) || t.Material.ENAME.Contains(Name))) &&
-													 (CAS == "" || t.CASNo.Contains(CAS)) &&
-													 (UN == "" || t.고유번호.Contains(UN))
+													 (CAS == "" || t.Material.CASNo.Contains(CAS)) &&
+													 (UN == "" || t.Material.고유번호.Contains(UN))
                                   orderby t.Material.KNAME, t.Material.ENAME
                                          select t).ToList();
         }

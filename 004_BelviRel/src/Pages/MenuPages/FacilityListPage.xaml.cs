@@ -78,9 +78,9 @@ namespace BelviRel.Pages.MenuPages
                 var btn = sender as Button;
                 var DeletingFacility = btn.DataContext as DB.FacilityList;
                 _lstFacility.Remove(DeletingFacility);
-                // Rows never saved (아이디 0) only leave the list. Stored rows are also removed from
-                // the context and mark the page dirty.
-                if (DeletingFacility.아이디 != 0)
+                // Rows not in the context only leave the list. Rows in it (stored, or new with a
+                // picked material) are also removed from the context and mark the page dirty.
+                if (DeletingFacility.EntityState != System.Data.EntityState.Detached)
                 {
                     App.DB.FacilityLists.DeleteObject(DeletingFacility);
                     IsDirty = true;
@@ -109,9 +109,9 @@ namespace BelviRel.Pages.MenuPages
             var wb = new Aspose.Cells.Workbook(SourceDir + strFile);
             var Sheet = wb.Worksheets[0];
 
-            // K1 carries the unit picked in cbPressure, so the exported header names the unit of
-            // the pressure values.
-            Sheet.Cells["K1"].PutValue(string.Format("압력 ({0})", CUnitCnv.m_PressureUnit[cbPressure.SelectedIndex]));
+            // L1, the 압력 header, carries the unit picked in cbPressure, so the exported header names
+            // the unit of the pressure values.
+            Sheet.Cells["L1"].PutValue(string.Format("압력 ({0})", CUnitCnv.m_PressureUnit[cbPressure.SelectedIndex]));
 
             int cur_row = 2;
             foreach (var Facility in _lstFacility)
@@ -557,8 +557,8 @@ namespace BelviRel.Pages.MenuPages
                 double V;
                 if(double.TryParse(Facility.설계용량, out V))
                 {
-                    // This button divides by 1000, so 비중 1.2 with 설계용량 5000 gives 6.
-                    Facility.저장질량 = ro * V / 1000.0;
+                    // 비중 times 설계용량, as each load computes it, so 비중 1.2 with 설계용량 5 gives 6.
+                    Facility.저장질량 = ro * V;
                     Facility.RaisePropertyChange("저장질량");
                 }
                 else

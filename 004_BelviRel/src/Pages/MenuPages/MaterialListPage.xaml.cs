@@ -79,8 +79,8 @@ namespace BelviRel.Pages.MenuPages
           
             _lstMaterials.Remove(MaterialList);
 
-            //DB에 값이 있는 것만 삭제 처리한다.
-            if (MaterialList.아이디 != 0)
+            //컨텍스트에 있는 것만 삭제 처리한다.
+            if (MaterialList.EntityState != System.Data.EntityState.Detached)
             {
                 App.DB.MaterialLists.DeleteObject(MaterialList);
                 IsDirty = true;
