@@ -250,10 +250,10 @@ namespace BelviRel.Pages.MenuPages
 
             // delete old facility Checked
             var OldFacilities = App.DB.DrawingFacilities.Where(t => t.프로젝트아이디 == App.Project.아이디);
-            // Every drawing-facility row of the project is deleted and the whole in-memory list is
-            // re-added, so _DrawingFacilities must always hold the project's complete set, not
-            // just the current node's.
-            foreach (var DrwFacility in OldFacilities) App.DB.DrawingFacilities.DeleteObject(DrwFacility);
+            // Rows of the project no longer in the in-memory list are deleted and the rest stay, so
+            // _DrawingFacilities must always hold the project's complete set, not just the current
+            // node's.
+            foreach (var DrwFacility in OldFacilities.ToList().Where(t => !_DrawingFacilities.Contains(t))) App.DB.DrawingFacilities.DeleteObject(DrwFacility);
 
             // new facility checked
             foreach (var DrwFacility in _DrawingFacilities)
