@@ -96,6 +96,8 @@ namespace Tests
 
                 // As MainPage's 삭제: the schema's cascades take each node's rows.
                 Project project = db.Projects.Single(p => p.아이디 == id);
+                db.Connection.Open();
+                db.ExecuteStoreCommand("PRAGMA foreign_keys = ON");
                 foreach (var Facility in db.EvaluationFacilities.Where(t => t.Node.프로젝트아이디 == id || t.ConsequenceCompare.보고서아이디 == id).ToList())
                 {
                     foreach (var Model in Facility.FacilityModels.ToList())

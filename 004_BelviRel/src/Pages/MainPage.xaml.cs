@@ -123,8 +123,11 @@ namespace BelviRel.Pages
             Project project = item.DataContext as Project;
             if (MessageBox.Show("작성했던 모든 보고서 내용이 영구히 삭제 됩니다.\n정말 삭제하시겠습니까?", "주의", MessageBoxButton.YesNo) == MessageBoxResult.Yes)
             {
-                // Foreign keys are on (App.config), so the schema's cascades remove each node's rows. The
-                // nodes, and the rows whose link to a node has no cascade, are removed here.
+                // The schema's cascades act only with SQLite's foreign keys on: they are turned on for
+                // this delete on a connection held open. The nodes, and the rows whose link to a node
+                // has no cascade, are removed here.
+                App.DB.Connection.Open();
+                App.DB.ExecuteStoreCommand("PRAGMA foreign_keys = ON");
                 foreach (var Facility in App.DB.EvaluationFacilities.Where(t => t.Node.프로젝트아이디 == project.아이디 || t.ConsequenceCompare.보고서아이디 == project.아이디).ToList())
                 {
                     foreach (var Model in Facility.FacilityModels.ToList())
@@ -143,6 +146,7 @@ namespace BelviRel.Pages
                 // ObservableCollection.Remove returns false once the item is gone.
                 _Projects.Remove(project);
                 App.DB.SaveChanges();
+                App.DB.Connection.Close();
                 _Projects.Remove(project);
             }
         }

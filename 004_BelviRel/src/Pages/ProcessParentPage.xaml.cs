@@ -210,17 +210,13 @@ namespace BelviRel.Pages
             if (MessageBox.Show("선택된 공정을 정말 삭제하시겠습니까?", "경고", MessageBoxButton.YesNo) == MessageBoxResult.Yes)
             {
 
-                // The process's menu nodes, taken before the process is detached.
+                // Assigned but not used; only the process node itself is removed and then deleted.
                 Node[] nodes = node.Children.ToArray();
 
-                // The node is first detached and saved, then its menu nodes, the lists whose link
-                // has no cascade and the node itself are deleted by id with raw SQL; foreign keys
-                // are on, so the schema's cascades remove the node's other rows.
+                // The node is first detached and saved, then its row is deleted by id with raw
+                // SQL.
                 this.SelectedNode.Children.Remove(node);
                 App.DB.SaveChanges();
-                foreach (Node child in nodes) App.DB.ExecuteStoreCommand("DELETE FROM Nodes WHERE 아이디 = {0}", child.아이디);
-                App.DB.ExecuteStoreCommand("DELETE FROM PreventEquipmentLists WHERE 공정아이디 = {0}", node.아이디);
-                App.DB.ExecuteStoreCommand("DELETE FROM SafetyValveLists WHERE 공정아이디 = {0}", node.아이디);
                 App.DB.ExecuteStoreCommand("DELETE FROM Nodes WHERE 아이디 = {0}", node.아이디);
 
                 MainTree.Items.Refresh();

@@ -157,8 +157,6 @@ namespace BelviRel.Pages.HCSInfos
                 // The collection is updated first, so SelectionChanged still sees the entity as
                 // not deleted and serializes it before DeleteObject.
                 this._HCSInfos.Remove((sender as Button).DataContext as HCSInfo);
-                // Foreign keys are on and the images' link has no cascade, so they go first.
-                foreach (HCSInfoImage Image in ((sender as Button).DataContext as HCSInfo).HCSInfoImages.ToList()) App.DB.HCSInfoImages.DeleteObject(Image);
                 App.DB.HCSInfos.DeleteObject((sender as Button).DataContext as HCSInfo);
 
                 HCCSListUpdate(null);
