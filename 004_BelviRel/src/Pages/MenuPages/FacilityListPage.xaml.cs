@@ -200,9 +200,9 @@ namespace BelviRel.Pages.MenuPages
 
         void ImportExcelNew(Aspose.Cells.Worksheet Sheet)
         {
-            // Stored rows are marked for deletion before the queued Clear runs, so this loop still
-            // sees the old list. Nothing is written to the database until Save.
-            foreach (var facility in _lstFacility.Where(t => t.아이디 != 0))
+            // Rows in the context are marked for deletion before the queued Clear runs, so this loop
+            // still sees the old list. Nothing is written to the database until Save.
+            foreach (var facility in _lstFacility.Where(t => t.EntityState != System.Data.EntityState.Detached))
             {
                 App.DB.FacilityLists.DeleteObject(facility);
             }

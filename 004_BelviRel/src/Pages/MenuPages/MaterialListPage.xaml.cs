@@ -188,8 +188,8 @@ namespace BelviRel.Pages.MenuPages
 
         void ImportExcel( Aspose.Cells.Worksheet Sheet)
         {
-            // Stored rows are only marked for deletion. The database changes on the next Save.
-            foreach( var DelMaterialList in _lstMaterials.Where(t => t.아이디 != 0))
+            // Rows in the context are only marked for deletion. The database changes on the next Save.
+            foreach( var DelMaterialList in _lstMaterials.Where(t => t.EntityState != System.Data.EntityState.Detached))
                 App.DB.MaterialLists.DeleteObject(DelMaterialList);
 
             Dispatcher.BeginInvoke(new Action(() =>
