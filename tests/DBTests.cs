@@ -85,6 +85,11 @@ namespace Tests
                 Assert.Same(facility.Material, entry.Material);
 
                 facility.기기명 = "저장탱크 2";
+                // A facility row of a later process linked to a material list entry of an earlier node.
+                MaterialList general = new MaterialList { 순서 = 2, Material = entry.Material, Node = project.Node.Children.Single(t => t.노드타입 == "GENERAL") };
+                project.Node.Children.Add(new Node { 노드타입 = "PROCESSINFO", 타이틀 = "공정 2", 프로젝트아이디 = id, FacilityLists = { new FacilityList { MaterialList = general, 순서 = 1 } } });
+                // A row that only the schema's cascade from its node removes.
+                project.Node.Children.Single(t => t.노드타입 == "WEATHER").ProtectTargets.Add(new ProtectTarget { 구분 = "공공", 갑을종 = "갑", 근거 = "" });
                 db.Scenarios.DeleteObject(facility.FacilityModels.Single().Scenarios.Single(s => s.구분 == "대안"));
                 db.SaveChanges();
             }
@@ -108,6 +113,8 @@ namespace Tests
                     db.EvaluationFacilities.DeleteObject(Facility);
                 }
                 foreach (var Weather in db.Weathers.Where(t => t.Node.프로젝트아이디 == id).ToList()) db.Weathers.DeleteObject(Weather);
+                foreach (var FacilityList in db.FacilityLists.Where(t => t.Node.프로젝트아이디 == id).ToList()) db.FacilityLists.DeleteObject(FacilityList);
+                foreach (var MaterialList in db.MaterialLists.Where(t => t.Node.프로젝트아이디 == id).ToList()) db.MaterialLists.DeleteObject(MaterialList);
                 foreach (var Node in db.Nodes.Where(t => t.프로젝트아이디 == id).ToList()) db.Nodes.DeleteObject(Node);
                 db.Nodes.DeleteObject(project.Node);
                 db.SaveChanges();
@@ -117,7 +124,7 @@ namespace Tests
             {
                 Assert.False(db.Projects.Any(p => p.아이디 == id));
                 Assert.False(db.Nodes.Any(t => t.프로젝트아이디 == id));
-                Assert.False(db.MaterialLists.Any(t => !db.Nodes.Any(n => n.아이디 == t.공정아이디)));
+                Assert.False(db.ProtectTargets.Any(t => !db.Nodes.Any(n => n.아이디 == t.노드아이디)));
                 Assert.False(db.Scenarios.Any(t => !db.FacilityModels.Any(m => m.아이디 == t.모델아이디)));
             }
         }

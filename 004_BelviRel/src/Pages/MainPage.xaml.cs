@@ -140,6 +140,9 @@ namespace BelviRel.Pages
                 foreach (var Weather in App.DB.Weathers.Where(t => t.Node.프로젝트아이디 == project.아이디).ToList()) App.DB.Weathers.DeleteObject(Weather);
                 foreach (var Prevent in App.DB.PreventEquipmentLists.Where(t => t.Node.프로젝트아이디 == project.아이디).ToList()) App.DB.PreventEquipmentLists.DeleteObject(Prevent);
                 foreach (var Valve in App.DB.SafetyValveLists.Where(t => t.Node.프로젝트아이디 == project.아이디).ToList()) App.DB.SafetyValveLists.DeleteObject(Valve);
+                // Facility rows link to the material lists without a cascade, so both go before the nodes.
+                foreach (var FacilityList in App.DB.FacilityLists.Where(t => t.Node.프로젝트아이디 == project.아이디).ToList()) App.DB.FacilityLists.DeleteObject(FacilityList);
+                foreach (var MaterialList in App.DB.MaterialLists.Where(t => t.Node.프로젝트아이디 == project.아이디).ToList()) App.DB.MaterialLists.DeleteObject(MaterialList);
                 foreach (var Node in App.DB.Nodes.Where(t => t.프로젝트아이디 == project.아이디).ToList()) App.DB.Nodes.DeleteObject(Node);
                 App.DB.Nodes.DeleteObject(project.Node);
                 // Removing the item from the list a second time has no effect, because
