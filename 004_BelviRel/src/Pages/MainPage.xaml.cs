@@ -35,6 +35,7 @@ namespace BelviRel.Pages
         public event EventHandler EvaluateClick;
 
         ObservableCollection<Project> _Projects = new ObservableCollection<Project>();
+        Dictionary<MaterialList, MaterialList> _CopiedMaterialLists = new Dictionary<MaterialList, MaterialList>();
 
         public MainPage()
         {
@@ -122,11 +123,33 @@ namespace BelviRel.Pages
             Project project = item.DataContext as Project;
             if (MessageBox.Show("작성했던 모든 보고서 내용이 영구히 삭제 됩니다.\n정말 삭제하시겠습니까?", "주의", MessageBoxButton.YesNo) == MessageBoxResult.Yes)
             {
+                // The schema's cascades act only with SQLite's foreign keys on: they are turned on for
+                // this delete on a connection held open. The nodes, and the rows whose link to a node
+                // has no cascade, are removed here.
+                App.DB.Connection.Open();
+                App.DB.ExecuteStoreCommand("PRAGMA foreign_keys = ON");
+                foreach (var Facility in App.DB.EvaluationFacilities.Where(t => t.Node.프로젝트아이디 == project.아이디 || t.ConsequenceCompare.보고서아이디 == project.아이디).ToList())
+                {
+                    foreach (var Model in Facility.FacilityModels.ToList())
+                    {
+                        foreach (var Frequency in Model.Scenarios.SelectMany(t => t.Frequencies).ToList()) App.DB.Frequencies.DeleteObject(Frequency);
+                        App.DB.FacilityModels.DeleteObject(Model);
+                    }
+                    App.DB.EvaluationFacilities.DeleteObject(Facility);
+                }
+                foreach (var Weather in App.DB.Weathers.Where(t => t.Node.프로젝트아이디 == project.아이디).ToList()) App.DB.Weathers.DeleteObject(Weather);
+                foreach (var Prevent in App.DB.PreventEquipmentLists.Where(t => t.Node.프로젝트아이디 == project.아이디).ToList()) App.DB.PreventEquipmentLists.DeleteObject(Prevent);
+                foreach (var Valve in App.DB.SafetyValveLists.Where(t => t.Node.프로젝트아이디 == project.아이디).ToList()) App.DB.SafetyValveLists.DeleteObject(Valve);
+                // Facility rows link to the material lists without a cascade, so both go before the nodes.
+                foreach (var FacilityList in App.DB.FacilityLists.Where(t => t.Node.프로젝트아이디 == project.아이디).ToList()) App.DB.FacilityLists.DeleteObject(FacilityList);
+                foreach (var MaterialList in App.DB.MaterialLists.Where(t => t.Node.프로젝트아이디 == project.아이디).ToList()) App.DB.MaterialLists.DeleteObject(MaterialList);
+                foreach (var Node in App.DB.Nodes.Where(t => t.프로젝트아이디 == project.아이디).ToList()) App.DB.Nodes.DeleteObject(Node);
                 App.DB.Nodes.DeleteObject(project.Node);
                 // Removing the item from the list a second time has no effect, because
                 // ObservableCollection.Remove returns false once the item is gone.
                 _Projects.Remove(project);
                 App.DB.SaveChanges();
+                App.DB.Connection.Close();
                 _Projects.Remove(project);
             }
         }
@@ -427,15 +450,15 @@ namespace BelviRel.Pages
 
         private string ProjectExport(long ProjectId)
         {
-            // ProjectExport swaps App.DB for a new context. The old context has lazy loading
-            // switched off, and every later caller uses the new App.DB.
-            App.DB.ContextOptions.LazyLoadingEnabled = false;
+            // ProjectExport reads through its own context, leaving App.DB as it is. Lazy loading is
+            // off there, so only the included graph of this one project is serialised.
             string connectionString = System.Configuration.ConfigurationManager.ConnectionStrings["OCAToolEntities"].ToString();
             connectionString = connectionString.Replace("Password=", "Password=YOUR_DB_PASSWORD");
-            App.DB = new OCAToolEntities(connectionString);
+            OCAToolEntities Entity = new OCAToolEntities(connectionString);
+            Entity.ContextOptions.LazyLoadingEnabled = false;
             // Each Include names a navigation that is serialised. A navigation left out here is
             // missing from the exported file.
-            List<Node> project_list = App.DB.Nodes.Include("Project")
+            List<Node> project_list = Entity.Nodes.Include("Project")
                                                  .Include("Nodes11")
                                                  .Include("MaterialLists")
                                                  .Include("BasicInfo")
@@ -622,10 +645,10 @@ namespace BelviRel.Pages
                     s.Push(t);
             }
             // LastCreatedCopyNode is never null here, because the source project itself is always
-            // copied. UpdateReportList runs on the worker thread that called ProjectCopy.
+            // copied. UpdateReportList runs on the UI thread, which owns the bound list.
             if (LastCreatedCopyNode != null)
             {
-                UpdateReportList();
+                this.Dispatcher.Invoke(new Action(UpdateReportList));
             }
             return;
         }
@@ -656,6 +679,7 @@ namespace BelviRel.Pages
                         }));
                         MaterialList copy_MaterialList = (MaterialList)CopyObject(c);
                         CopyNode.MaterialLists.Add(copy_MaterialList);
+                        _CopiedMaterialLists[c] = copy_MaterialList;
                     }
                     break;
                 case "GENERAL":
@@ -675,6 +699,8 @@ namespace BelviRel.Pages
                     foreach (var c in Node.FacilityLists)
                     {
                         FacilityList Copy_FacilityList = (FacilityList)CopyObject(c);
+                        // BASIC is copied before the processes, so its lists' copies are known here.
+                        if (c.MaterialList != null) Copy_FacilityList.MaterialList = _CopiedMaterialLists[c.MaterialList];
                         CopyNode.FacilityLists.Add(Copy_FacilityList);
                     }
                     foreach (var c in Node.FixedDetectorLists)

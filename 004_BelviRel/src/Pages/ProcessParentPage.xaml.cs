@@ -220,6 +220,7 @@ namespace BelviRel.Pages
                 App.DB.ExecuteStoreCommand("DELETE FROM Nodes WHERE 아이디 = {0}", node.아이디);
 
                 MainTree.Items.Refresh();
+                gvMain.ItemsSource = SelectedNode.Children.OrderBy(t => t.아이디);
             }
         }
 

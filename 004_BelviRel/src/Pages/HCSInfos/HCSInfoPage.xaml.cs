@@ -66,6 +66,7 @@ namespace BelviRel.Pages.HCSInfos
             // shown.
             if (HCSInfo == null)
             {
+                _HCSInfo = null;
                 this.tvInfoCategory.Items.Clear();
                 this.grdMenuContainer.Children.Clear();
             }
@@ -145,7 +146,8 @@ namespace BelviRel.Pages.HCSInfos
 
         public void Save()
         {
-            _HCSInfo.상세정보 = JsonConvert.SerializeObject(_HCSInfo.Model as HCSInfoModel);
+            if (_HCSInfo != null)
+                _HCSInfo.상세정보 = JsonConvert.SerializeObject(_HCSInfo.Model as HCSInfoModel);
         }
 
         private void cmdDelete_Click(object sender, RoutedEventArgs e)
