@@ -24,14 +24,29 @@ namespace Tests
             MonoHost.Init();
         }
 
+        /// <summary>
+        /// Under Mono a pipe server instance is a Unix socket that keeps listening until EldeNex
+        /// disposes it after its reply, so a client that comes back at once can reach the closing
+        /// instance and be reset: the request is then sent again to the next instance.
+        /// </summary>
         static string Ask(string request)
         {
-            using (var client = new NamedPipeClientStream(".", "DRARADORServer", PipeDirection.InOut))
+            for (int attempt = 1; ; attempt++)
             {
-                client.Connect(20000);
-                var writer = new StreamWriter(client) { AutoFlush = true };
-                writer.WriteLine(request);
-                return new StreamReader(client).ReadLine();
+                try
+                {
+                    using (var client = new NamedPipeClientStream(".", "DRARADORServer", PipeDirection.InOut))
+                    {
+                        client.Connect(20000);
+                        var writer = new StreamWriter(client) { AutoFlush = true };
+                        writer.WriteLine(request);
+                        return new StreamReader(client).ReadLine();
+                    }
+                }
+                catch (IOException) when (attempt < 5)
+                {
+                    System.Threading.Thread.Sleep(100);
+                }
             }
         }
 
