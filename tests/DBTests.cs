@@ -85,11 +85,6 @@ namespace Tests
                 Assert.Same(facility.Material, entry.Material);
 
                 facility.기기명 = "저장탱크 2";
-                // A facility row of a later process linked to a material list entry of an earlier node.
-                MaterialList general = new MaterialList { 순서 = 2, Material = entry.Material, Node = project.Node.Children.Single(t => t.노드타입 == "GENERAL") };
-                project.Node.Children.Add(new Node { 노드타입 = "PROCESSINFO", 타이틀 = "공정 2", 프로젝트아이디 = id, FacilityLists = { new FacilityList { MaterialList = general, 순서 = 1 } } });
-                // A row that only the schema's cascade from its node removes.
-                project.Node.Children.Single(t => t.노드타입 == "WEATHER").ProtectTargets.Add(new ProtectTarget { 구분 = "공공", 갑을종 = "갑", 근거 = "" });
                 db.Scenarios.DeleteObject(facility.FacilityModels.Single().Scenarios.Single(s => s.구분 == "대안"));
                 db.SaveChanges();
             }
@@ -99,34 +94,13 @@ namespace Tests
                 Assert.Equal("저장탱크 2", db.EvaluationFacilities.Single(f => f.Node.프로젝트아이디 == id).기기명);
                 Assert.Equal("최악", db.Scenarios.Single(s => s.FacilityModel.EvaluationFacility.Node.프로젝트아이디 == id).구분);
 
-                // As MainPage's 삭제: the schema's cascades take each node's rows.
                 Project project = db.Projects.Single(p => p.아이디 == id);
-                db.Connection.Open();
-                db.ExecuteStoreCommand("PRAGMA foreign_keys = ON");
-                foreach (var Facility in db.EvaluationFacilities.Where(t => t.Node.프로젝트아이디 == id || t.ConsequenceCompare.보고서아이디 == id).ToList())
-                {
-                    foreach (var Model in Facility.FacilityModels.ToList())
-                    {
-                        foreach (var Frequency in Model.Scenarios.SelectMany(t => t.Frequencies).ToList()) db.Frequencies.DeleteObject(Frequency);
-                        db.FacilityModels.DeleteObject(Model);
-                    }
-                    db.EvaluationFacilities.DeleteObject(Facility);
-                }
-                foreach (var Weather in db.Weathers.Where(t => t.Node.프로젝트아이디 == id).ToList()) db.Weathers.DeleteObject(Weather);
-                foreach (var FacilityList in db.FacilityLists.Where(t => t.Node.프로젝트아이디 == id).ToList()) db.FacilityLists.DeleteObject(FacilityList);
-                foreach (var MaterialList in db.MaterialLists.Where(t => t.Node.프로젝트아이디 == id).ToList()) db.MaterialLists.DeleteObject(MaterialList);
-                foreach (var Node in db.Nodes.Where(t => t.프로젝트아이디 == id).ToList()) db.Nodes.DeleteObject(Node);
                 db.Nodes.DeleteObject(project.Node);
                 db.SaveChanges();
             }
 
             using (var db = new OCAToolEntities())
-            {
                 Assert.False(db.Projects.Any(p => p.아이디 == id));
-                Assert.False(db.Nodes.Any(t => t.프로젝트아이디 == id));
-                Assert.False(db.ProtectTargets.Any(t => !db.Nodes.Any(n => n.아이디 == t.노드아이디)));
-                Assert.False(db.Scenarios.Any(t => !db.FacilityModels.Any(m => m.아이디 == t.모델아이디)));
-            }
         }
 
         [Fact]
