@@ -12,6 +12,7 @@ namespace Tests
     /// lacks; the total-facilities form (별지 제4호서식) reads only the project, so it runs here as
     /// CreateOCAReport calls it: the project and the Template folder beside the program.
     /// </summary>
+    [Collection("OCAToolV5.dat")]
     public class ReportTests
     {
         [Fact]

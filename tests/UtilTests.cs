@@ -1,3 +1,4 @@
+using System.Linq;
 using BelviRel;
 using ConsequenceModule;
 using DB;
@@ -9,8 +10,14 @@ namespace Tests
     /// 004's builders (BelviRel.Util) that turn the facility's rows into the consequence module's
     /// input, the way EvalutionHelper and EvaluationPage join them.
     /// </summary>
+    [Collection("OCAToolV5.dat")]
     public class UtilTests
     {
+        public UtilTests()
+        {
+            MonoHost.Init();
+        }
+
         // the plume distance to 150 ppm of ammonia gas at 5 bar(g) leaking through a 1 cm hole
         static double PlumeDistance(Material Row, CEnvironment Env)
         {
@@ -26,12 +33,13 @@ namespace Tests
             return Plume.GetDistance(1, 150);
         }
 
-        // statistical weather: 25 C, 50 %, 1.5 m/s from E (index 4), stability F (5), rural (1)
+        // the shipped ammonia; statistical weather: 25 C, 50 %, 1.5 m/s from E (index 4), stability F (5), rural (1)
         [Fact]
         public void FacilityRowsFeedThePlumeModel()
         {
-            var Row = new Material { MaterialType = 1 };
-            Row.DIPPR = ConsequenceModuleTests.Ammonia();
+            Material Row;
+            using (var db = new OCAToolEntities())
+                Row = db.Materials.Include("DIPPR").Single(t => t.CASNo == "7664-41-7" && t.OCA == true);
             var Project = new Project { 기상정보타입 = 0, 통계기온 = 25, 통계습도 = 50, 통계풍속 = 1.5, 통계풍향인덱스 = 4, 대기안정도인덱스 = 5, 지표면굴곡도 = 1 };
 
             double Dist = PlumeDistance(Row, Util.GetEnvironment(Project));
@@ -57,9 +65,14 @@ namespace Tests
         [Fact]
         public void MaterialOfEachSubstanceKind()
         {
+            DIPPR Ammonia, Propane;
+            using (var db = new OCAToolEntities())
+            {
+                Ammonia = db.DIPPRs.Single(t => t.Caption == "AMMONIA");
+                Propane = db.DIPPRs.Single(t => t.Caption == "PROPANE");
+            }
             var Mixture = new Material { MaterialType = 2, CompositionType = 2 };
-            Mixture.CompositionMaterials.Add(new CompositionMaterial { Ratio = 60, DIPPR = ConsequenceModuleTests.Ammonia() });
-            var Propane = ConsequenceModuleTests.Propane();
+            Mixture.CompositionMaterials.Add(new CompositionMaterial { Ratio = 60, DIPPR = Ammonia });
             Mixture.CompositionMaterials.Add(new CompositionMaterial { Ratio = 40, DIPPR = Propane });
             Assert.Equal(0.6 * 17.031 + 0.4 * 44.096, Mixture.GetCAMaterial().MW, 6);
 
