@@ -109,13 +109,13 @@ INSERT INTO [SafetyValues] ([아이디], [구분], [장치], [내용], [감소�
 
 -- The change-type decision wizard of group 장외위험. QuestionFunc holds the labels that
 -- ReportDecisionDlg dispatches on. An answer without NextQuestionID ends the walk with its
--- message: no resubmission, or one of the change types 영업허가자품목추가, 신규설비설치,
--- 기존설비위치변경, 기존설비위치미변경.
+-- message, which names the change type the dialog returns (영업허가자품목추가, 신규설비설치,
+-- 기존설비위치변경, 기존설비위치미변경) or none when no resubmission is due.
 INSERT INTO [ReportQuestions] ([QuestionID], [Desc], [GroupName], [AdditionalDesc], [QuestionFunc], [Order]) VALUES
-    (1, '변경 후 취급하는 물질이 유해화학물질입니까?', '장외위험', NULL, 'NCIS 유해화학물질검색', 1),
+    (1, '변경 후 취급하는 물질이 유해화학물질입니까?', '장외위험', '아래 버튼으로 화학물질정보시스템(NCIS)에서 물질을 찾아볼 수 있습니다.', 'NCIS 유해화학물질검색', 1),
     (2, '변경 내용이 장외영향평가서를 다시 내야 하는 변경(시행령 별표 10)에 해당합니까?', '장외위험', NULL, '시행령 제33조의6 별표 10', 2),
     (3, '변경 후 취급하는 물질이 사고대비물질입니까?', '장외위험', NULL, 'NCIS 사고대비물질검색', 3),
-    (4, '시행규칙 별표 10의 사고대비물질 목록에서 물질을 확인했습니까?', '장외위험', NULL, '시행규칙 별표10 링크', 4),
+    (4, '시행규칙 별표 10의 사고대비물질 목록에서 물질을 확인했습니까?', '장외위험', '목록은 아래 버튼으로 엽니다.', '시행규칙 별표10 링크', 4),
     (5, '영업허가를 받은 품목에 물질을 추가합니까?', '장외위험', NULL, NULL, 5),
     (6, '설비를 새로 설치합니까?', '장외위험', NULL, '확인_6', 6),
     (7, '기존 설비를 다른 자리로 옮깁니까?', '장외위험', NULL, NULL, 7);

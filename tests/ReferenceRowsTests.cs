@@ -43,18 +43,21 @@ namespace Tests
 
                 // the decision wizard: walked from its first question through every answer
                 var Questions = db.ReportQuestions.Include("ReportAnswers").Include("ReportAnswers11").Where(t => t.GroupName == "장외위험").ToList();
-                var Ends = new List<string>();
+                var Types = new List<string>();
                 var Open = new Queue<ReportQuestion>(new[] { Questions.Where(t => t.Order == 1).SingleOrDefault() });
                 while (Open.Count > 0)
                     foreach (ReportAnswer Answer in Open.Dequeue().ReportAnswers.OrderBy(t => t.Order))
                     {
                         if (Answer.NextQuestionID == null)
-                            Ends.Add(Answer.ReportCompleteMessage.CompleteMessage);
+                        {
+                            // ReportDecisionDlg: the change type that the final answer's message names
+                            string Message = Answer.ReportCompleteMessage.CompleteMessage.Replace(" ", "");
+                            Types.Add(Enum.GetNames(typeof(ChangeType)).FirstOrDefault(t => Message.Contains(t)));
+                        }
                         else
                             Open.Enqueue(Questions.Where(t => t.QuestionID == Answer.NextQuestionID).SingleOrDefault());
                     }
-                Assert.All(Enum.GetNames(typeof(ChangeType)), Name => Assert.Contains(Ends, t => t.Contains(Name)));
-                Assert.Contains(Ends, t => t.StartsWith("변경 제출 대상이 아닙니다"));
+                Assert.Equal(Enum.GetNames(typeof(ChangeType)).Concat(new string[] { null }).OrderBy(t => t), Types.Distinct().OrderBy(t => t));
                 Assert.Subset(new HashSet<string>(Questions.Select(t => t.QuestionFunc)), new HashSet<string> { "NCIS 유해화학물질검색", "시행령 제33조의6 별표 10", "확인_6", "NCIS 사고대비물질검색", "시행규칙 별표10 링크" });
 
                 // CompanySettingDlg's accident-preparedness substances
