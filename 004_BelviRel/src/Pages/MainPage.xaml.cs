@@ -141,7 +141,9 @@ namespace BelviRel.Pages
                 foreach (var Prevent in App.DB.PreventEquipmentLists.Where(t => t.Node.프로젝트아이디 == project.아이디).ToList()) App.DB.PreventEquipmentLists.DeleteObject(Prevent);
                 foreach (var Valve in App.DB.SafetyValveLists.Where(t => t.Node.프로젝트아이디 == project.아이디).ToList()) App.DB.SafetyValveLists.DeleteObject(Valve);
                 // Facility rows link to the material lists without a cascade, so both go before the nodes.
-                foreach (var FacilityList in App.DB.FacilityLists.Where(t => t.Node.프로젝트아이디 == project.아이디).ToList()) App.DB.FacilityLists.DeleteObject(FacilityList);
+                // A deleted process leaves its rows behind without their node, which a query through
+                // t.Node skips, so they are found through their material list.
+                foreach (var FacilityList in App.DB.FacilityLists.Where(t => t.Node.프로젝트아이디 == project.아이디).ToList().Union(App.DB.FacilityLists.Where(t => t.MaterialList.Node.프로젝트아이디 == project.아이디))) App.DB.FacilityLists.DeleteObject(FacilityList);
                 foreach (var MaterialList in App.DB.MaterialLists.Where(t => t.Node.프로젝트아이디 == project.아이디).ToList()) App.DB.MaterialLists.DeleteObject(MaterialList);
                 foreach (var Node in App.DB.Nodes.Where(t => t.프로젝트아이디 == project.아이디).ToList()) App.DB.Nodes.DeleteObject(Node);
                 App.DB.Nodes.DeleteObject(project.Node);
@@ -699,9 +701,9 @@ namespace BelviRel.Pages
                     foreach (var c in Node.FacilityLists)
                     {
                         FacilityList Copy_FacilityList = (FacilityList)CopyObject(c);
+                        CopyNode.FacilityLists.Add(Copy_FacilityList);
                         // BASIC is copied before the processes, so its lists' copies are known here.
                         if (c.MaterialList != null) Copy_FacilityList.MaterialList = _CopiedMaterialLists[c.MaterialList];
-                        CopyNode.FacilityLists.Add(Copy_FacilityList);
                     }
                     foreach (var c in Node.FixedDetectorLists)
                     {

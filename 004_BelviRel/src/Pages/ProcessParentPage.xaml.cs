@@ -214,10 +214,12 @@ namespace BelviRel.Pages
                 Node[] nodes = node.Children.ToArray();
 
                 // The node is first detached and saved, then its row is deleted by id with raw
-                // SQL.
+                // SQL, and the context forgets it, so no later save (a project delete) updates the
+                // row that is gone.
                 this.SelectedNode.Children.Remove(node);
                 App.DB.SaveChanges();
                 App.DB.ExecuteStoreCommand("DELETE FROM Nodes WHERE 아이디 = {0}", node.아이디);
+                App.DB.Detach(node);
 
                 MainTree.Items.Refresh();
                 gvMain.ItemsSource = SelectedNode.Children.OrderBy(t => t.아이디);
