@@ -534,7 +534,9 @@ namespace BelviRel.Etc
                             RelType = ConsequenceModule.ReleaseType.Rupture;
 
                         Mass = CUnitCnv.Mass((double)Facility.저장용량, (int)Facility.저장용량인덱스, 0);
-                        double H = CUnitCnv.Length((double)Model.누출높이, Model.누출높이인덱스.Value, 0);
+                        // As in EvaluateAltenative, only liquid storage releases from the liquid level, whose box
+                        // the dialog shows for 액상 alone.
+                        double H = Facility.저장상태 == "액상" ? CUnitCnv.Length((double)Facility.저장액위, (int)Facility.저장액위인덱스, 0) : 0;
                         Material.T = T;
                         if (Facility.수용액농도 != null) Material.Fraction = (double)Facility.수용액농도;
                         CVessel Vessel = new CVessel(Material, T, P, Mass, Phase, VType, 0, 0);
@@ -566,9 +568,12 @@ namespace BelviRel.Etc
                         if (Model.폭발효율 != null)
                             Mgr.Etha = ((double)Model.폭발효율) / 100;
 
-                        // Unlike the worst case, the reduction ratio applies to every vessel type,
-                        // and 누출률감소율 must not be null.
-                        Mgr.Ratio = (double)Facility.누출률감소율 / 100;
+                        // As in EvaluateAltenative, only tanks get a release reduction; the dialog sets
+                        // 누출률감소율 for them alone.
+                        if (VType == VESSEL_TYPE.TANK)
+                            Mgr.Ratio = (double)Facility.누출률감소율 / 100;
+                        else
+                            Mgr.Ratio = 0;
 
                         if (Facility.수동완화여부 == true)
                             Mgr.PassiveRatio = (double)Facility.수동완화율 / 100;

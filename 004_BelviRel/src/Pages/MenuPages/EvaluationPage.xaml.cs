@@ -963,8 +963,13 @@ namespace BelviRel.Pages.MenuPages
 
                 TotalMass = CUnitCnv.Mass(Facility.저장용량, Facility.저장용량인덱스, 0);
 
-                // The release height is the one AltScenarioDlg sets, as the reports print it.
-                double LeakHeight = CUnitCnv.Length((double)Model.누출높이, Model.누출높이인덱스.Value, 0);
+                double LeakHeight;
+                // Only liquid storage releases from the liquid level; other phases release at
+                // height 0.
+                if (Facility.저장상태 == "액상")
+                    LeakHeight = CUnitCnv.Length((double)Facility.저장액위, Facility.저장액위인덱스.Value, 0);
+                else
+                    LeakHeight = 0;
 
                 CVessel More = new CVessel(Material, OperatingTemp, OperatingPressure, TotalMass, LeakPhase, VType);
                 double DikeArea = 0;
