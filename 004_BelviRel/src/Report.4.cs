@@ -74,7 +74,7 @@ namespace BelviRel
                     ScenarioType = "사고";
             }
 
-            string[] VesselShapes = new string[] { "구형", "수직실린더", "수평실린더" };
+            string[] VesselShapes = new string[] { "일반 용기", "상부개방형 탱크", "상부개방형 용기", "개방공간 설비(직접화염)" };
 
             builder.MoveToMergeField("ScenarioName");
             builder.Write(string.Format("{0} - 피해반경", EF.기기명));
@@ -91,8 +91,8 @@ namespace BelviRel
             builder.MoveToMergeField("P");
             builder.Write(string.Format("{0:F1}", CUnitCnv.Pressure(EF.저장압력, EF.저장압력인덱스, 1)));
             builder.MoveToMergeField("Shape");
-            // 용기형태인덱스 must be 0, 1 or 2. It indexes this array and is also cast to VESSEL_TYPE
-            // further down, so both must keep the same order.
+            // 용기형태인덱스 is the shape picked in AddEvaluationFacilityDlg (0 to 3); this array holds
+            // the dialog's names in its order.
             builder.Write(VesselShapes[EF.용기형태인덱스]);
             builder.MoveToMergeField("VesselD");
             builder.Write(string.Format("{0:F1}", CUnitCnv.Length(EF.용기직경, EF.용기직경인덱스, 0)));
