@@ -590,7 +590,7 @@ namespace BelviRel.Dialogs
                 MessageBox.Show("독성 외부평가의 대안거리를 입력하세요!");
                 return;
             }
-            else if (Facility.화구 == true && !Facility.독성대안거리.HasValue)
+            else if (Facility.화구 == true && !Facility.화구대안거리.HasValue)
             {
                 MessageBox.Show("BLEVE 외부평가의 대안거리를 입력하세요!");
                 return;
