@@ -225,18 +225,26 @@ namespace BelviRel.Dialogs
 
         /// <summary>
         /// The change-submission report (총괄영향범위결과표 and the scenario forms) of this compare.
+        /// It reads the compare's facilities from the database, so what 확인 keeps is saved first.
         /// </summary>
         private void cmdReport_Click(object sender, RoutedEventArgs e)
         {
+            KeepEdits();
+            App.DB.SaveChanges();
             ChangeReport.CreateChangeReport(Compare);
         }
 
         private void cmdOK_Click(object sender, RoutedEventArgs e)
         {
+            KeepEdits();
+            DialogResult = true;
+        }
+
+        private void KeepEdits()
+        {
             Compare.변경형태 = cbChangeType.SelectedIndex;
             foreach (EvaluationFacility F in _lstCurrent.Concat(_lstChange))
                 if (F.EntityState == EntityState.Detached) App.DB.EvaluationFacilities.AddObject(F);
-            DialogResult = true;
         }
 
         private void cmdCancel_Click(object sender, RoutedEventArgs e)
