@@ -559,7 +559,8 @@ namespace BelviRel.Pages.MenuPages
                 {
                     // 비중 times 설계용량, as each load computes it, so 비중 1.2 with 설계용량 5 gives 6.
                     Facility.저장질량 = ro * V;
-                    Facility.RaisePropertyChange("저장질량");
+                    Facility.MassString = Facility.저장질량.ToString();
+                    Facility.RaisePropertyChange("MassString");
                 }
                 else
                 {
