@@ -140,6 +140,8 @@ namespace BelviRel.Dialogs
                 // The DB record supplies the name and concern concentration. The CAMaterial
                 // supplies the physical properties.
                 CAMaterial msel = Util.GetCAMaterial(dlg.SelectedMaterial);
+                // The vapour pressure is read at 25 ℃ (298.15 K), which the grades assume.
+                msel.T = 298.15;
 
                 switch (btnID)
                 {
