@@ -449,7 +449,7 @@ namespace ConsequenceModule
             double C5 = 0.5 * C * D * Math.Pow(k1, 4);
             double C6 = 0.2 * Math.Pow(D, 2) * Math.Pow(k1, 5);
 
-            return C1 + C2 - C3 - C4 - C5 + C6;
+            return C1 + C2 - C3 - C4 - C5 - C6;
         }
         
         ///<summary>
