@@ -3,36 +3,39 @@
 
 -- Substances (MaterialType 1: one DIPPR row each). ENAME is upper case because MaterialSelectDlg
 -- upper-cases the typed name before it searches. Endpoints in ppm: ERPG-2 (AIHA ERPG Handbook),
--- AEGL-2 60 min (US EPA AEGL), PAC-2 (US DOE PAC); propane has no ERPG. 사대비LT and 사대비UT (kg)
--- are the lower- and upper-tier qualifying quantities of the named substance in Seveso III
+-- AEGL-2 60 min (US EPA AEGL), PAC-2 (US DOE PAC); propane has no ERPG. 사대비LT and 사대비UT (ton,
+-- the unit of the stored mass FacilityList.저장질량 that they are compared with) are the lower- and
+-- upper-tier qualifying quantities of the named substance in Seveso III
 -- (Directive 2012/18/EU, Annex I Part 2; propane under liquefied flammable gases incl. LPG); a
 -- named substance there has no concentration cut-off, so 사대비함량 is 0.
 INSERT INTO [Materials] ([ID], [KNAME], [ENAME], [CASNo], [고유번호], [MaterialType], [Eval], [OCA], [LANRINO], [Combustible], [Toxic], [ERPG2], [AEGL2], [PAC2], [분자량], [사대비함량], [사대비LT], [사대비UT], [신규추가]) VALUES
-    (1, '염소', 'CHLORINE', '7782-50-5', '1017', 1, 1, 1, 0, 0, 1, 3, 2, 2, 70.906, 0, 10000, 25000, 0),
-    (2, '암모니아', 'AMMONIA', '7664-41-7', '1005', 1, 1, 1, 0, 1, 1, 150, 160, 160, 17.031, 0, 50000, 200000, 0),
-    (3, '프로판', 'PROPANE', '74-98-6', '1978', 1, 1, 1, 0, 1, 0, NULL, 17000, 17000, 44.096, 0, 50000, 200000, 0),
-    (4, '메탄올', 'METHANOL', '67-56-1', '1230', 1, 1, 1, 0, 1, 1, 1000, 2100, 2100, 32.042, 0, 500000, 5000000, 0);
+    (1, '염소', 'CHLORINE', '7782-50-5', '1017', 1, 1, 1, 0, 0, 1, 3, 2, 2, 70.906, 0, 10, 25, 0),
+    (2, '암모니아', 'AMMONIA', '7664-41-7', '1005', 1, 1, 1, 0, 1, 1, 150, 160, 160, 17.031, 0, 50, 200, 0),
+    (3, '프로판', 'PROPANE', '74-98-6', '1978', 1, 1, 1, 0, 1, 0, NULL, 17000, 17000, 44.096, 0, 50, 200, 0),
+    (4, '메탄올', 'METHANOL', '67-56-1', '1230', 1, 1, 1, 0, 1, 1, 1000, 2100, 2100, 32.042, 0, 500, 5000, 0);
 
 -- Physical properties in DIPPR form (Perry's Chemical Engineers' Handbook tables): MW kg/kmol,
 -- BP and Tc K, Pc Pa, HC net heat of combustion J/kmol, LFL and UFL vol %; VP eq 101 Pa,
--- LD eq 105 kmol/m3, HV eq 106 J/kmol, CpL eq 100 and CpV eq 107 J/kmol K.
-INSERT INTO [DIPPRs] ([MaterialID], [CAS], [Caption], [MW], [BP], [Tc], [Pc], [HC], [LFL], [UFL],
+-- LD eq 105 kmol/m3, HV eq 106 J/kmol, CpL eq 100 (chlorine, methanol) or 114 (ammonia, propane)
+-- and CpV eq 107 J/kmol K. FP is the closed-cup flash point in K (NFPA 325: methanol 11 °C,
+-- propane -104 °C); chlorine and ammonia have none.
+INSERT INTO [DIPPRs] ([MaterialID], [CAS], [Caption], [MW], [BP], [Tc], [Pc], [HC], [LFL], [UFL], [FP],
     [VPEq], [VPa], [VPb], [VPc], [VPd], [VPe], [LDEq], [LDa], [LDb], [LDc], [LDd], [LDe],
     [HVEq], [HVa], [HVb], [HVc], [HVd], [HVe], [CpLEq], [CpLa], [CpLb], [CpLc], [CpLd], [CpLe],
     [CpVEq], [CpVa], [CpVb], [CpVc], [CpVd], [CpVe], [SVEq], [SVa], [SVb], [SVc], [SVd], [SVe]) VALUES
-    (1, 7782505, 'CHLORINE', 70.906, 239.12, 417.15, 7.711e6, 0, NULL, NULL,
+    (1, 7782505, 'CHLORINE', 70.906, 239.12, 417.15, 7.711e6, 0, NULL, NULL, NULL,
      101, 71.334, -3855, -8.5171, 0.012378, 1, 105, 2.23, 0.27645, 417.15, 0.2926, 0,
      106, 3.068e7, 0.8458, -0.9001, 0.453, 0, 100, 63936, 46.35, -0.1623, 0, 0,
      107, 0.29142e5, 0.09176e5, 0.949e3, 0.1003e5, 425, 0, 0, 0, 0, 0, 0),
-    (2, 7664417, 'AMMONIA', 17.031, 239.82, 405.65, 11.28e6, 3.168e8, 15, 28,
+    (2, 7664417, 'AMMONIA', 17.031, 239.82, 405.65, 11.28e6, 3.168e8, 15, 28, NULL,
      101, 90.483, -4669.7, -11.607, 0.017194, 1, 105, 3.5383, 0.25443, 405.65, 0.2888, 0,
-     106, 3.1523e7, 0.3914, -0.2289, 0.2309, 0, 100, 80000, 0, 0, 0, 0,
+     106, 3.1523e7, 0.3914, -0.2289, 0.2309, 0, 114, 61.289, 80925, 799.4, -2651, 0,
      107, 0.3329e5, 0.2679e5, 2.036e3, 0.3e5, 882, 0, 0, 0, 0, 0, 0),
-    (3, 74986, 'PROPANE', 44.096, 231.11, 369.83, 4.248e6, 2.0431e9, 2.1, 9.5,
+    (3, 74986, 'PROPANE', 44.096, 231.11, 369.83, 4.248e6, 2.0431e9, 2.1, 9.5, 169.15,
      101, 59.078, -3492.6, -6.0669, 1.0919e-5, 2, 105, 1.3757, 0.27453, 369.83, 0.29359, 0,
-     106, 2.9209e7, 0.78237, -0.77319, 0.39246, 0, 100, 98000, 0, 0, 0, 0,
+     106, 2.9209e7, 0.78237, -0.77319, 0.39246, 0, 114, 62.983, 113630, 633.21, -873.46, 0,
      107, 0.5192e5, 1.9245e5, 1.6265e3, 1.168e5, 723.6, 0, 0, 0, 0, 0, 0),
-    (4, 67561, 'METHANOL', 32.042, 337.85, 512.5, 8.084e6, 6.382e8, 6, 36,
+    (4, 67561, 'METHANOL', 32.042, 337.85, 512.5, 8.084e6, 6.382e8, 6, 36, 284.15,
      101, 82.718, -6904.5, -8.8622, 7.4664e-6, 2, 105, 2.288, 0.2685, 512.64, 0.2453, 0,
      106, 5.239e7, 0.3682, 0, 0, 0, 100, 105800, -362.23, 0.9379, 0, 0,
      107, 0.3925e5, 0.879e5, 1.9165e3, 0.5365e5, 896.7, 0, 0, 0, 0, 0, 0);

@@ -64,5 +64,40 @@ namespace Tests
                 Assert.Equal(Materials.Where(t => t.OCA == true).Select(t => t.CASNo).OrderBy(t => t), db.AccidentMaterials.OrderBy(t => t.아이디).ToList().Select(t => t.CAS번호).OrderBy(t => t));
             }
         }
+
+        /// <summary>
+        /// SubmissionLevel's rule on the shipped chlorine row, with holdings in tons as the facility
+        /// list keeps them: below 10 t 면제, below 25 t 2군, else 1군.
+        /// </summary>
+        [Fact]
+        public void PlanLevelOfAChlorineHoldingInTons()
+        {
+            Material Chlorine;
+            using (var db = new OCAToolEntities())
+                Chlorine = db.Materials.Single(t => t.CASNo == "7782-50-5" && t.OCA == true);
+            Assert.Equal(new[] { "면제", "2군", "1군" }, new[] { 5.0, 15, 30 }.Select(t => new BelviRel.MaterialValue { Material = Chlorine, 사대비보유량 = t }.사대비수준));
+        }
+
+        /// <summary>
+        /// The liquid heat capacity of the shipped rows through Util.GetCAMaterial, against the
+        /// saturated liquid's measured values (J/kg K): ammonia 4440 at its boiling point, propane
+        /// 2740 at 25 ℃; methanol's flash point reaches the risk calculator in K.
+        /// </summary>
+        [Fact]
+        public void ShippedRowsGiveTheLiquidPropertiesOfTheirSubstance()
+        {
+            using (var db = new OCAToolEntities())
+            {
+                Func<string, double, ConsequenceModule.CAMaterial> At = (CAS, T) =>
+                {
+                    var M = BelviRel.Util.GetCAMaterial(db.Materials.Include("DIPPR").Single(t => t.CASNo == CAS && t.OCA == true));
+                    M.T = T;
+                    return M;
+                };
+                Assert.InRange(At("7664-41-7", 239.82).CpL, 4350, 4530);
+                Assert.InRange(At("74-98-6", 298.15).CpL, 2690, 2790);
+                Assert.Equal(11, At("67-56-1", 298.15).FP - 273.15, 6);
+            }
+        }
     }
 }
