@@ -84,6 +84,17 @@ namespace Tests
             Assert.Equal(PHASE.LIQUID, Phase);
         }
 
+        // a gas line at atmospheric pressure releases nothing (the expansion-factor iteration did not end there)
+        [Fact]
+        public async System.Threading.Tasks.Task GasLineAtZeroGaugeReleasesNothing()
+        {
+            var S = Scenario(Chlorine(), PHASE.VAPOR, ReleaseType.PIPE_RUPTURE);
+            S.Vessel = new CVessel(Material(Chlorine()), 298.15, 0, 6000, PHASE.VAPOR, VESSEL_TYPE.TANK);
+            var Rate = System.Threading.Tasks.Task.Run(() => S.GetReleaseRate(out PHASE Phase));
+            Assert.Same(Rate, await System.Threading.Tasks.Task.WhenAny(Rate, System.Threading.Tasks.Task.Delay(10000)));
+            Assert.Equal(0, Rate.Result);
+        }
+
         [Theory]
         [InlineData(EFFECT_TYPE.FIREBALL, 250, 450)]
         [InlineData(EFFECT_TYPE.POOLFIRE, 30, 150)]

@@ -125,6 +125,8 @@ namespace ConsequenceModule
         {
             double Ma, Y1, Y;
             Y1 = 1.0;
+            if (P1 <= P2)
+                return 1.0;
             // The loop has no iteration cap. It ends only when two successive Y values differ by
             // less than 0.01.
             while (true)
