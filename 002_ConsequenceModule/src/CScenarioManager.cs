@@ -187,7 +187,7 @@ namespace ConsequenceModule
                     case ConsequenceModule.ReleaseType.CATASTROPHIC_RUPTURE: return "완전파열";
                     case ConsequenceModule.ReleaseType.VESSEL_LEAK: return "용기누출";
                     case ConsequenceModule.ReleaseType.PIPE_RUPTURE: return "파이프누출";
-                    // USER_DEFINE has no name here and throws, although GetReleaseRate accepts it.
+                    case ConsequenceModule.ReleaseType.USER_DEFINE: return "사용자정의";
                     default: throw new Exception("Invalid ReleaseType!");
                 }
             }
