@@ -68,12 +68,12 @@ namespace Tests
             return S;
         }
 
-        // propane liquid 491.05 kg/m3; hole area 0.0019635 m2; sqrt(0.8 (Pg/LD + 9.8 H)) = 35.18 m/s
+        // propane liquid 491.05 kg/m3; hole area 0.0019635 m2; sqrt(2 (Pg/LD + 9.8 H)) = 55.62 m/s
         // pipe: Cd = 1/sqrt(1 + 4 f L/D + 1.5) = 0.3969 with f = (4 log10(3.7 D/0.000046))^-2
         // rupture: 004 gives the whole 6000 kg over 600 s as the rate (EvaluationPage.xaml.cs:1222-1223)
         [Theory]
-        [InlineData(ReleaseType.VESSEL_LEAK, 20.69)]
-        [InlineData(ReleaseType.PIPE_RUPTURE, 13.46)]
+        [InlineData(ReleaseType.VESSEL_LEAK, 32.71)]
+        [InlineData(ReleaseType.PIPE_RUPTURE, 21.28)]
         [InlineData(ReleaseType.CATASTROPHIC, 10.0)]
         public void ReleaseRateOfEachModel(ReleaseType Type, double Expected)
         {

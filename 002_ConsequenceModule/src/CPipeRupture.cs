@@ -84,9 +84,9 @@ namespace ConsequenceModule
             // With the friction loss y, Cd = 1/sqrt(1+y). Example: y = 3 gives Cd = 0.5. A longer
             // pipe always gives a smaller Cd.
             double Cd = 1.0 / Math.Sqrt(1.0 + y); // 1/sqrt(1 + (4f*l/d + ksi)
-            // The driving head is pressure over density plus g times H. The 0.8 factor scales the
-            // 2g head, and a negative sum gives NaN.
-            x = Math.Sqrt(0.8 * (1.0 * P / rou + 9.8 * H));
+            // The driving head is pressure over density plus g times H, doubled as in Bernoulli's
+            // equation; a negative sum gives NaN.
+            x = Math.Sqrt(2.0 * (1.0 * P / rou + 9.8 * H));
             double Qeff = rou * S * Cd * x;
             return Qeff;
         }

@@ -114,8 +114,8 @@ namespace ConsequenceModule
         public static double  GetLiquidRelease(double D, double H, double Pg, double LD, double Cd)
         {
             double S = Math.PI * D * D / 4.0;
-            // The factor 0.8 scales the 2g head. A negative head gives NaN.
-            double x = Math.Sqrt(0.8 * (1.0 * Pg / LD + 9.8 * H));
+            // The factor 2.0 gives the 2g head. A negative head gives NaN.
+            double x = Math.Sqrt(2.0 * (1.0 * Pg / LD + 9.8 * H));
             double Qeff = LD * S * Cd * x;
             return Qeff;
         }
