@@ -51,6 +51,7 @@ namespace BelviRel
             {
                 MessageBox.Show("KORA를 정상적으로 사용하기 위해서는 WebView2 Runtime이 설치되야 합니다.\nKORA설치압축파일에 동봉된 WebView2 Runtime을 먼저 설치하십시요.");
                 App.Current.Shutdown();
+                return;
             }
             SetPDFLicense();
             SetWordLicense();
@@ -68,7 +69,11 @@ namespace BelviRel
             }
             else
             {
-                if (!InitApp()) App.Current.Shutdown();
+                if (!InitApp())
+                {
+                    App.Current.Shutdown();
+                    return;
+                }
                 this.Dispatcher.UnhandledException += new System.Windows.Threading.DispatcherUnhandledExceptionEventHandler(Dispatcher_UnhandledException);
                 MainWindow = new MainWindow();
                 MainWindow.Show();
