@@ -316,7 +316,7 @@ namespace BelviRel
                     // floored at zero. For example, 350 − 120 gives 230, while 80 − 120 gives 0.
                     result.변경전장외거리 = dbRadius1 - ccFacility_Now.교차거리.Value;
                     if (result.변경전장외거리 < 0) result.변경전장외거리 = 0;
-                    result.변경전보호대상 = GetProtectChange(Compare.현설비X.Value, Compare.현설비Y.Value, dbDistance1);
+                    result.변경전보호대상 = GetProtectChange(Compare.현설비X.Value, Compare.현설비Y.Value, dbRadius1);
                 }
 
                 // Negative radii are floored to zero so that the circle and the off-site distance
@@ -329,7 +329,7 @@ namespace BelviRel
                 // zero floor applied on the next line.
                 result.변경후장외거리 = dbRadius2 - ccFacility_Change.교차거리.Value;
                 if (result.변경후장외거리 < 0) result.변경후장외거리 = 0;
-                result.변경후보호대상 = GetProtectChange(Compare.변경설비X.Value, Compare.변경설비Y.Value, dbDistance2);
+                result.변경후보호대상 = GetProtectChange(Compare.변경설비X.Value, Compare.변경설비Y.Value, dbRadius2);
 
 
                 // Each stored outline of the combined impact area is drawn in yellow over the map,
