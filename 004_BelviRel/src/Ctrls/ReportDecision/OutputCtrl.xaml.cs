@@ -47,14 +47,13 @@ namespace BelviRel.Ctrls.ReportDecision
             switch (this.CurrentType)
             {
                 case BelviRel.Ctrls.ReportDecision.POCO.ReportType.장외위험:
-                    // Takes the first report the query returns that holds any result from this
-                    // group. There is no ordering here, so "first" is whatever the database
-                    // yields.
-                    targetReport = App.DB.Reports.Where(t => t.ReportResults.Any(tt => tt.ReportQuestion.GroupName == "장외위험")).FirstOrDefault();
+                    // Takes the most recently created report that holds any result from this
+                    // group.
+                    targetReport = App.DB.Reports.Where(t => t.ReportResults.Any(tt => tt.ReportQuestion.GroupName == "장외위험")).OrderByDescending(t => t.CreationDate).FirstOrDefault();
                     currentOutputCtrl = new OuterRiskCtrl();
                     break;
                 case BelviRel.Ctrls.ReportDecision.POCO.ReportType.위해관리:
-                    targetReport = App.DB.Reports.Where(t => t.ReportResults.Any(tt => tt.ReportQuestion.GroupName == "위해관리")).FirstOrDefault();
+                    targetReport = App.DB.Reports.Where(t => t.ReportResults.Any(tt => tt.ReportQuestion.GroupName == "위해관리")).OrderByDescending(t => t.CreationDate).FirstOrDefault();
                     currentOutputCtrl = new RiskManagementCtrl();
                     break;
 
