@@ -52,6 +52,12 @@ namespace BelviRel.Dialogs
                 return;
             }
 
+            if (!this.dtCompare.SelectedDate.HasValue)
+            {
+                MessageBox.Show("날짜를 선택하세요!");
+                return;
+            }
+
             this.Name = this.txtName.Text;
             this.Date = this.dtCompare.SelectedDate.Value;
             this.DialogResult = true;
