@@ -53,6 +53,13 @@ namespace BelviRel.Dialogs
 
         private void cmdOK_Click(object sender, RoutedEventArgs e)
         {
+            // Rows removed in the grid are deleted with the Material's next save.
+            foreach (var old in Material.CompositionMaterials.ToList())
+            {
+                if (!_lstCompositionMaterial.Contains(old))
+                    App.DB.CompositionMaterials.DeleteObject(old);
+            }
+
             foreach(var item in _lstCompositionMaterial)
             {
                 // Rows the Material already owns are skipped, so loaded components are not
