@@ -168,8 +168,11 @@ namespace BelviRel.Dialogs
             msTarget.Close();
             // Cols and Rows come from the text boxes, not from the table currently in the
             // document.
-            Cols = int.Parse(txtColCount.Text);
-            Rows = int.Parse(txtRowCount.Text);
+            int cols, rows;
+            int.TryParse(txtColCount.Text, out cols);
+            int.TryParse(txtRowCount.Text, out rows);
+            Cols = cols;
+            Rows = rows;
 
             DialogResult = true;
         }
