@@ -208,7 +208,7 @@ namespace BelviRel.Dialogs
         }
 
         /// <summary>
-        /// True when at least one rectangle corner lies within radius of the circle centre; the
+        /// True when a rectangle corner, or failing that the nearest rectangle point, lies within radius of the circle centre; the
         /// all-four branch returns the same value as the any-one branch. Squared distances are
         /// compared with radius squared, so no square root is taken.
         /// </summary>
@@ -231,7 +231,9 @@ namespace BelviRel.Dialogs
 
             if (rightbottom & lefttop & leftbottom & righttop) return true;
             else if (rightbottom | lefttop | leftbottom | righttop) return true;
-            return false;
+            double nearX = Math.Max(rectX, Math.Min(circleX, rectX + width));
+            double nearY = Math.Max(rectY, Math.Min(circleY, rectY + height));
+            return Math.Pow(circleX - nearX, 2) + Math.Pow(circleY - nearY, 2) <= radius * radius;
         }
 
         private void _Helper_MapInit(object sender, EventArgs e)
@@ -385,6 +387,9 @@ namespace BelviRel.Dialogs
                     Targets = lstTarget.ToArray();
                     EndIndicator(wbMain);
                 }));
+            }).ContinueWith(t =>
+            {
+                if (t.Exception != null) this.Dispatcher.BeginInvoke(new Action(() => EndIndicator(wbMain)));
             });
 
         }
@@ -471,8 +476,9 @@ namespace BelviRel.Dialogs
         {
             
             CheckBox chk = sender as CheckBox;
-            // Sets every row's Selected flag from the header box; ItemsSource must already be set
-            // before this runs.
+            // Sets every row's Selected flag from the header box; nothing is done while
+            // ItemsSource is not yet set.
+            if (gvMain.ItemsSource == null) return;
             foreach (DB.ProtectTarget Target in gvMain.ItemsSource)
                 Target.Selected = chk.IsChecked.Value;
         }
