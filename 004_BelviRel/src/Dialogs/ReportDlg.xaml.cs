@@ -131,10 +131,16 @@ namespace BelviRel.Dialogs
             if (this.optFull.IsChecked.GetValueOrDefault()) this.Full = true;
             else this.Full = false;
 
-            // Both indices are read even when 전체 is chosen. int.Parse throws FormatException on
-            // empty or non-numeric text.
-            this.StartIndex = int.Parse(this.txtStartIndex.Text);
-            this.EndIndex = int.Parse(this.txtEndIndex.Text);
+            // Both indices are read even when 전체 is chosen. For 부분, empty or non-numeric text
+            // shows a message and keeps the dialog open.
+            int startIndex, endIndex;
+            if ((!int.TryParse(this.txtStartIndex.Text, out startIndex) | !int.TryParse(this.txtEndIndex.Text, out endIndex)) && !this.Full)
+            {
+                MessageBox.Show("시작 번호와 끝 번호는 숫자로 입력하세요");
+                return;
+            }
+            this.StartIndex = startIndex;
+            this.EndIndex = endIndex;
 
             this.DialogResult = true;
         }
