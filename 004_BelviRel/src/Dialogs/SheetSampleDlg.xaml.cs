@@ -151,10 +151,16 @@ namespace BelviRel.Dialogs
             if (ofd.ShowDialog().Value == true)
             {
                 // The template is copied byte for byte, so the user receives an unmodified blank
-                // form. A missing template file or a locked target file throws an exception that
-                // is not caught here.
-                byte[] bytes = File.ReadAllBytes(strSourcePath + Sheet.FilePath);
-                File.WriteAllBytes(ofd.FileName, bytes);
+                // form. A missing template file or a locked target file is reported in a message box.
+                try
+                {
+                    byte[] bytes = File.ReadAllBytes(strSourcePath + Sheet.FilePath);
+                    File.WriteAllBytes(ofd.FileName, bytes);
+                }
+                catch (IOException ex)
+                {
+                    MessageBox.Show(ex.Message);
+                }
             }
         }
 
