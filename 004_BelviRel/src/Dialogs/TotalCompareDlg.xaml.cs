@@ -115,7 +115,7 @@ namespace BelviRel.Dialogs
             dlg.rdContentHeight.Height = new GridLength(630);
             if (dlg.ShowDialog() != true)
             {
-                ((ObjectContext)App.DB).Refresh(RefreshMode.StoreWins, Facility);
+                if (Facility.아이디 != 0) ((ObjectContext)App.DB).Refresh(RefreshMode.StoreWins, Facility);
                 return;
             }
 
@@ -177,7 +177,7 @@ namespace BelviRel.Dialogs
 
             foreach (EvaluationFacility f in lstDel)
             {
-                App.DB.EvaluationFacilities.DeleteObject(f);
+                SingleCompareDlg.DeleteFacility(f);
                 Sources.Remove(f);
             }
 
@@ -332,6 +332,7 @@ namespace BelviRel.Dialogs
 
           
 
+            if (_Helper == null) return;
             if( _ChangeCircle != null ) _Helper.RemoveVector(_ChangeCircle);
             // One circle shows the largest alternative radius over all facilities. It is centred
             // on the first listed facility and replaces the previous circle.
@@ -390,6 +391,7 @@ namespace BelviRel.Dialogs
             if (fmSelect == null) return;
             EvaluationFacility Selected = fmSelect.EvaluationFacility;
             if (Selected == null) return;
+            if (_Helper == null) return;
 
             // Each circle is removed before it is redrawn. When a radius is null, the old circle
             // is cleared and none takes its place.
@@ -420,6 +422,7 @@ namespace BelviRel.Dialogs
             gvModel.ItemsSource = Selected.FacilityModels.Where(t => t.사용여부);
 
             // Only one facility marker is kept on the map at a time.
+            if (_Helper == null) return;
             if (_Marker != null) _Helper.RemoveMarker(_Marker);
             _Marker = _Helper.AddMarker(Selected.X.Value, Selected.Y.Value, "FACILITY", "변경설비", "./Images/Marker.png", 16, 16, -20);
         }
