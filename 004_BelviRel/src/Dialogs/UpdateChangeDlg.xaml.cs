@@ -51,6 +51,7 @@ namespace BelviRel.Dialogs
             var items = gvChange.ItemsSource;
             // One handler serves both Checked and Unchecked and copies the header state to every
             // row.
+            if (items == null) return;
             foreach (EvaluationFacility item in items) item.Selected = chk.IsChecked.Value;
         }
 
@@ -61,7 +62,7 @@ namespace BelviRel.Dialogs
                 // This cast relies on ItemsSource being the List assigned in
                 // cbProject_SelectionChanged.
                 var items = gvChange.ItemsSource as List<EvaluationFacility>;
-                if(items.Count(t=>t.Selected) == 0)
+                if(items == null || items.Count(t=>t.Selected) == 0)
                 {
                     MessageBox.Show("최소 1개 이상의 설비를 선택하세요.");
                     return;
