@@ -77,8 +77,12 @@ namespace BelviRel.Dialogs
 
         private void cmdAddCart_Click(object sender, RoutedEventArgs e)
         {
-            // 고장률Mean.Value throws if the selected row has no mean failure rate.
+            // Nothing is added when no row is selected or the row has no mean failure rate.
             Failure Fail = gvFailureData.SelectedItem as Failure;
+            if (Fail == null || !Fail.고장률Mean.HasValue)
+            {
+                return;
+            }
 
             Frequency New = new Frequency()
             {
