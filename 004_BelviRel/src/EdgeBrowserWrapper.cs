@@ -5,6 +5,7 @@ using Newtonsoft.Json;
 using BelviRel.Wrapper;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Runtime.InteropServices;
@@ -59,8 +60,15 @@ namespace BelviRel
             string userDataFolder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "DRARADOR6");
             // A null browser folder makes WebView2 use the installed runtime instead of a bundled
             // copy.
-            var env = await CoreWebView2Environment.CreateAsync(null, userDataFolder);
-            await _Browser.EnsureCoreWebView2Async(env);
+            try
+            {
+                var env = await CoreWebView2Environment.CreateAsync(null, userDataFolder);
+                await _Browser.EnsureCoreWebView2Async(env);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("WebView2 초기화 실패: " + ex.Message);
+            }
         }
 
         private void _Browser_CoreWebView2InitializationCompleted(object sender, CoreWebView2InitializationCompletedEventArgs e)
@@ -131,7 +139,7 @@ namespace BelviRel
         /// </summary>
         public void InitMap(double X, double Y, int Zoom)
         {
-            CallScript(string.Format("initMap({0}, {1}, {2})", X, Y, Zoom));
+            CallScript(string.Format(CultureInfo.InvariantCulture, "initMap({0}, {1}, {2})", X, Y, Zoom));
         }
 
         public async Task<System.Windows.Point> GetCenter()
@@ -153,7 +161,7 @@ namespace BelviRel
 
         public void MoveTo(double X, double Y, int Zoom)
         {
-            CallScript(string.Format("moveTo({0}, {1}, {2})", X, Y, Zoom));
+            CallScript(string.Format(CultureInfo.InvariantCulture, "moveTo({0}, {1}, {2})", X, Y, Zoom));
         }
 
         public void SetMode(MapMode Mode)
@@ -164,7 +172,7 @@ namespace BelviRel
 
         public void AddCircle(string LayerName, string Id, double X, double Y, double Radius, Color BorderColor, int BorderWidth, Color FillColor, double Opacity)
         {
-            CallScript(string.Format("addCircle({0}, {1}, {2}, {3}, {4}, '{5}', {6}, '{7}')", ToScriptString(LayerName), ToScriptString(Id), X, Y, Radius, GetRGBString(BorderColor), BorderWidth, GetRGBString(FillColor, Opacity)));
+            CallScript(string.Format(CultureInfo.InvariantCulture, "addCircle({0}, {1}, {2}, {3}, {4}, '{5}', {6}, '{7}')", ToScriptString(LayerName), ToScriptString(Id), X, Y, Radius, GetRGBString(BorderColor), BorderWidth, GetRGBString(FillColor, Opacity)));
         }
 
         /// <summary>
@@ -173,7 +181,7 @@ namespace BelviRel
         public string AddCircle(string LayerName, double X, double Y, double Radius, Color BorderColor, int BorderWidth, Color FillColor, double Opacity)
         {
             var Id = Guid.NewGuid().ToString();
-            CallScript(string.Format("addCircle({0}, {1}, {2}, {3}, {4}, '{5}', {6}, '{7}')", ToScriptString(LayerName), ToScriptString(Id), X, Y, Radius, GetRGBString(BorderColor), BorderWidth, GetRGBString(FillColor, Opacity)));
+            CallScript(string.Format(CultureInfo.InvariantCulture, "addCircle({0}, {1}, {2}, {3}, {4}, '{5}', {6}, '{7}')", ToScriptString(LayerName), ToScriptString(Id), X, Y, Radius, GetRGBString(BorderColor), BorderWidth, GetRGBString(FillColor, Opacity)));
             return Id;
         }
 
@@ -183,7 +191,7 @@ namespace BelviRel
             // script receives text to parse, not an array.
             var pt = JsonConvert.SerializeObject(pts);
 
-            CallScript(string.Format("addPolygon({0}, {1}, {2}, '{3}', {4}, '{5}')", ToScriptString(LayerName), ToScriptString(Id), ToScriptString(pt), GetRGBString(crBoder), BorderWidth, GetRGBString(crFill, Opacity)));
+            CallScript(string.Format(CultureInfo.InvariantCulture, "addPolygon({0}, {1}, {2}, '{3}', {4}, '{5}')", ToScriptString(LayerName), ToScriptString(Id), ToScriptString(pt), GetRGBString(crBoder), BorderWidth, GetRGBString(crFill, Opacity)));
         }
 
         public void AddPolyline(string LayerName, string Id, System.Windows.Point[] pts, Color Cr, int Width)
@@ -197,12 +205,12 @@ namespace BelviRel
         {
             // IsCenter is sent as 1 or 0. A null companyId or companyType arrives as an empty
             // string.
-            CallScript(string.Format("addMarker({0}, {1}, {2}, {3}, {4}, {5}, {6}, {7}, {8})", ToScriptString(LayerName), ToScriptString(Id), X, Y, ToScriptString(Text), ToScriptString(URL), Convert.ToInt32(IsCenter), ToScriptString(companyId?.ToString()), ToScriptString(companyType)));
+            CallScript(string.Format(CultureInfo.InvariantCulture, "addMarker({0}, {1}, {2}, {3}, {4}, {5}, {6}, {7}, {8})", ToScriptString(LayerName), ToScriptString(Id), X, Y, ToScriptString(Text), ToScriptString(URL), Convert.ToInt32(IsCenter), ToScriptString(companyId?.ToString()), ToScriptString(companyType)));
         }
 
         public void MoveMarker(string LayerName, string Id, double X, double Y)
         {
-            CallScript(string.Format("moveMarker({0}, {1}, {2}, {3})", ToScriptString(LayerName), ToScriptString(Id), X, Y));
+            CallScript(string.Format(CultureInfo.InvariantCulture, "moveMarker({0}, {1}, {2}, {3})", ToScriptString(LayerName), ToScriptString(Id), X, Y));
         }
 
         public void RemoveMarker(string LayerName, string Id)
@@ -258,7 +266,7 @@ namespace BelviRel
             if (Opacity == 1)
                 return string.Format("rgb({0},{1},{2})", Cr.R, Cr.G, Cr.B);
             else
-                return string.Format("rgba({0},{1},{2},{3})", Cr.R, Cr.G, Cr.B, Opacity);
+                return string.Format(CultureInfo.InvariantCulture, "rgba({0},{1},{2},{3})", Cr.R, Cr.G, Cr.B, Opacity);
         }
 
         /// <summary>
