@@ -168,7 +168,7 @@ namespace BelviRel.Etc
                 // stored as the worst-case phase text. For external facilities it stays at its
                 // default.
                 PHASE phase = default(PHASE);
-                if (!Facility.외부평가여부.GetValueOrDefault())
+                if (Facility.외부평가여부 == false)
                 {
                     /// 최악 조건 거리 결정 /////
                     /////////////////////////
