@@ -231,7 +231,7 @@ namespace BelviRel.Etc
             /// 인증 문제 etc를 해결하기 위해 직접 HTTP에 헤더에 실어보낸다.
             System.Net.WebClient wc = new System.Net.WebClient();
             wc.Headers["Accept"] = "text/html,application/xhtml+xml,*/*";
-            wc.Headers["Accept-Encoding"] = "gzip,deflate";
+            wc.Headers["Accept-Encoding"] = "identity";
             wc.Headers["Accept-Language"] = "ko-KR";
             wc.Headers["User-Agent"] = "Mozilla/5.0 (Windows NT 6.1; WOW64; Trident/7.0; rv:11.0) like Gecko";
             var arData = wc.DownloadData(url);
@@ -278,7 +278,7 @@ namespace BelviRel.Etc
             /// 인증 문제 etc를 해결하기 위해 직접 HTTP에 헤더에 실어보낸다.
             System.Net.WebClient wc = new System.Net.WebClient();
             wc.Headers["Accept"] = "text/html,application/xhtml+xml,*/*";
-            wc.Headers["Accept-Encoding"] = "gzip,deflate";
+            wc.Headers["Accept-Encoding"] = "identity";
             wc.Headers["Accept-Language"] = "ko-KR";
             wc.Headers["User-Agent"] = "Mozilla/5.0 (Windows NT 6.1; WOW64; Trident/7.0; rv:11.0) like Gecko";
             var arData = wc.DownloadData(url);
@@ -312,7 +312,7 @@ namespace BelviRel.Etc
                 /// 인증 문제 etc를 해결하기 위해 직접 HTTP에 헤더에 실어보낸다.
                 System.Net.WebClient wc = new System.Net.WebClient();
                 wc.Headers["Accept"] = "text/html,application/xhtml+xml,*/*";
-                wc.Headers["Accept-Encoding"] = "gzip,deflate";
+                wc.Headers["Accept-Encoding"] = "identity";
                 wc.Headers["Accept-Language"] = "ko-KR";
                 wc.Headers["User-Agent"] = "Mozilla/5.0 (Windows NT 6.1; WOW64; Trident/7.0; rv:11.0) like Gecko";
                 var arData = wc.DownloadData(url);
@@ -394,7 +394,7 @@ namespace BelviRel.Etc
             /// 인증 문제 etc를 해결하기 위해 직접 HTTP에 헤더에 실어보낸다.
             System.Net.WebClient wc = new System.Net.WebClient();
             wc.Headers["Accept"] = "text/html,application/xhtml+xml,*/*";
-            wc.Headers["Accept-Encoding"] = "gzip,deflate";
+            wc.Headers["Accept-Encoding"] = "identity";
             wc.Headers["Accept-Language"] = "ko-KR";
             wc.Headers["User-Agent"] = "Mozilla/5.0 (Windows NT 6.1; WOW64; Trident/7.0; rv:11.0) like Gecko";
             var arData = wc.DownloadData(url);
@@ -459,7 +459,7 @@ namespace BelviRel.Etc
             /// 인증 문제 etc를 해결하기 위해 직접 HTTP에 헤더에 실어보낸다.
             System.Net.WebClient wc = new System.Net.WebClient();
             wc.Headers["Accept"] = "text/html,application/xhtml+xml,*/*";
-            wc.Headers["Accept-Encoding"] = "gzip,deflate";
+            wc.Headers["Accept-Encoding"] = "identity";
             wc.Headers["Accept-Language"] = "ko-KR";
             wc.Headers["User-Agent"] = "Mozilla/5.0 (Windows NT 6.1; WOW64; Trident/7.0; rv:11.0) like Gecko";
             var arData = wc.DownloadData(url);
