@@ -77,8 +77,8 @@ namespace BelviRel.Pages
                         Save();
                         return true;
                     case MessageBoxResult.No:
-                        // RejectChanges accepts rather than reverts the pending context state, so
-                        // RefreshPage has to reload whatever the page shows.
+                        // RejectChanges reverts the pending context state, and RefreshPage then
+                        // reloads whatever the page shows.
                         RejectChanges();
                         RefreshPage();
                         return true;
@@ -106,10 +106,13 @@ namespace BelviRel.Pages
 
         public void RejectChanges()
         {
-            // Any failure from AcceptAllChanges is swallowed, and IsDirty then stays set.
+            // Added objects are detached, since the context's RejectChanges reloads only the
+            // stored ones. Any failure is swallowed, and IsDirty then stays set.
             try
             {
-                App.DB.AcceptAllChanges();
+                foreach (var entry in App.DB.ObjectStateManager.GetObjectStateEntries(EntityState.Added).Where(x => !x.IsRelationship).ToList())
+                    App.DB.Detach(entry.Entity);
+                App.DB.RejectChanges();
                 IsDirty = false;
             }
             catch { }
