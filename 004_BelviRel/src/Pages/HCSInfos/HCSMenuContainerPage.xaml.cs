@@ -13,10 +13,11 @@ namespace BelviRel.Pages.HCSInfos
     {
     
         /// <summary>
-        /// InitializeComponent is not called, so the XAML elements are never created.
+        /// InitializeComponent is called so that the XAML elements are created.
         /// </summary>
         public HCSMenuContainerPage()
         {
+            InitializeComponent();
         }
 
    
