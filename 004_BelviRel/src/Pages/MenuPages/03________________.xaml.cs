@@ -158,7 +158,11 @@ namespace BelviRel.Pages.MenuPages
 
                         // Runs off the UI thread. The collection changes are queued through
                         // Dispatcher.BeginInvoke in order, so Clear runs before the Adds.
-                        System.Threading.Tasks.Task.Factory.StartNew(() => ImportExcel(Sheet));
+                        System.Threading.Tasks.Task.Factory.StartNew(() => ImportExcel(Sheet)).ContinueWith(t => Dispatcher.BeginInvoke(new Action(() =>
+                        {
+                            EndIndicator();
+                            MessageBox.Show(t.Exception.GetBaseException().Message);
+                        })), System.Threading.Tasks.TaskContinuationOptions.OnlyOnFaulted);
                     }
                     else
                         MessageBox.Show("지정된 목록 서식파일이 아닙니다. 서식을 확인해 주세요!");
