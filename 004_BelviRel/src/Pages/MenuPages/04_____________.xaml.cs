@@ -40,6 +40,7 @@ namespace BelviRel.Pages.MenuPages
             if (lstFacility.Count == 0)
             {
                 lblReportLevel.Text = "-";
+                gvMain.ItemsSource = null;
             }
             else
                 gvMain.ItemsSource = lstFacility;
