@@ -71,7 +71,7 @@ namespace BelviRel.Pages.MenuPages
 
         private void cmdDel_Click(object sender, RoutedEventArgs e)
         {
-            if (MessageBox.Show("해당 정보를 삭제하시겠습니까?") == MessageBoxResult.OK)
+            if (MessageBox.Show("해당 정보를 삭제하시겠습니까?", "경고", MessageBoxButton.OKCancel) == MessageBoxResult.OK)
             {
                 var btn = sender as Button;
                 AbnormalEquipmentList DelAbnormalEquipment = btn.DataContext as AbnormalEquipmentList;
