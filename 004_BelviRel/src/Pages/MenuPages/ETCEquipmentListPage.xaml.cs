@@ -127,9 +127,17 @@ namespace BelviRel.Pages.MenuPages
             }
 
             // Every export writes to the same temp file name, so each export replaces the previous
-            // file.
+            // file. While that file is still open elsewhere, the export stops with a message.
             string ETCEquipmentListPath = App.TempDirectory + "위해서식7호.xls";
-            Sheets.Save(ETCEquipmentListPath);
+            try
+            {
+                Sheets.Save(ETCEquipmentListPath);
+            }
+            catch (System.IO.IOException)
+            {
+                MessageBox.Show("이전에 내보낸 파일이 열려 있습니다. 파일을 닫고 다시 시도해 주세요.");
+                return;
+            }
 
             Process.Start(ETCEquipmentListPath);
         }
