@@ -160,7 +160,15 @@ namespace BelviRel.Pages.MenuPages
             // The filled form is saved under a fixed name in the temp directory, replacing any
             // earlier export, and then opened with the default program.
             strFile = App.TempDirectory + "예방관리계획서9호서식.xls";
-            wb.Save(strFile);
+            try
+            {
+                wb.Save(strFile);
+            }
+            catch (System.IO.IOException)
+            {
+                MessageBox.Show("이전에 내보낸 파일이 열려 있습니다. 파일을 닫고 다시 시도해 주세요.");
+                return;
+            }
             System.Diagnostics.Process.Start(strFile);
         }
                 
@@ -189,7 +197,11 @@ namespace BelviRel.Pages.MenuPages
                     // The import runs on a worker task. Every change to _lstFacility is queued
                     // back through the Dispatcher, because the grid is bound to it on the UI
                     // thread.
-                    System.Threading.Tasks.Task.Factory.StartNew(() => ImportExcel(Sheet));
+                    System.Threading.Tasks.Task.Factory.StartNew(() => ImportExcel(Sheet)).ContinueWith(t => Dispatcher.BeginInvoke(new Action(() =>
+                    {
+                        EndIndicator();
+                        MessageBox.Show(t.Exception.GetBaseException().Message);
+                    })), System.Threading.Tasks.TaskContinuationOptions.OnlyOnFaulted);
                 }
             }
         }
@@ -217,6 +229,7 @@ namespace BelviRel.Pages.MenuPages
             // Data starts at sheet row index 2, because the first two rows hold the template
             // header. Column 0 (연번) is not read.
             int cur_row = 2;
+            int 행순서 = 1;
             int cur_col;
             while (true)
             {
@@ -261,8 +274,8 @@ namespace BelviRel.Pages.MenuPages
                     if (!arr.Contains(설비형태))
                         설비형태 = "보관시설";
 
-                    // 순서 follows the sheet row, so row index 2 becomes 1 and skipped rows leave
-                    // gaps in the numbering.
+                    // 순서 counts the imported rows from 1, so skipped rows leave no gaps in the
+                    // numbering.
                     var newFacility = new DB.FacilityList()
                     {
                         공정아이디 = SelectedNode.Parent.아이디,
@@ -282,7 +295,7 @@ namespace BelviRel.Pages.MenuPages
                         도면표시여부 = false,
                         유해화학물질여부 = false,
                         비고 = 비고,
-                        순서 = cur_row - 1,
+                        순서 = 행순서++,
                     };
 
                     Dispatcher.BeginInvoke((Action)(() => {
