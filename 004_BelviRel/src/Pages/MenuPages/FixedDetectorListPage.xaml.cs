@@ -119,7 +119,12 @@ namespace BelviRel.Pages.MenuPages {
                 // Always the same name in the temp directory, so each export overwrites the
                 // previous one before the file is opened.
                 string FileName = App.TempDirectory + "예방관리계획서10호서식.xls";
-                book.Save(FileName);
+                try {
+                    book.Save(FileName);
+                } catch (System.IO.IOException) {
+                    MessageBox.Show("이전에 내보낸 파일이 열려 있습니다. 파일을 닫고 다시 시도해 주세요.");
+                    return;
+                }
                 System.Diagnostics.Process.Start(FileName);
             }
         }
