@@ -70,7 +70,7 @@ namespace BelviRel.Pages.MenuPages
 
         private void cmdDel_Click(object sender, RoutedEventArgs e)
         {
-            if (MessageBox.Show("해당 정보를 삭제하시겠습니까?") != MessageBoxResult.OK)
+            if (MessageBox.Show("해당 정보를 삭제하시겠습니까?", "경고", MessageBoxButton.OKCancel) != MessageBoxResult.OK)
                 return;
 
             var Button = sender as Button;
@@ -126,9 +126,9 @@ namespace BelviRel.Pages.MenuPages
             {
                 int nCol = 0;
                 TargetWorksheet.Cells[nRow, nCol++].PutValue(Material.순서);
-                TargetWorksheet.Cells[nRow, nCol++].PutValue(Material.Material.NAME);
-                TargetWorksheet.Cells[nRow, nCol++].PutValue(Material.Material.CASNo);
-                TargetWorksheet.Cells[nRow, nCol++].PutValue(Material.Material.고유번호);
+                TargetWorksheet.Cells[nRow, nCol++].PutValue(Material.Material?.NAME);
+                TargetWorksheet.Cells[nRow, nCol++].PutValue(Material.Material?.CASNo);
+                TargetWorksheet.Cells[nRow, nCol++].PutValue(Material.Material?.고유번호);
                 TargetWorksheet.Cells[nRow, nCol++].PutValue(Material.물질상태);
                 TargetWorksheet.Cells[nRow, nCol++].PutValue(Material.농도);
                 // The nullable 비중 is passed as object so an empty value goes through the object
@@ -181,7 +181,11 @@ namespace BelviRel.Pages.MenuPages
                     BeginIndicator("엑셀파일에서 장치설비를 들여오기 중입니다.", null);
                     // The sheet is read on a worker thread. Changes to the bound collection are
                     // sent back through the Dispatcher.
-                    Task.Factory.StartNew(() => ImportExcel(Sheet));
+                    Task.Factory.StartNew(() => ImportExcel(Sheet)).ContinueWith(t => Dispatcher.BeginInvoke(new Action(() =>
+                    {
+                        EndIndicator(null);
+                        MessageBox.Show(t.Exception.GetBaseException().Message);
+                    })), TaskContinuationOptions.OnlyOnFaulted);
                 }
             }
         }
