@@ -50,8 +50,7 @@ namespace BelviRel.Dialogs
             // non-numeric Tag throws here. Tag "0" means all categories.
             int Category = int.Parse((cbMaterialCategory.SelectedItem as ComboBoxItem).Tag as string);
 
-            // Only the name is upper-cased, so matching Latin names depends on KNAME and ENAME
-            // being stored upper-case; the CAS filter is taken as typed.
+            // The name is compared upper-cased on both sides; the CAS filter is taken as typed.
             string MName = txtName.Text.ToUpper();
             string CAS = txtCAS.Text;
 
@@ -64,8 +63,8 @@ namespace BelviRel.Dialogs
             // materials are listed.
             var r = from t in Materials
                     where (Category == 0 || t.MaterialType == Category) &&
-                    ((t.KNAME != null && t.KNAME.Contains(MName))
-                    || (t.ENAME != null && t.ENAME.Contains(MName)))
+                    ((t.KNAME != null && t.KNAME.ToUpper().Contains(MName))
+                    || (t.ENAME != null && t.ENAME.ToUpper().Contains(MName)))
                     &&
                     (t.CASNo == null && CAS == "" || (t.CASNo != null && t.CASNo.Contains(CAS)))
                     &&

@@ -84,8 +84,8 @@ namespace BelviRel.Dialogs
             {
                 var r = from t in _Materials
                         where (Category == 0 || t.MaterialType == Category) &&
-                        ((t.KNAME != null && t.KNAME.Contains(MName))
-                        || (t.ENAME != null && t.ENAME.Contains(MName)))
+                        ((t.KNAME != null && t.KNAME.ToUpper().Contains(MName))
+                        || (t.ENAME != null && t.ENAME.ToUpper().Contains(MName)))
                         &&
                         (t.고유번호 == null && UN == "" || (t.고유번호 != null && t.고유번호.Contains(UN)))
                         &&
@@ -101,8 +101,8 @@ namespace BelviRel.Dialogs
             {
                 var r = from t in _Materials
                         where (Category == 0 || t.MaterialType == Category) &&
-                        ((t.KNAME != null && t.KNAME.Contains(MName))
-                        || (t.ENAME != null && t.ENAME.Contains(MName)))
+                        ((t.KNAME != null && t.KNAME.ToUpper().Contains(MName))
+                        || (t.ENAME != null && t.ENAME.ToUpper().Contains(MName)))
                         &&
                         (t.고유번호 == null && UN == "" || (t.고유번호 != null && t.고유번호.Contains(UN)))
                         &&

@@ -48,7 +48,7 @@ namespace BelviRel.Pages.MenuPages
             // The category comes from the combo item's Tag. 0 means every type.
             int Category = int.Parse((cbMaterialCategory.SelectedItem as ComboBoxItem).Tag as string);
 
-            // Filtering runs in memory with case-sensitive Contains against the upper-cased search
+            // Filtering runs in memory, comparing upper-cased names against the upper-cased search
             // text. An empty name matches any non-null name, and rows with both names null never
             // appear.
             string MName = txtName.Text.ToUpper();
@@ -61,8 +61,8 @@ namespace BelviRel.Pages.MenuPages
             // substances and user-defined ones (type 3) are listed.
             var lstMats = lstMat
                 .Where(t => (Category == 0 || t.MaterialType == Category))
-                .Where(t => (t.KNAME != null && t.KNAME.Contains(MName))
-                                || (t.ENAME != null && t.ENAME.Contains(MName)))
+                .Where(t => (t.KNAME != null && t.KNAME.ToUpper().Contains(MName))
+                                || (t.ENAME != null && t.ENAME.ToUpper().Contains(MName)))
                 .Where(t => (t.CASNo == null && CAS == "")
                                 || (t.CASNo != null && t.CASNo.Contains(CAS)))
                                 .Where( t => (t.OCA == true || t.MaterialType == 3) )
