@@ -87,7 +87,7 @@ namespace BelviRel.Pages.MenuPages
 
         private void cmdDel_Click(object sender, System.Windows.RoutedEventArgs e)
         {
-            if (MessageBox.Show("해당 정보를 삭제하시겠습니까?") == MessageBoxResult.OK)
+            if (MessageBox.Show("해당 정보를 삭제하시겠습니까?", "경고", MessageBoxButton.OKCancel) == MessageBoxResult.OK)
             {
                 Button btn = sender as Button;
                 PreventEquipmentList DelPreventEquipment = btn.DataContext as PreventEquipmentList;
