@@ -510,11 +510,21 @@ namespace BelviRel.Pages.MenuPages
 			BeginIndicator2("보고서를 생성하고 있습니다.", wbMain);
 			Task.Factory.StartNew(() =>
 			{
-				ChangeReport2.CreateBasicReport(App.Project, Compares);
-				Dispatcher.BeginInvoke(new Action(() =>
+				try
 				{
-					EndIndicator2(wbMain);
-				}));
+					ChangeReport2.CreateBasicReport(App.Project, Compares);
+				}
+				catch (Exception ex)
+				{
+					Dispatcher.BeginInvoke(new Action(() => { MessageBox.Show(ex.Message); }));
+				}
+				finally
+				{
+					Dispatcher.BeginInvoke(new Action(() =>
+					{
+						EndIndicator2(wbMain);
+					}));
+				}
 			});
 		}
 
