@@ -214,7 +214,7 @@ namespace BelviRel.Pages.MenuPages
             for (int i = 0; i < 16; i++)
                 directionCount.Add(i, this.SelectedNode.Weathers.Count(t => t.Month != 13 && t.DirectionIndex == i));
             int? maxDirection = null;
-            int maxDirectionCount = int.MinValue;
+            int maxDirectionCount = 0;
             foreach (var kv in directionCount)
             {
                 if (kv.Value > maxDirectionCount)
