@@ -89,8 +89,13 @@ namespace QuaveTec
                             Points.Add(LS.Point);
                         }
                     }
-                    // Figures that yield no line points are left out of the result.
-                    if (Points.Count > 0) R.Add(Points.ToArray());
+                    // Figures that yield no line points are left out of the result; the others begin
+                    // at the figure's start point.
+                    if (Points.Count > 0)
+                    {
+                        Points.Insert(0, PathItem.StartPoint);
+                        R.Add(Points.ToArray());
+                    }
                 }
             }
             return R;
