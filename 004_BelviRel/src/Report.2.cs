@@ -114,7 +114,7 @@ namespace BelviRel
             // The scenario count bands are 4, 16 and 64. For example, 20 scenarios score 2.
             int nCountScore = GetIndex("장외시나리오수", TotalCount);
             // The frequency bands are 0.1, 1 and 10. For example, 0.5 scores 1.
-            int nFreqScore = GetIndex("빈도", TotalFreq);
+            int nFreqScore = GetIndex("빈도", TotalFreq * 1e6);
 
             /* 고정된 곳에 넣는 테이블 채우기 */
             MBuilder.MoveToMergeField("A");
@@ -125,7 +125,7 @@ namespace BelviRel
             MBuilder.Write(nCountScore.ToString());
 
             MBuilder.MoveToMergeField("B");
-            MBuilder.Write($"{TotalFreq.ToString("F1")} /100만년");
+            MBuilder.Write($"{(TotalFreq * 1e6).ToString("F1")} /100만년");
             MBuilder.MoveToMergeField("BScore");
             MBuilder.Write(nFreqScore.ToString());
 
