@@ -625,7 +625,7 @@ namespace BelviRel
 
                 }
                 Scen.Interior = EF.실내여부;
-                Scen.SealGrade = (SealGrade)EF.밀폐등급;
+                Scen.SealGrade = (SealGrade)(EF.밀폐등급 ?? 0);
 
                 // The worst case fixes the explosion efficiency at 3 %. Otherwise the stored
                 // percentage is divided by 100, and without a value Scen.Etha keeps whatever
@@ -753,7 +753,7 @@ namespace BelviRel
                         sb.Append(string.Format("  장애물밀도 : {0}\n", S.FacilityModel.장애물밀도));
                         sb.Append(string.Format("  혼합물반응성 : {0}\n", S.FacilityModel.반응성));
                         sb.Append(string.Format("  Charge Strength : {0}\n", GetChargeStrength(S.FacilityModel.화염팽창형태, S.FacilityModel.반응성, S.FacilityModel.장애물밀도)));
-                        sb.Append(string.Format("  폭발효율 : {0}%\n", S.FacilityModel.폭발효율));
+                        sb.Append(string.Format("  폭발효율 : {0}%\n", S.구분 == "최악" ? 3 : S.FacilityModel.폭발효율));
                         break;
 
                     case ModelType.Toxic:
