@@ -135,7 +135,15 @@ namespace BelviRel.Pages.MenuPages
                 // file.
                 strFileName = App.Project.ProjectType == 보고서형태.장외 ? "장외9)동력기계목록및명세.xls" : "위해9)동력기계목록및명세.xls";
 
-                CurrentBook.Save(App.TempDirectory + strFileName);
+                try
+                {
+                    CurrentBook.Save(App.TempDirectory + strFileName);
+                }
+                catch (System.IO.IOException)
+                {
+                    MessageBox.Show("이전에 내보낸 파일이 열려 있습니다. 파일을 닫고 다시 시도해 주세요.");
+                    return;
+                }
 
                 System.Diagnostics.Process.Start(App.TempDirectory + strFileName);
             }

@@ -131,7 +131,15 @@ namespace BelviRel.Pages.MenuPages
             }
 
             string filename = App.TempDirectory + "위해14)비정상운전조건에서의연동시스템.xls";
-            wb.Save(filename);
+            try
+            {
+                wb.Save(filename);
+            }
+            catch (System.IO.IOException)
+            {
+                MessageBox.Show("이전에 내보낸 파일이 열려 있습니다. 파일을 닫고 다시 시도해 주세요.");
+                return;
+            }
 
             System.Diagnostics.Process.Start(filename);
         }

@@ -133,7 +133,15 @@ namespace BelviRel.Pages.MenuPages
 
             string strFileName = App.TempDirectory + "위해15)방폭전기계장기구선정기준.xls";
 
-            oBook.Save(strFileName);
+            try
+            {
+                oBook.Save(strFileName);
+            }
+            catch (System.IO.IOException)
+            {
+                MessageBox.Show("이전에 내보낸 파일이 열려 있습니다. 파일을 닫고 다시 시도해 주세요.");
+                return;
+            }
             Process.Start(strFileName);
         }
 

@@ -153,7 +153,15 @@ namespace BelviRel.Pages.MenuPages
             // The filled copy goes to the temp directory so the template stays untouched, and it
             // is then opened with the default program for .xls.
             outputFile = App.TempDirectory + "예방관리계획서6호서식.xls";
-            TargetWorkbook.Save(outputFile);
+            try
+            {
+                TargetWorkbook.Save(outputFile);
+            }
+            catch (System.IO.IOException)
+            {
+                MessageBox.Show("이전에 내보낸 파일이 열려 있습니다. 파일을 닫고 다시 시도해 주세요.");
+                return;
+            }
             Process.Start(outputFile);
         }
 

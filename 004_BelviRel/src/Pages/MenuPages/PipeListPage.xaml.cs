@@ -147,7 +147,15 @@ namespace BelviRel.Pages.MenuPages
                 // The file is saved under a name that depends on the report type, then opened with
                 // its default program.
                 FileName = App.Project.ProjectType == 보고서형태.장외 ? App.TempDirectory + @"장외10)배관및개스킷명세.xls" : App.TempDirectory + @"위해10)배관및개스킷명세.xls";
-                Book.Save(FileName);
+                try
+                {
+                    Book.Save(FileName);
+                }
+                catch (System.IO.IOException)
+                {
+                    MessageBox.Show("이전에 내보낸 파일이 열려 있습니다. 파일을 닫고 다시 시도해 주세요.");
+                    return;
+                }
                 Process.Start(FileName);
             }
         }

@@ -139,7 +139,15 @@ namespace BelviRel.Pages.MenuPages
                 }
 
                 FileName = App.TempDirectory + "위해13)방제장비및물품의보유현황.xls";
-                book.Save(FileName);
+                try
+                {
+                    book.Save(FileName);
+                }
+                catch (System.IO.IOException)
+                {
+                    MessageBox.Show("이전에 내보낸 파일이 열려 있습니다. 파일을 닫고 다시 시도해 주세요.");
+                    return;
+                }
                 Process.Start(FileName);
             }
         }

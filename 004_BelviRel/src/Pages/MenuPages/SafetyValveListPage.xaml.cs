@@ -151,7 +151,15 @@ namespace BelviRel.Pages.MenuPages
                 Filename = "위해11)안전밸브및파열판명세.xls";
             }
             SavePath = App.TempDirectory + Filename;
-            workbook.Save(SavePath);
+            try
+            {
+                workbook.Save(SavePath);
+            }
+            catch (System.IO.IOException)
+            {
+                MessageBox.Show("이전에 내보낸 파일이 열려 있습니다. 파일을 닫고 다시 시도해 주세요.");
+                return;
+            }
             System.Diagnostics.Process.Start(SavePath);
         }
 
