@@ -168,7 +168,11 @@ namespace BelviRel.Pages.MenuPages
                     BeginIndicator("엑셀파일에서 비정상 운전조건에서의 연동시스템을 들여오기 중입니다.");
                     // The import runs off the UI thread. All changes to the bound collection are
                     // therefore marshalled back through the Dispatcher.
-                    Task.Factory.StartNew(() => ImportExcel(Sheet));
+                    Task.Factory.StartNew(() => ImportExcel(Sheet)).ContinueWith(t => Dispatcher.BeginInvoke(new Action(() =>
+                    {
+                        EndIndicator();
+                        MessageBox.Show(t.Exception.GetBaseException().Message);
+                    })), TaskContinuationOptions.OnlyOnFaulted);
                 }
             }
         }

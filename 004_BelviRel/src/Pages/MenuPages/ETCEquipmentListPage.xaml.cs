@@ -166,7 +166,11 @@ namespace BelviRel.Pages.MenuPages
                 BeginIndicator("엑셀파일에서 조정실 등의 기타시설의 기본정보를 들여오기 중입니다.");
                 // The sheet is read on a worker task. Changes to the bound collection and the
                 // indicator are sent back through the Dispatcher.
-                Task.Factory.StartNew(() => ImportExcel(Sheet));
+                Task.Factory.StartNew(() => ImportExcel(Sheet)).ContinueWith(t => Dispatcher.BeginInvoke(new Action(() =>
+                {
+                    EndIndicator();
+                    MessageBox.Show(t.Exception.GetBaseException().Message);
+                })), TaskContinuationOptions.OnlyOnFaulted);
             }
         }
 

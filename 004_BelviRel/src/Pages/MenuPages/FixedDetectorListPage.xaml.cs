@@ -144,7 +144,11 @@ namespace BelviRel.Pages.MenuPages {
                     this.BeginIndicator("엑셀파일에서 유해감지시설 명세를 들여오기 중입니다.", null);
                     // The sheet is read off the UI thread. Every change to the bound collection is
                     // marshalled back through the Dispatcher.
-                    Task.Factory.StartNew(() => this.ImportExcel(Sheet));
+                    Task.Factory.StartNew(() => this.ImportExcel(Sheet)).ContinueWith(t => Dispatcher.BeginInvoke(new Action(() =>
+                    {
+                        EndIndicator();
+                        MessageBox.Show(t.Exception.GetBaseException().Message);
+                    })), TaskContinuationOptions.OnlyOnFaulted);
                 }
             }
         }

@@ -183,7 +183,11 @@ namespace BelviRel.Pages.MenuPages
                     BeginIndicator("엑셀파일에서 배관 및 개스킷 명세정보를 불러오는 중입니다.");
                     // The sheet is read on a worker thread. All list changes go through
                     // Dispatcher.BeginInvoke because the grid is bound to the collection.
-                    Task importTask = Task.Factory.StartNew(() => ImportExcel(Sheet));
+                    Task.Factory.StartNew(() => ImportExcel(Sheet)).ContinueWith(t => Dispatcher.BeginInvoke(new Action(() =>
+                    {
+                        EndIndicator();
+                        MessageBox.Show(t.Exception.GetBaseException().Message);
+                    })), TaskContinuationOptions.OnlyOnFaulted);
                 }
             }
         }

@@ -175,7 +175,11 @@ namespace BelviRel.Pages.MenuPages
                     BeginIndicator("엑셀파일에서  방제장비의 보유현황를 들여오기 중입니다.");
                     // The sheet is read on a worker thread. List changes are marshalled to the UI
                     // thread.
-                    Task importTask = Task.Factory.StartNew(() => ImportExcel(Sheet));
+                    Task.Factory.StartNew(() => ImportExcel(Sheet)).ContinueWith(t => Dispatcher.BeginInvoke(new Action(() =>
+                    {
+                        EndIndicator();
+                        MessageBox.Show(t.Exception.GetBaseException().Message);
+                    })), TaskContinuationOptions.OnlyOnFaulted);
                 }
             }
         }

@@ -184,7 +184,11 @@ namespace BelviRel.Pages.MenuPages
 
                     BeginIndicator("엑셀파일에서 목록을 들여오기 중입니다.");
 
-                    Task.Factory.StartNew(() => ImportExcel(Sheet));
+                    Task.Factory.StartNew(() => ImportExcel(Sheet)).ContinueWith(t => Dispatcher.BeginInvoke(new Action(() =>
+                    {
+                        EndIndicator();
+                        MessageBox.Show(t.Exception.GetBaseException().Message);
+                    })), TaskContinuationOptions.OnlyOnFaulted);
                 }
             }
         }
