@@ -70,7 +70,7 @@ namespace BelviRel.Pages.MenuPages
                 int nIndexDist = GetIndex("장외거리", dDistTot);
                 int nIndexPop = GetIndex("인구수", dPopDisp);
                 int nIndexScenario = GetIndex("장외시나리오수", dScenarioTot);
-                int nIndexFreq = GetIndex("빈도", dRiskFreqTot);
+                int nIndexFreq = GetIndex("빈도", dRiskFreqTot * 1e6);
 
                 lblDistIndex.Text = nIndexDist.ToString();
                 lblPopIndex.Text = nIndexPop.ToString();
@@ -107,7 +107,7 @@ namespace BelviRel.Pages.MenuPages
 
         /// <summary>
         /// Lower bounds are inclusive: 1000 m gives 3 but 999 m gives 2. Scenario bands are 4/16/64
-        /// and frequency bands are 0.1/1/10 per year.
+        /// and frequency bands are 0.1/1/10 per million years.
         /// </summary>
         private int GetIndex(string ParamType, double Value)
         {
