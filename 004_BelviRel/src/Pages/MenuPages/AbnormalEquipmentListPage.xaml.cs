@@ -71,7 +71,7 @@ namespace BelviRel.Pages.MenuPages
 
         private void cmdDel_Click(object sender, RoutedEventArgs e)
         {
-            if (MessageBox.Show("해당 정보를 삭제하시겠습니까?") == MessageBoxResult.OK)
+            if (MessageBox.Show("해당 정보를 삭제하시겠습니까?", "경고", MessageBoxButton.OKCancel) == MessageBoxResult.OK)
             {
                 var btn = sender as Button;
                 AbnormalEquipmentList DelAbnormalEquipment = btn.DataContext as AbnormalEquipmentList;
@@ -131,7 +131,15 @@ namespace BelviRel.Pages.MenuPages
             }
 
             string filename = App.TempDirectory + "위해14)비정상운전조건에서의연동시스템.xls";
-            wb.Save(filename);
+            try
+            {
+                wb.Save(filename);
+            }
+            catch (System.IO.IOException)
+            {
+                MessageBox.Show("이전에 내보낸 파일이 열려 있습니다. 파일을 닫고 다시 시도해 주세요.");
+                return;
+            }
 
             System.Diagnostics.Process.Start(filename);
         }
@@ -160,7 +168,11 @@ namespace BelviRel.Pages.MenuPages
                     BeginIndicator("엑셀파일에서 비정상 운전조건에서의 연동시스템을 들여오기 중입니다.");
                     // The import runs off the UI thread. All changes to the bound collection are
                     // therefore marshalled back through the Dispatcher.
-                    Task.Factory.StartNew(() => ImportExcel(Sheet));
+                    Task.Factory.StartNew(() => ImportExcel(Sheet)).ContinueWith(t => Dispatcher.BeginInvoke(new Action(() =>
+                    {
+                        EndIndicator();
+                        MessageBox.Show(t.Exception.GetBaseException().Message);
+                    })), TaskContinuationOptions.OnlyOnFaulted);
                 }
             }
         }

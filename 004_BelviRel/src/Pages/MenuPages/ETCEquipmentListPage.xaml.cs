@@ -127,9 +127,17 @@ namespace BelviRel.Pages.MenuPages
             }
 
             // Every export writes to the same temp file name, so each export replaces the previous
-            // file.
+            // file. While that file is still open elsewhere, the export stops with a message.
             string ETCEquipmentListPath = App.TempDirectory + "위해서식7호.xls";
-            Sheets.Save(ETCEquipmentListPath);
+            try
+            {
+                Sheets.Save(ETCEquipmentListPath);
+            }
+            catch (System.IO.IOException)
+            {
+                MessageBox.Show("이전에 내보낸 파일이 열려 있습니다. 파일을 닫고 다시 시도해 주세요.");
+                return;
+            }
 
             Process.Start(ETCEquipmentListPath);
         }
@@ -158,7 +166,11 @@ namespace BelviRel.Pages.MenuPages
                 BeginIndicator("엑셀파일에서 조정실 등의 기타시설의 기본정보를 들여오기 중입니다.");
                 // The sheet is read on a worker task. Changes to the bound collection and the
                 // indicator are sent back through the Dispatcher.
-                Task.Factory.StartNew(() => ImportExcel(Sheet));
+                Task.Factory.StartNew(() => ImportExcel(Sheet)).ContinueWith(t => Dispatcher.BeginInvoke(new Action(() =>
+                {
+                    EndIndicator();
+                    MessageBox.Show(t.Exception.GetBaseException().Message);
+                })), TaskContinuationOptions.OnlyOnFaulted);
             }
         }
 

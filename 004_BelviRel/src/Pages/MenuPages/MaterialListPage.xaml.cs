@@ -70,7 +70,7 @@ namespace BelviRel.Pages.MenuPages
 
         private void cmdDel_Click(object sender, RoutedEventArgs e)
         {
-            if (MessageBox.Show("해당 정보를 삭제하시겠습니까?") != MessageBoxResult.OK)
+            if (MessageBox.Show("해당 정보를 삭제하시겠습니까?", "경고", MessageBoxButton.OKCancel) != MessageBoxResult.OK)
                 return;
 
             var Button = sender as Button;
@@ -126,9 +126,9 @@ namespace BelviRel.Pages.MenuPages
             {
                 int nCol = 0;
                 TargetWorksheet.Cells[nRow, nCol++].PutValue(Material.순서);
-                TargetWorksheet.Cells[nRow, nCol++].PutValue(Material.Material.NAME);
-                TargetWorksheet.Cells[nRow, nCol++].PutValue(Material.Material.CASNo);
-                TargetWorksheet.Cells[nRow, nCol++].PutValue(Material.Material.고유번호);
+                TargetWorksheet.Cells[nRow, nCol++].PutValue(Material.Material?.NAME);
+                TargetWorksheet.Cells[nRow, nCol++].PutValue(Material.Material?.CASNo);
+                TargetWorksheet.Cells[nRow, nCol++].PutValue(Material.Material?.고유번호);
                 TargetWorksheet.Cells[nRow, nCol++].PutValue(Material.물질상태);
                 TargetWorksheet.Cells[nRow, nCol++].PutValue(Material.농도);
                 // The nullable 비중 is passed as object so an empty value goes through the object
@@ -153,7 +153,15 @@ namespace BelviRel.Pages.MenuPages
             // The filled copy goes to the temp directory so the template stays untouched, and it
             // is then opened with the default program for .xls.
             outputFile = App.TempDirectory + "예방관리계획서6호서식.xls";
-            TargetWorkbook.Save(outputFile);
+            try
+            {
+                TargetWorkbook.Save(outputFile);
+            }
+            catch (System.IO.IOException)
+            {
+                MessageBox.Show("이전에 내보낸 파일이 열려 있습니다. 파일을 닫고 다시 시도해 주세요.");
+                return;
+            }
             Process.Start(outputFile);
         }
 
@@ -181,7 +189,11 @@ namespace BelviRel.Pages.MenuPages
                     BeginIndicator("엑셀파일에서 장치설비를 들여오기 중입니다.", null);
                     // The sheet is read on a worker thread. Changes to the bound collection are
                     // sent back through the Dispatcher.
-                    Task.Factory.StartNew(() => ImportExcel(Sheet));
+                    Task.Factory.StartNew(() => ImportExcel(Sheet)).ContinueWith(t => Dispatcher.BeginInvoke(new Action(() =>
+                    {
+                        EndIndicator(null);
+                        MessageBox.Show(t.Exception.GetBaseException().Message);
+                    })), TaskContinuationOptions.OnlyOnFaulted);
                 }
             }
         }

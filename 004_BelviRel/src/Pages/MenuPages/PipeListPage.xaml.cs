@@ -89,7 +89,7 @@ namespace BelviRel.Pages.MenuPages
 
         private void cmdDel_Click(object sender, System.Windows.RoutedEventArgs e)
         {
-            if (MessageBox.Show("해당 정보를 삭제하시겠습니까?") == MessageBoxResult.OK)
+            if (MessageBox.Show("해당 정보를 삭제하시겠습니까?", "경고", MessageBoxButton.OKCancel) == MessageBoxResult.OK)
             {
                 Button btn = sender as Button;
                 PipeList DelPipe = btn.DataContext as PipeList;
@@ -147,7 +147,15 @@ namespace BelviRel.Pages.MenuPages
                 // The file is saved under a name that depends on the report type, then opened with
                 // its default program.
                 FileName = App.Project.ProjectType == 보고서형태.장외 ? App.TempDirectory + @"장외10)배관및개스킷명세.xls" : App.TempDirectory + @"위해10)배관및개스킷명세.xls";
-                Book.Save(FileName);
+                try
+                {
+                    Book.Save(FileName);
+                }
+                catch (System.IO.IOException)
+                {
+                    MessageBox.Show("이전에 내보낸 파일이 열려 있습니다. 파일을 닫고 다시 시도해 주세요.");
+                    return;
+                }
                 Process.Start(FileName);
             }
         }
@@ -175,7 +183,11 @@ namespace BelviRel.Pages.MenuPages
                     BeginIndicator("엑셀파일에서 배관 및 개스킷 명세정보를 불러오는 중입니다.");
                     // The sheet is read on a worker thread. All list changes go through
                     // Dispatcher.BeginInvoke because the grid is bound to the collection.
-                    Task importTask = Task.Factory.StartNew(() => ImportExcel(Sheet));
+                    Task.Factory.StartNew(() => ImportExcel(Sheet)).ContinueWith(t => Dispatcher.BeginInvoke(new Action(() =>
+                    {
+                        EndIndicator();
+                        MessageBox.Show(t.Exception.GetBaseException().Message);
+                    })), TaskContinuationOptions.OnlyOnFaulted);
                 }
             }
         }

@@ -87,7 +87,7 @@ namespace BelviRel.Pages.MenuPages
 
         private void cmdDel_Click(object sender, System.Windows.RoutedEventArgs e)
         {
-            if (MessageBox.Show("해당 정보를 삭제하시겠습니까?") == MessageBoxResult.OK)
+            if (MessageBox.Show("해당 정보를 삭제하시겠습니까?", "경고", MessageBoxButton.OKCancel) == MessageBoxResult.OK)
             {
                 Button btn = sender as Button;
                 PreventEquipmentList DelPreventEquipment = btn.DataContext as PreventEquipmentList;
@@ -139,7 +139,15 @@ namespace BelviRel.Pages.MenuPages
                 }
 
                 FileName = App.TempDirectory + "위해13)방제장비및물품의보유현황.xls";
-                book.Save(FileName);
+                try
+                {
+                    book.Save(FileName);
+                }
+                catch (System.IO.IOException)
+                {
+                    MessageBox.Show("이전에 내보낸 파일이 열려 있습니다. 파일을 닫고 다시 시도해 주세요.");
+                    return;
+                }
                 Process.Start(FileName);
             }
         }
@@ -167,7 +175,11 @@ namespace BelviRel.Pages.MenuPages
                     BeginIndicator("엑셀파일에서  방제장비의 보유현황를 들여오기 중입니다.");
                     // The sheet is read on a worker thread. List changes are marshalled to the UI
                     // thread.
-                    Task importTask = Task.Factory.StartNew(() => ImportExcel(Sheet));
+                    Task.Factory.StartNew(() => ImportExcel(Sheet)).ContinueWith(t => Dispatcher.BeginInvoke(new Action(() =>
+                    {
+                        EndIndicator();
+                        MessageBox.Show(t.Exception.GetBaseException().Message);
+                    })), TaskContinuationOptions.OnlyOnFaulted);
                 }
             }
         }
