@@ -85,8 +85,8 @@ namespace BelviRel
             // distance sum includes every scenario.
             int TotalCount = Scenarios.Where(t => t.장외거리 > 0d).Count();
             double TotalFreq = 0d;
-            // Any failure here, such as a null 빈도 or 갯수, makes the total frequency 0, which scores
-            // 0.
+            // The sum runs in the database, which skips entries with a null 빈도 or 갯수. With no
+            // failure entries at all it comes back null, which throws, and the catch makes the total 0.
             try
             {
                 TotalFreq = Scenarios.Sum(t => t.Frequencies.Where(a => a.구분 == "고장" && a.명칭 != "플랜지 가스켓/밸브 누출")

@@ -182,7 +182,6 @@ namespace BelviRel.Dialogs
             }
 
             this.gvModel.ItemsSource = null;
-            this.gvModel.ItemsSource = null;
             return;
         }
 

@@ -45,8 +45,9 @@ namespace BelviRel.Pages.MenuPages
                 try
                 {
                     // Sums 빈도 × 갯수 over "고장" entries, except the flange gasket/valve leak entry;
-                    // for example 1e-3 × 4 = 4e-3 /yr. Any exception, such as a null value, makes
-                    // the total 0, which maps to frequency index 0.
+                    // for example 1e-3 × 4 = 4e-3 /yr. The database skips entries with a null value;
+                    // with no such entries at all the sum comes back null, which throws, and the
+                    // total is 0.
                     dRiskFreqTot = lstScenario.Sum(t => t.Frequencies.Where(a => a.구분 == "고장" && a.명칭 != "플랜지 가스켓/밸브 누출").Sum(a => a.빈도.Value * a.갯수.Value));
                 }
                 catch { dRiskFreqTot = 0; }
