@@ -208,9 +208,9 @@ namespace BelviRel.Dialogs
         }
 
         /// <summary>
-        /// True when a rectangle corner, or failing that the nearest rectangle point, lies within radius of the circle centre; the
-        /// all-four branch returns the same value as the any-one branch. Squared distances are
-        /// compared with radius squared, so no square root is taken.
+        /// True when a rectangle corner, or failing that the nearest rectangle point, lies within
+        /// radius of the circle centre; the all-four branch returns the same value as the any-one
+        /// branch. Squared distances are compared with radius squared, so no square root is taken.
         /// </summary>
         private bool findCrnDist(double circleX, double circleY, double radius, double rectX, double rectY, double width, double height)
         {
