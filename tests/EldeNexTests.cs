@@ -14,7 +14,7 @@ namespace Tests
 {
     /// <summary>
     /// EldeNex started as its own process beside the OCAToolV5.dat of the test output, which the
-    /// test fills through OCAToolEntities; a pipe client sends it one JSON line per connection.
+    /// test fills through OCAToolEntities; a pipe client sends it JSON lines, one reply a line.
     /// </summary>
     [Collection("OCAToolV5.dat")]
     public class EldeNexTests
@@ -26,10 +26,15 @@ namespace Tests
 
         /// <summary>
         /// Under Mono a pipe server instance is a Unix socket that keeps listening until EldeNex
-        /// disposes it after its reply, so a client that comes back at once can reach the closing
-        /// instance and be reset: the request is then sent again to the next instance.
+        /// disposes it when its client leaves, so a client that comes back at once can reach the
+        /// closing instance and be reset: the requests are then sent again to the next instance.
         /// </summary>
         static string Ask(string request)
+        {
+            return AskOnOneConnection(request)[0];
+        }
+
+        static string[] AskOnOneConnection(params string[] requests)
         {
             for (int attempt = 1; ; attempt++)
             {
@@ -39,8 +44,8 @@ namespace Tests
                     {
                         client.Connect(20000);
                         var writer = new StreamWriter(client) { AutoFlush = true };
-                        writer.WriteLine(request);
-                        return new StreamReader(client).ReadLine();
+                        var reader = new StreamReader(client);
+                        return requests.Select(request => { writer.WriteLine(request); return reader.ReadLine(); }).ToArray();
                     }
                 }
                 catch (IOException) when (attempt < 5)
@@ -119,6 +124,11 @@ namespace Tests
 
                     Assert.Null(Ask("{\"CommandId\":2,\"Param1\":\"x\"}"));
                     Assert.Contains(without.ToString(), Ask("{\"CommandId\":1}"));
+
+                    // one connection is served request after request until the client leaves
+                    string[] replies = AskOnOneConnection("{\"CommandId\":1}", "{\"CommandId\":2,\"Param1\":\"" + withBoundary + "\"}");
+                    Assert.Contains("EldeNex 사업장", replies[0]);
+                    Assert.Contains("저장탱크", replies[1]);
                 }
                 finally
                 {

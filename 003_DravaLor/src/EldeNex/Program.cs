@@ -56,15 +56,16 @@ namespace EldeNex
 
                     try
                     {
-                        while (pipeServer.IsConnected)
+                        // Open the named pipe. The reader and writer last for the connection:
+                        // disposing them closes the pipe.
+                        using (StreamReader reader = new StreamReader(pipeServer))
                         {
-                            // Open the named pipe.
-                            using (StreamReader reader = new StreamReader(pipeServer))
+                            using (StreamWriter writer = new StreamWriter(pipeServer))
                             {
-                                using (StreamWriter writer = new StreamWriter(pipeServer))
-                                {
-                                    writer.AutoFlush = true;
+                                writer.AutoFlush = true;
 
+                                while (pipeServer.IsConnected)
+                                {
                                     // Receive a request from client
                                     string clientData;
                                     // The protocol is one JSON line in and one JSON line out. A
@@ -88,6 +89,8 @@ namespace EldeNex
                                                 break;
                                         }
                                     }
+                                    else
+                                        break;
                                 }
                             }
                         }
