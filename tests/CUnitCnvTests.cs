@@ -24,5 +24,17 @@ namespace Tests
             Assert.Equal(2.20462, CUnitCnv.Mass(1, 0, 3), 4);
             Assert.Equal(7.0, CUnitCnv.Mass(CUnitCnv.Mass(7, 2, 1), 1, 2), 9);
         }
+
+        // each table's row 0 holds how many of a unit make one base unit, and area indices are
+        // length indices, as the dike area's index is
+        [Fact]
+        public void VolumeDensityAndAreaConvertFromTheBaseUnit()
+        {
+            Assert.Equal(0.1337, CUnitCnv.Volume(1, 0, 1), 4);
+            Assert.Equal(0.2048, CUnitCnv.Density(1, 0, 1), 4);
+            Assert.Equal(0.006944, CUnitCnv.EquipmentCost(1, 0, 1), 6);
+            for (int i = 0; i < CUnitCnv.m_SquareAreaUnit.Length; i++)
+                Assert.Equal(1.0, CUnitCnv.SquareArea(2.5, i, 0) / CUnitCnv.Area(2.5, i, 0), 4);
+        }
     }
 }

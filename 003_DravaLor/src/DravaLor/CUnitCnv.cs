@@ -20,7 +20,7 @@ namespace DravaLor
         const int ECOSTMAX = 5;
         const int ECLEANMAX = 6;
         const int PDENSITYMAX = 5;
-        const int SQUAREAREAMAX = 5;
+        const int SQUAREAREAMAX = 8;
         const int SQUAREAREAPERYEARMAX = 5;
         const int DENSITYMAX = 2;
         const int SPEEDMAX = 5;
@@ -108,7 +108,7 @@ namespace DravaLor
             }
 
             {
-                double[] fDensity = { 1.0, 0.0624279744 };
+                double[] fDensity = { 1.0, 0.2048161 };
                     
                 m_Density = new double[2, 2];
                 for (int i = 0; i < 2; i++)
@@ -136,7 +136,7 @@ namespace DravaLor
 
             {
             //                       gal  ft3      in3    m3   liter barrel
-                double[] fVolume = { 1.0, 7.48, 0.0043, 264.17, 0.26, 31.5 };
+                double[] fVolume = { 1.0, 1.0 / 7.48, 1.0 / 0.0043, 1.0 / 264.17, 1.0 / 0.26, 1.0 / 31.5 };
 
                 m_Volume = new double[VOLUMEMAX, VOLUMEMAX];
                 for (int i = 0; i < VOLUMEMAX; i++)
@@ -151,7 +151,7 @@ namespace DravaLor
 
             {
                 //                      $/ft2 $/in2 $/m2   $/yd2 $/are
-                double[] fEquipmentCost = { 1.0, 0.01, 10.76, 9.0, 1076.39 };
+                double[] fEquipmentCost = { 1.0, 0.006944, 10.76, 9.0, 1076.39 };
 
                 m_EquipmentCost = new double[ECOSTMAX, ECOSTMAX];
                 for (int i = 0; i < ECOSTMAX; i++)
@@ -189,9 +189,8 @@ namespace DravaLor
             }
 
             {
-                // Five factors match the five-wide table, while the SquareArea name array lists
-                // eight units.
-                double[] fSquareArea = { 1.0, 144.0, 0.092903, 0.111111, 0.000929 };
+                //                       m2   cm2      mm2        km2               in2        ft2         yd2        mile2
+                double[] fSquareArea = { 1.0, 10000.0, 1000000.0, 1.0 / 1000000.0, 1550.0031, 10.7639104, 1.1959900, 1.0 / 2589988.11 };
 
                 m_SquareArea = new double[SQUAREAREAMAX, SQUAREAREAMAX];
 
