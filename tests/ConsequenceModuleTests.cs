@@ -95,6 +95,18 @@ namespace Tests
             Assert.Equal(0, Rate.Result);
         }
 
+        // SV rho^2 + rho - P/RT = 0: with a positive second virial coefficient (0.1 m3/kmol) propane
+        // vapour at 1 atm and 25 C is a little lighter than the ideal 1.802 kg/m3, not negative
+        [Fact]
+        public void VapourDensityTakesThePositiveRootOfTheVirialEquation()
+        {
+            var Row = Propane();
+            Row.SVEq = 100; Row.SVa = 0.1;
+            var M = DIPPRMaterial.GetMaterial(Row);
+            M.T = 298.15;
+            Assert.Equal(1.795, M.GetVD(101325), 3);
+        }
+
         [Theory]
         [InlineData(EFFECT_TYPE.FIREBALL, 250, 450)]
         [InlineData(EFFECT_TYPE.POOLFIRE, 30, 150)]

@@ -480,12 +480,13 @@ namespace ConsequenceModule
             double b = 1;
             double c = -P / (8314 * T);
 
-            // Solves SV·ρ² + ρ − P/(RT) = 0 for the molar density and takes the smaller root.
+            // Solves SV·ρ² + ρ − P/(RT) = 0 for the molar density and takes the smaller positive
+            // root: with a positive SV the other root is negative.
             double x1 = (-b + Math.Sqrt(b * b - 4 * a * c)) / (2 * a);
             double x2 = (-b - Math.Sqrt(b * b - 4 * a * c)) / (2 * a);
 
             double x = x2;
-            if(x1<x2)
+            if(x1<x2 || x2<0 && x1>0)
                 x = x1;
 
             double D = x*m_MW;
