@@ -636,6 +636,9 @@ namespace BelviRel.Dialogs
 
         private void cmdOK_Click(object sender, RoutedEventArgs e)
         {
+            // A substance picked less than 1.5 s ago is applied now, before the checks read it.
+            if (_Timer.IsEnabled)
+                _Timer_Tick(_Timer, EventArgs.Empty);
             if (optMethod1.IsChecked == true)
                 Method1OK();
             else
