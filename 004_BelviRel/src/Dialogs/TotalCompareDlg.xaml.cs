@@ -121,9 +121,9 @@ namespace BelviRel.Dialogs
 
             BelviRel.Etc.EvalutionHelper.SetFacilityGeometry(Facility);
 
-            // Only models already in use are reconsidered. Each one has its earlier results and
-            // scenario flags cleared, so old radii are never shown for new inputs.
-            foreach( FacilityModel m in Facility.FacilityModels.Where( t=> t.사용여부 == true ))
+            // Every model is switched on or off by the dialog's choice. Each one has its earlier
+            // results and scenario flags cleared, so old radii are never shown for new inputs.
+            foreach( FacilityModel m in Facility.FacilityModels)
             {
                 m.사용여부 = dlg.SeletedModels.Contains(m.모델형태);
                 m.대안여부 = false;
