@@ -820,8 +820,9 @@ namespace BelviRel.Pages.MenuPages
 
             
             // Radius and colour are computed on the worker thread and captured, so the dispatcher
-            // lambda only touches the map and the context.
-            double Radius2 = (double)Model.대안조건반경;
+            // lambda only touches the map and the context. A hazard without a stored distance
+            // leaves the radius null and draws no circle.
+            double Radius2 = Model.대안조건반경 ?? 0;
             Color Cr;
             if (Model.대안거리 != null && Model.대안거리.Value > 0)
                 Cr = Colors.OrangeRed;
