@@ -217,11 +217,10 @@ namespace BelviRel
             else
             {
                 #region 최악시나리오를 선정하지 못했을때
-                // The fallback needs at least one active, evaluated, non-"최악" scenario in the
-                // project. With zero such scenarios the method returns null, and the map then
-                // draws no boundary.
+                // The fallback needs at least one active, evaluated scenario in the project; with
+                // no alternative one chosen that is a worst case. With zero such scenarios the
+                // method returns null, and the map then draws no boundary.
                 if (App.DB.Scenarios.Count(t => t.FacilityModel.EvaluationFacility.Node.프로젝트아이디 == Project.아이디
-                && t.구분 != "최악"
                 && t.사용여부 == true
                 && t.FacilityModel.EvaluationFacility.평가여부 == true) == 0)
                     return null;

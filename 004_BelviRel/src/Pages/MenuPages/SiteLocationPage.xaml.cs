@@ -171,10 +171,10 @@ namespace BelviRel.Pages.MenuPages
             }
             else
             {
-                // This count only includes scenarios with 사용여부 set. When at least one exists but
-                // none qualified above, the site boundary, enlarged by RADIUS, is shown in yellow
-                // instead of a circle.
-                int ScenarioCount = App.DB.Scenarios.Where(t => t.FacilityModel.EvaluationFacility.Node.프로젝트아이디 == ProjectID).Where(t => t.구분 != "최악" && t.사용여부 == true).Where(t => t.FacilityModel.EvaluationFacility.평가여부 == true).Count();
+                // This count includes every scenario with 사용여부 set, worst cases too. When at least
+                // one exists but none qualified above, the site boundary, enlarged by RADIUS, is
+                // shown in yellow instead of a circle.
+                int ScenarioCount = App.DB.Scenarios.Where(t => t.FacilityModel.EvaluationFacility.Node.프로젝트아이디 == ProjectID).Where(t => t.사용여부 == true).Where(t => t.FacilityModel.EvaluationFacility.평가여부 == true).Count();
                 if (ScenarioCount != 0)
                 {
                     if(App.Project.영역 != null)
@@ -289,11 +289,13 @@ namespace BelviRel.Pages.MenuPages
         #region IModule Implementation
         /// <summary>
         /// Save is async void, so the caller gets control back at the first await. The project
-        /// fields below and base.Save() are only written after both map queries return.
+        /// fields below and base.Save() are only written after both map queries return. Without a
+        /// map (every visit was offline) the rest is saved and the map fields stay as they were.
         /// </summary>
         public override async void Save()
         {
             SelectedNode.완료여부 = true;
+            if (_Helper == null) { base.Save(); return; }
             Point ptCenter = await _Helper.GetCenter();
             double CenterX = ptCenter.X;
             double CenterY = ptCenter.Y;
