@@ -561,14 +561,14 @@ namespace BelviRel
                 // The phase used in the calculation comes from the storage state, the vapour
                 // pressure and the absolute storage pressure.
                 PHASE Phase = Util.GetPhaseFromString(EF.저장상태, M.VP, P + 1.01325e5);
-                // In the worst case, Env supplies only AreaType. It must not be null even though
-                // the weather fields above tolerate a null environment.
+                // In the worst case, Env supplies only AreaType; without an environment the
+                // project's surface roughness gives it, as Util.GetEnvironment does.
                 CEnvironment Env = Util.GetEnvironment(Project);
                 if (S.구분 == "최악")
                 {
                     // The worst-case environment matches the fixed weather written above. D = 0.1
                     // replaces the zero diameter set for the worst case.
-                    E = new CEnvironment(298.15, 1.01325e5, 1.5, 0.0, 50.0, STABILITY.F, Env.AreaType);
+                    E = new CEnvironment(298.15, 1.01325e5, 1.5, 0.0, 50.0, STABILITY.F, Env?.AreaType ?? (Project.지표면굴곡도 == 0 ? AREATYPE.URBAN : AREATYPE.RURAL));
                     D = 0.1;
                 }
                 else E = Util.GetEnvironment(Project);

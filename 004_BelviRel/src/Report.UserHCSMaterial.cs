@@ -259,10 +259,10 @@ namespace BelviRel
             CEnvironment envir;
 
             // The worst case ignores the project weather and uses fixed conditions, 298.15 K and
-            // 101325 Pa among them. It still reads AreaType from the project environment, so that
-            // environment must not be null here.
+            // 101325 Pa among them. It still reads AreaType from the project environment, or
+            // without one from the project's surface roughness, as Util.GetEnvironment does.
             if (S.구분 == "최악")
-                envir = new CEnvironment(298.15, 101325, 1.5, 0, 50, STABILITY.F, environment.AreaType);
+                envir = new CEnvironment(298.15, 101325, 1.5, 0, 50, STABILITY.F, environment?.AreaType ?? (Project.지표면굴곡도 == 0 ? AREATYPE.URBAN : AREATYPE.RURAL));
             else
                 envir = Util.GetEnvironment(Project);
 
