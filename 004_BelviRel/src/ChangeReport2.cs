@@ -450,14 +450,14 @@ namespace BelviRel
             if (Compares.Count > 0)
             {
                 String AppendixHeaderPath = AppDomain.CurrentDomain.BaseDirectory + @"Template\";
-                Document AppendixHeader = new Document(AppendixHeaderPath + "예방관리계획서2호서식_붙임1)헤더.doc");
-                DocumentBuilder HeaderBuilder = new DocumentBuilder(AppendixHeader);
-                // Appendix entries are grouped 500 per file. Every group appends to the same
-                // AppendixHeader document, so each later file also contains all earlier entries.
+                // Appendix entries are grouped 500 per file. Each group appends to its own
+                // AppendixHeader document, so each file holds only its own entries.
                 RowSplitSize = 500;
                 PageCount = (int)Math.Ceiling((double)Compares.Count / RowSplitSize);
                 for (int i = 0; i < PageCount; i++)
                 {
+                    Document AppendixHeader = new Document(AppendixHeaderPath + "예방관리계획서2호서식_붙임1)헤더.doc");
+                    DocumentBuilder HeaderBuilder = new DocumentBuilder(AppendixHeader);
                     Document AppendixDoc = new Document(AppDomain.CurrentDomain.BaseDirectory + @"Template\" + "예방관리계획서2호서식_붙임1)변경검토서.doc");
                     var PageRowNum = 1;
                     foreach (var Compare in Compares.Skip(i * RowSplitSize).Take(RowSplitSize))
