@@ -230,11 +230,12 @@ namespace BelviRel.Dialogs
 
         private void cmdCancel_Click(object sender, RoutedEventArgs e)
         {
-            // StoreWins reloads the company and the hazard info rows from the database, discarding
-            // edits made in this dialog.
+            // StoreWins reloads the company, the hazard info rows and the accident-material
+            // quantities from the database, discarding edits made in this dialog.
             App.DB.Refresh(System.Data.Objects.RefreshMode.StoreWins, App.Company);
             App.DB.Refresh(System.Data.Objects.RefreshMode.StoreWins, App.DB.HCSInfos);
             App.DB.Refresh(System.Data.Objects.RefreshMode.StoreWins, App.DB.HCSInfoImages);
+            App.DB.Refresh(System.Data.Objects.RefreshMode.StoreWins, App.DB.AccidentMaterials);
 
             this.DialogResult = false;
         }
