@@ -108,8 +108,8 @@ namespace BelviRel.Etc
                             // Clip the final row to top in the same way as the columns.
                             double top2 = bottom2 + step >= top ? top : bottom2 + step;
                             // The Rect is built from two corners, so the corner order does not
-                            // matter. Later code reads BottomLeft and TopRight and sends them to
-                            // the service as min and max.
+                            // matter. Later code reads TopLeft and BottomRight (Rect's Y grows
+                            // downward) and sends them to the service as min and max.
                             lstRect.Add(new Rect(new Point(left2, top2), new Point(right2, bottom2)));
                         }
                     }
@@ -274,7 +274,7 @@ namespace BelviRel.Etc
 
             // The rectangle is sent as min corner, max corner, matching the boundary request for
             // the same tile. The ratios and the statistics then cover the same districts.
-            string url = $"http://sgis1.kostat.go.kr/OpenAPI2/oaStatistics.do?apikey=YOUR_SGIS_STATISTICS_API_KEY&reqtype=rect&value=RECTANGLE({rc.BottomLeft.X} {rc.BottomLeft.Y},{rc.TopRight.X} {rc.TopRight.Y})&item_identifier={item_identifier}&base_year={base_year}";
+            string url = $"http://sgis1.kostat.go.kr/OpenAPI2/oaStatistics.do?apikey=YOUR_SGIS_STATISTICS_API_KEY&reqtype=rect&value=RECTANGLE({rc.TopLeft.X} {rc.TopLeft.Y},{rc.BottomRight.X} {rc.BottomRight.Y})&item_identifier={item_identifier}&base_year={base_year}";
             /// 인증 문제 etc를 해결하기 위해 직접 HTTP에 헤더에 실어보낸다.
             System.Net.WebClient wc = new System.Net.WebClient();
             wc.Headers["Accept"] = "text/html,application/xhtml+xml,*/*";
@@ -390,7 +390,7 @@ namespace BelviRel.Etc
             Dictionary<string, double> dic = new Dictionary<string, double>();
 
             string txt;
-            string url = $"http://sgis1.kostat.go.kr/OpenAPI2/oaBoundary.do?apikey=YOUR_SGIS_BOUNDARY_API_KEY&format=geojson&reqtype=rect&value=RECTANGLE({Rect.BottomLeft.X} {Rect.BottomLeft.Y},{Rect.TopRight.X} {Rect.TopRight.Y})";
+            string url = $"http://sgis1.kostat.go.kr/OpenAPI2/oaBoundary.do?apikey=YOUR_SGIS_BOUNDARY_API_KEY&format=geojson&reqtype=rect&value=RECTANGLE({Rect.TopLeft.X} {Rect.TopLeft.Y},{Rect.BottomRight.X} {Rect.BottomRight.Y})";
             /// 인증 문제 etc를 해결하기 위해 직접 HTTP에 헤더에 실어보낸다.
             System.Net.WebClient wc = new System.Net.WebClient();
             wc.Headers["Accept"] = "text/html,application/xhtml+xml,*/*";
