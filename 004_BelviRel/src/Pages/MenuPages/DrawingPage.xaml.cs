@@ -119,9 +119,14 @@ namespace BelviRel.Pages.MenuPages
             ctrlDrawing.DataContext = drawing; //설비표출/미표출
             ctrlDrawing.Load(drawing.도면데이터); //도면 로딩
             ctrlDrawing.AutiFit();
-            // Regenerating the rows makes LoadingRow reset the Checked flags for the newly
-            // selected drawing.
+            // Regenerating the rows of every grid makes LoadingRow reset the Checked flags for the
+            // newly selected drawing.
+            gvETC.Items.Refresh();
             gvFacility.Items.Refresh();
+            gvROT.Items.Refresh();
+            gvPipe.Items.Refresh();
+            gvSafetyValve.Items.Refresh();
+            gvFixed.Items.Refresh();
             ctrlDrawing.IsEnabled = true;
             SetDrawingTitle();
         }
