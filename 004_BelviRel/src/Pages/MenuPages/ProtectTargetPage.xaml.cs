@@ -431,7 +431,7 @@ namespace BelviRel.Pages.MenuPages
             _Helper.MoveTo(Juso.xpos, Juso.ypos, await _Helper.GetZoomLevel());
             
             if(_SelectMarker != null)
-                _Helper.RemoveAllMarkers("vectorLayer");
+                _Helper.RemoveMarker("vectorLayer", _SelectMarker);
 
             _SelectMarker = Guid.NewGuid().ToString();
            
