@@ -576,11 +576,21 @@ namespace BelviRel.Pages
             {
                 App.Indicator.BusyContent = "보고서 복사를 수행중입니다.";
                 App.Indicator.IsBusy = true;
-                // The copy runs on a worker thread with no catch. The indicator is cleared only if
-                // ProjectCopy returns without throwing.
+                // The copy runs on a worker thread. A failure is shown, and the indicator is cleared
+                // either way.
                 Task.Factory.StartNew(() =>
                 {
-                    ProjectCopy(Project.아이디);
+                    try
+                    {
+                        ProjectCopy(Project.아이디);
+                    }
+                    catch (Exception Err)
+                    {
+                        this.Dispatcher.BeginInvoke(new Action(() =>
+                        {
+                            MessageBox.Show("보고서 복사가 실패하였습니다.\n" + Err.Message, "오류");
+                        }));
+                    }
                     this.Dispatcher.BeginInvoke(new Action(() =>
                     {
 
