@@ -35,6 +35,7 @@ namespace Tests
             Assert.Equal(0.006944, CUnitCnv.EquipmentCost(1, 0, 1), 6);
             for (int i = 0; i < CUnitCnv.m_SquareAreaUnit.Length; i++)
                 Assert.Equal(1.0, CUnitCnv.SquareArea(2.5, i, 0) / CUnitCnv.Area(2.5, i, 0), 4);
+            Assert.Equal("Volume", CUnitCnv.GetUnitName(EUNIT.VOLUME));
         }
     }
 }

@@ -423,9 +423,6 @@ namespace DravaLor
             }
         }
 
-        /// <summary>
-        /// SPEED and VOLUME have no case here and throw.
-        /// </summary>
         public static string GetUnitName(EUNIT eUnit)
         {
             switch (eUnit)
@@ -441,6 +438,8 @@ namespace DravaLor
                 case EUNIT.PDENSITY: return _PDensity;
                 case EUNIT.SQUAREAREA: return _SquareArea;
                 case EUNIT.SQUAREAREAPERYEAR: return _SquareAreaPerYear;
+                case EUNIT.SPEED: return _Speed;
+                case EUNIT.VOLUME: return _Volume;
                 default: throw new Exception("CUnitCnv::GetUnitStrings -> Invalid Unit Type");
             }
         }
