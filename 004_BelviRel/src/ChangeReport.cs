@@ -313,8 +313,9 @@ namespace BelviRel
                 {
                     result.변경전반경 = dbRadius1;
                     // The off-site distance is the impact radius minus the facility's 교차거리,
-                    // floored at zero. For example, 350 − 120 gives 230, while 80 − 120 gives 0.
-                    result.변경전장외거리 = dbRadius1 - ccFacility_Now.교차거리.Value;
+                    // floored at zero. For example, 350 − 120 gives 230, while 80 − 120 gives 0. A
+                    // null crossing distance gives 0.
+                    result.변경전장외거리 = (ccFacility_Now.교차거리 == null) ? 0 : dbRadius1 - ccFacility_Now.교차거리.Value;
                     if (result.변경전장외거리 < 0) result.변경전장외거리 = 0;
                     result.변경전보호대상 = GetProtectChange(Compare.현설비X.Value, Compare.현설비Y.Value, dbRadius1);
                 }
@@ -327,7 +328,7 @@ namespace BelviRel
                 result.변경후반경 = dbRadius2;
                 // This mirrors the "before" calculation for the changed facility, with the same
                 // zero floor applied on the next line.
-                result.변경후장외거리 = dbRadius2 - ccFacility_Change.교차거리.Value;
+                result.변경후장외거리 = (ccFacility_Change.교차거리 == null) ? 0 : dbRadius2 - ccFacility_Change.교차거리.Value;
                 if (result.변경후장외거리 < 0) result.변경후장외거리 = 0;
                 result.변경후보호대상 = GetProtectChange(Compare.변경설비X.Value, Compare.변경설비Y.Value, dbRadius2);
 

@@ -134,8 +134,7 @@ namespace BelviRel
                     Pressure = string.Format("{0:F1}", CUnitCnv.Pressure(BeforeFacility.저장압력, BeforeFacility.저장압력인덱스, 1));
 
                     // The number in the list columns is rownum-1, so the mail-merged lists start
-                    // at 0 while the drawn table starts at 1. Both list rows fill the distance
-                    // columns with the 현설비 values.
+                    // at 0 while the drawn table starts at 1.
                     BeforeList.Rows.Add(rownum - 1, Name, BeforeFacility.Material.NAME, BeforeFacility.저장상태, "", Amount, Volumn, Pressure, Temper, Compare.현설비독성대안영향범위.ToString("F1"), Compare.현설비화재폭발대안영향범위.ToString("F1"));
                 }
                 else
@@ -147,7 +146,7 @@ namespace BelviRel
                 Volumn = string.Format("{0:F1}", CompareFacility.Volume);
                 Temper = string.Format("{0:F1}", CUnitCnv.Temp(CompareFacility.저장온도, CompareFacility.저장온도인덱스, 1));
                 Pressure = string.Format("{0:F1}", CUnitCnv.Pressure(CompareFacility.저장압력, CompareFacility.저장압력인덱스, 1));
-                AfterList.Rows.Add(rownum - 1, Name, CompareFacility.Material.NAME, CompareFacility.저장상태, "", Amount, Volumn, Pressure, Temper, Compare.현설비독성대안영향범위.ToString("F1"), Compare.현설비화재폭발대안영향범위.ToString("F1"));
+                AfterList.Rows.Add(rownum - 1, Name, CompareFacility.Material.NAME, CompareFacility.저장상태, "", Amount, Volumn, Pressure, Temper, Compare.변경설비독성대안영향범위.ToString("F1"), Compare.변경설비화재폭발대안영향범위.ToString("F1"));
 
                 // Each call resizes the shape it inserted and moves DrawIdx on to the next one.
                 ReportRenderAfterEvalute(Compare, Categorys[0], Builder, IndividualTable, DrawItems, bmMain, geo, idx, ref DrawIdx);
@@ -297,13 +296,13 @@ namespace BelviRel
 
                     // The listed distance is the part of the impact radius beyond the crossing
                     // distance, floored at 0. For example, a radius of 120.0 with a crossing
-                    // distance of 85.5 prints 34.5.
-                    if (Compare.현설비독성대안영향범위 > BeforeFacility.교차거리.Value)
+                    // distance of 85.5 prints 34.5. Without a crossing distance it prints 0.
+                    if (Compare.현설비독성대안영향범위 > BeforeFacility.교차거리)
                         BeforeResult = (Compare.현설비독성대안영향범위 - BeforeFacility.교차거리).Value.ToString("F1");
                     else
                         BeforeResult = 0.ToString();
 
-                    if (Compare.현설비화재폭발대안영향범위 > BeforeFacility.교차거리.Value)
+                    if (Compare.현설비화재폭발대안영향범위 > BeforeFacility.교차거리)
                         AfterResult = (Compare.현설비화재폭발대안영향범위 - BeforeFacility.교차거리).Value.ToString("F1");
                     else
                         AfterResult = 0.ToString();
@@ -880,8 +879,8 @@ namespace BelviRel
                 {
                     Result.변경전반경 = BeforeSize;
                     // The off-site distance is the radius minus the crossing distance, floored at
-                    // 0. Before.교차거리 must have a value here, or .Value throws.
-                    Result.변경전장외거리 = BeforeSize - Before.교차거리.Value;
+                    // 0. A null crossing distance gives 0.
+                    Result.변경전장외거리 = (Before.교차거리 == null) ? 0 : BeforeSize - Before.교차거리.Value;
                     if (Result.변경전장외거리 < 0) Result.변경전장외거리 = 0;
                     Result.변경전보호대상 = GetProtectChange(Compare.현설비X.Value, Compare.현설비Y.Value, BeforeRadius);
                 }
