@@ -515,8 +515,7 @@ namespace BelviRel.Pages
                     // are then checked only against PROJECT nodes.
                     Report.타이틀 = open.SafeFileName.Substring(0, open.SafeFileName.LastIndexOf('.'));
 
-                    // SingleOrDefault throws if two projects already share this title.
-                    if (App.DB.Nodes.SingleOrDefault(t => t.노드타입 == "PROJECT" && t.타이틀 == Report.타이틀) != null)
+                    if (App.DB.Nodes.FirstOrDefault(t => t.노드타입 == "PROJECT" && t.타이틀 == Report.타이틀) != null)
                     {
                         if (MessageBox.Show("동일한 제목의 보고서가 존재합니다. 불러오시겠습니까?", "알림", MessageBoxButton.YesNo) == MessageBoxResult.Yes)
                         {
