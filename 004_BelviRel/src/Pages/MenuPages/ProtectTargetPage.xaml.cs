@@ -103,12 +103,18 @@ namespace BelviRel.Pages.MenuPages
             ProtectTarget Target = gvTarget.SelectedItem as ProtectTarget;
             // Each polygon gets a fresh Guid id so RemoveVector can later take off exactly this
             // shape.
-            _TargetBoundary = Guid.NewGuid().ToString();
-            _Helper.AddPolygon("vectorLayer", _TargetBoundary, e.Points, Colors.Blue, 2, Colors.Gold, 0.2);
+            string Boundary = Guid.NewGuid().ToString();
+            _Helper.AddPolygon("vectorLayer", Boundary, e.Points, Colors.Blue, 2, Colors.Gold, 0.2);
             if (chkMode.IsChecked == false)
+            {
+                _TargetBoundary = Boundary;
                 Target.영역 = JsonConvert.SerializeObject(e.Points);
+            }
             else
+            {
+                _BuildingBoundary = Boundary;
                 Target.건물영역 = JsonConvert.SerializeObject(e.Points);
+            }
         }
 
         private void _Helper_Initialized(object sender, EventArgs e)
@@ -382,12 +388,20 @@ namespace BelviRel.Pages.MenuPages
             BeginIndicator2("검색정보를 가져오는 중입니다.", wbMain);
             Task.Factory.StartNew(() =>
             {
-                JusoRoot Root = GetAddress(Search, SearchType);
+                JusoRoot Root = null;
+                try
+                {
+                    Root = GetAddress(Search, SearchType);
+                }
+                catch (Exception Err)
+                {
+                    this.Dispatcher.BeginInvoke(new Action(() => { MessageBox.Show(Err.Message); }));
+                }
                 // Results go back through the Dispatcher because WPF controls may only be touched
                 // on the UI thread.
                 this.Dispatcher.BeginInvoke(new Action(() =>
                 {
-                    gvSearch.ItemsSource = Root.LIST;
+                    gvSearch.ItemsSource = Root?.LIST;
                     EndIndicator2(wbMain);
                 }));
             });
@@ -620,7 +634,7 @@ namespace BelviRel.Pages.MenuPages
 
 
                         ProtectTarget Target = new ProtectTarget()
-                        { 구분 = 구분, 보호대상 = 종류, 명칭 = 명칭, 갑을종 = 갑을종, 근거 = 근거};
+                        { 구분 = 구분, 보호대상 = 종류, 명칭 = 명칭, 갑을종 = 갑을종, 근거 = 근거, 비고 = 비고 };
 
                         _ProtectTargets.Add(Target);
 
@@ -749,6 +763,11 @@ namespace BelviRel.Pages.MenuPages
 
             string Resp = WebReq.Request(URL);
             ObjectBound Root = JsonConvert.DeserializeObject<ObjectBound>(Resp);
+            if (Root?.features == null || Root.features.Length == 0)
+            {
+                MessageBox.Show("해당 위치의 경계선 정보를 찾을 수 없습니다.");
+                return;
+            }
 
             Point[] Pts = Util.GetPointsFromJArray((Root.features[0].geometry.coordinates as JArray).First as JArray);
             Pts = GeoTrans.LonLat2VWorld(Pts);
